@@ -1,0 +1,6 @@
+using XLua;
+
+[LuaExport]
+public class CollisionScript : HotFixBridge
+{
+}

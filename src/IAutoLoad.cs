@@ -1,0 +1,4 @@
+public interface IAutoLoad : IGetKey
+{
+	void SetData(string text);
+}

@@ -1,0 +1,4 @@
+public interface ICsValueType
+{
+	object GetValue();
+}

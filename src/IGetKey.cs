@@ -1,0 +1,4 @@
+public interface IGetKey
+{
+	object GetKey();
+}

@@ -1,0 +1,7 @@
+public enum ItemEventType
+{
+	OTHER,
+	CLICK,
+	SOCIATY_CITY,
+	SOCIATY_FIGHT
+}

@@ -1,0 +1,8 @@
+public enum LanguageEnum
+{
+	LanguageEnumBase,
+	LanguageEnumChinese,
+	LanguageEnumTaiwanFanti,
+	LanguageEnumEnglish,
+	LanguageEnumMax
+}

@@ -1,0 +1,6 @@
+public enum LoginStat
+{
+	Success,
+	Filed,
+	NeedCheckSesson
+}

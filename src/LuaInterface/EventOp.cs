@@ -1,0 +1,9 @@
+namespace LuaInterface
+{
+	public enum EventOp
+	{
+		None,
+		Add,
+		Sub
+	}
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace LuaInterface
+{
+	public delegate int LuaCSFunction(IntPtr luaState);
+}

@@ -1,0 +1,5 @@
+public enum MAudioType
+{
+	NORMAL = 0,
+	CLICK = 22101
+}

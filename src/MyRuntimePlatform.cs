@@ -1,0 +1,10 @@
+public enum MyRuntimePlatform
+{
+	RuntimePlatformBase,
+	RuntimePlatformIos,
+	RuntimePlatformAndroid,
+	RuntimePlatformAndroidYzzg,
+	RuntimePlatformAndroidZgxc,
+	RuntimePlatformAndroidZgxcTgjq,
+	RuntimePlatformMax
+}

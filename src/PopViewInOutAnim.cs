@@ -1,0 +1,10 @@
+public enum PopViewInOutAnim
+{
+	None,
+	UpInOut,
+	DownInOut,
+	LeftInOut,
+	RightInOut,
+	FadeInOut,
+	ZoomInOut
+}

@@ -1,0 +1,7 @@
+using LuaInterface;
+
+public static class TestProtol
+{
+	[LuaByteBufferAttribute]
+	public static byte[] data;
+}

@@ -1,0 +1,8 @@
+public enum TipsType
+{
+	TextTips,
+	WindowsTips,
+	QuitGameTips,
+	QuitFightingTips,
+	Other
+}

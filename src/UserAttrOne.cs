@@ -1,0 +1,6 @@
+[LuaExportAttribute]
+internal class UserAttrOne
+{
+	public int mValue;
+	public UserAttrPro mUserAttrPro;
+}
