@@ -185,6 +185,7 @@ public class GlobalModule : MonoBehaviour
 
         StartCoroutine("TimeforOnLine");
         StartCoroutine("TimeDownSecond");
+        StartCoroutine(KeepAlive());
         if (miniProfiler.activeSelf)
             miniProfiler.SetActive(Config.Instance.isTest);
 
@@ -404,6 +405,7 @@ public class GlobalModule : MonoBehaviour
 
     void Update()
     {
+        UnitySocket.Receive();
         if (Input.GetKeyDown(KeyCode.Escape) && !isWaitingQuit)
         {
             if ((int)PlatDataManager.Instance.SdkPlatEnum == (int)PlatEnum.PlatEnumBase)

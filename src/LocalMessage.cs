@@ -7,7 +7,7 @@ public class LocalMessage
 {
     public static Action<LocalOpcodes, string, object[]> OnLocalRecive;
 
-    public static void SendLocalMessage(LocalOpcodes localOpcodes, string func, object[] parameter)
+    public static void SendLocalMessage(LocalOpcodes localOpcodes, string func, params object[] parameter)
     {
         OnLocalRecive(localOpcodes, func, parameter);
     }

@@ -6,5 +6,7 @@ public enum MyRuntimePlatform
 	RuntimePlatformAndroidYzzg,
 	RuntimePlatformAndroidZgxc,
 	RuntimePlatformAndroidZgxcTgjq,
-	RuntimePlatformMax
+	RuntimePlatformMax,
+	RuntimePlatformAndroidPelranexStart = RuntimePlatformAndroidYzzg,
+	RuntimePlatformAndroidPelranexEnd = RuntimePlatformAndroidZgxcTgjq
 }

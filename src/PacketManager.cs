@@ -94,7 +94,7 @@ public class PacketManager : Singleton<PacketManager>
 
         Errcode result = (Errcode)br.ReadInt32();
 
-        if (result != Errcode.ERR_SUCCESS)
+        if (result != Errcode.PROC_CLIENT_SUCCESS)
         {
             GlobalModule.Instance.CloseLoading();
             if (result == Errcode.ERR_USER_KICK_OFF_LINE)
@@ -159,17 +159,17 @@ public class PacketManager : Singleton<PacketManager>
        
         switch (opCode)
         {
-            case (short)Opcodes.OPCODE_PING:
+            case (short)Opcodes.PING:
                 PING(br);
                 break;
-            case (short)Opcodes.OPCODE_USER_ATTR_INIT:
+            case (short)Opcodes.USER_ATTR_INIT:
                 USER_ATTR_INIT(br);
                 break;
 
-            case (short)Opcodes.OPCODE_USER_ATTR_CHANGE:
+            case (short)Opcodes.USER_ATTR_CHANGE:
                 USER_ATTR_CHANGE(br);
                 break;
-            case (short)Opcodes.OPCODE_RELOGIN:      //有人在其他地方登录，被挤掉线了
+            case (short)Opcodes.USER_BEEN_KILL:      //有人在其他地方登录，被挤掉线了
                 {
                     UserDataManager.Instance.ClearData();
                 }
@@ -181,8 +181,23 @@ public class PacketManager : Singleton<PacketManager>
                 }
 
 
-            case (short)Opcodes.OPCODE_PLAT_VERSION_INFO:
+            case (short)Opcodes.PLAT_VERSION_INFO:
                 PLAT_VERSION_INFO(br);
+                break;
+            case (short)Opcodes.ENTER_GAME:
+                ENTER_GAME(br);
+                break;
+            case (short)Opcodes.USER_INFO:
+                USER_INFO(br);
+                break;
+            case (short)Opcodes.USER_INFO_CHANGE:
+                USER_INFO_CHANGE(br);
+                break;
+            case (short)Opcodes.USER_NEED_CREATE_ROLE:
+                USER_NEED_CREATE_ROLE(br);
+                break;
+            case (short)Opcodes.TIME_SYNC:
+                TIME_SYNC(br);
                 break;
         }
 
@@ -319,7 +334,7 @@ public class PacketManager : Singleton<PacketManager>
 
         if (isLvUp)
         {
-            this.SendMssgToView((short)Opcodes.OPCODE_USE_ATTR_LVUP, true);
+            this.SendMssgToView((short)Opcodes.USER_UP_LV, true);
         }
     }
 

@@ -19,6 +19,8 @@ public enum PlatEnum
 	PlatEnumTai,
 	PlatEnumTW,
 	PlatEnumTW_CL,
+	PlatEnumPelranex,
+	PlatEnumZgXyx,
 	PlatEnumOneSdk = 100,
 	PlatEnumSelfSdk
 }

@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 using UnityEngine;
 
-using Debuger = Debuger;
 using System.Text;
 using System.IO;
 using UnityEngine.UI;
@@ -339,7 +338,7 @@ public class SendPacket : Singleton<SendPacket> {
             string mdgPwd = Md5.GetMd5Str(pwd);
             Debuger.Log("LOGIN accountName = " + accountName);
             int tgId = (int)PlatDataManager.Instance.CurrentPlatEnum;
-            SendPacketData((Int16)Opcodes.LOGIN_BY_PLAT,accountName , mdgPwd , tgId , (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform , code.GetPlatVersionCodeForRuntime().tVersion);
+            SendPacketData((Int16)Opcodes.LOGIN_PLAT_BY_TYPE_WITH_PWD,accountName , mdgPwd , tgId , (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform , code.GetPlatVersionCodeForRuntime().tVersion);
         }
         PlayerPrefs.SetString("pwd", pwd);
         GlobalModule.Instance.ShowLoading();
@@ -356,6 +355,7 @@ public class SendPacket : Singleton<SendPacket> {
     }
 
     public void USER_VERSION_CODE() {
+        SendPacketData((Int16)Opcodes.USER_VERSION_CODE, PlatDataManager.Instance.mPlatVersionCodeManager.GetPlatVersionCode().GetPlatVersionCodeForRuntime().tVersion);
     }
 
     //-- 进入游戏大厅

@@ -1,0 +1,5 @@
+// Project namespaces that first-commit files name in using directives; nothing in them is used.
+namespace Base.Global { }
+namespace GameMessage { }
+namespace CustomPacket { }
+namespace Debugger { }

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+
+public static class ZipHelper
+{
+    /// <summary>
+    /// 解压 zip 到 outDir（覆盖已有文件）；process.outSize 为解压后总字节数，inSize 为已写出字节数
+    /// </summary>
+    public static bool UnZip(string zipFile, string outDir, DeCompressProcess process, out string error)
+    {
+        error = string.Empty;
+        try
+        {
+            string root = Path.GetFullPath(outDir);
+            using (ZipArchive archive = ZipFile.OpenRead(zipFile))
+            {
+                long total = 0;
+                foreach (ZipArchiveEntry entry in archive.Entries)
+                {
+                    total += entry.Length;
+                }
+                process.inSize = 0;
+                process.outSize = total;
+
+                byte[] buffer = new byte[81920];
+                foreach (ZipArchiveEntry entry in archive.Entries)
+                {
+                    string path = Path.GetFullPath(Path.Combine(root, entry.FullName));
+                    if (!path.StartsWith(root.TrimEnd('/', '\\') + Path.DirectorySeparatorChar, StringComparison.Ordinal))
+                    {
+                        throw new IOException("zip entry outside the target folder: " + entry.FullName);
+                    }
+                    if (entry.FullName.EndsWith("/") || entry.FullName.EndsWith("\\"))
+                    {
+                        Directory.CreateDirectory(path);
+                        continue;
+                    }
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    using (Stream input = entry.Open())
+                    using (FileStream output = File.Create(path))
+                    {
+                        int read;
+                        while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+                        {
+                            output.Write(buffer, 0, read);
+                            process.inSize += read;
+                        }
+                    }
+                }
+            }
+            return true;
+        }
+        catch (Exception e)
+        {
+            error = e.Message;
+            Debuger.LogError("UnZip " + zipFile + " error : " + e);
+            return false;
+        }
+    }
+}

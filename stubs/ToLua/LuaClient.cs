@@ -1,0 +1,249 @@
+// Stand-in for the ToLua runtime (tolua#): LuaClient, the file loader base, DelegateFactory and the small LuaInterface types.
+// Written for this project over KeraLua (real Lua 5.4).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using LuaInterface;
+using UnityEngine;
+
+// Creates the Lua state with the loader from InitLoader, binds the wraps (LuaBinder) and runs no script of its own.
+public class LuaClient : MonoBehaviour
+{
+    public static LuaClient Instance { get; protected set; }
+
+    protected LuaState luaState;
+
+    public static LuaState GetMainState()
+    {
+        return Instance != null ? Instance.luaState : null;
+    }
+
+    protected virtual LuaFileUtils InitLoader()
+    {
+        return new LuaFileUtils();
+    }
+
+    protected virtual void Awake()
+    {
+        Instance = this;
+        luaState = new LuaState(InitLoader());
+        LuaBinder.Bind(luaState);
+    }
+
+    public void RemoveDestroyed(UnityEngine.Object o)
+    {
+        luaState?.RemoveObject(o);
+    }
+
+    protected virtual void OnDestroy()
+    {
+        if (Instance == this)
+        {
+            Instance = null;
+        }
+        luaState?.Dispose();
+        luaState = null;
+    }
+}
+
+// Builds a delegate of any delegate type whose body calls a Lua function (with `self` first when given).
+public static class DelegateFactory
+{
+    internal sealed class Closure
+    {
+        public LuaFunction func;
+        public LuaTable self;
+
+        public object[] Invoke(object[] args)
+        {
+            if (self != null)
+            {
+                object[] all = new object[args.Length + 1];
+                all[0] = self;
+                args.CopyTo(all, 1);
+                args = all;
+            }
+            return func.Call(args);
+        }
+
+        public static object Result(object[] results, Type t)
+        {
+            return LuaState.ChangeType(results != null && results.Length > 0 ? results[0] : null, t);
+        }
+    }
+
+    static readonly Dictionary<Type, Func<Closure, Delegate>> makers = new Dictionary<Type, Func<Closure, Delegate>>();
+    static readonly ConditionalWeakTable<Delegate, Closure> made = new ConditionalWeakTable<Delegate, Closure>();
+
+    // The Lua function a delegate made here calls (so Lua gets its own function back), or null.
+    internal static LuaFunction SourceOf(Delegate d)
+    {
+        Closure c;
+        return made.TryGetValue(d, out c) && c.self == null ? c.func : null;
+    }
+
+    public static Delegate CreateDelegate(Type t, LuaFunction func = null)
+    {
+        return CreateDelegate(t, func, null);
+    }
+
+    public static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self)
+    {
+        if (func == null)
+        {
+            return null;
+        }
+        Func<Closure, Delegate> make;
+        if (!makers.TryGetValue(t, out make))
+        {
+            MethodInfo invoke = t.GetMethod("Invoke");
+            ParameterExpression c = Expression.Parameter(typeof(Closure), "c");
+            ParameterExpression[] ps = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+            Expression body = Expression.Call(c, typeof(Closure).GetMethod("Invoke"),
+                Expression.NewArrayInit(typeof(object), ps.Select(p => Expression.Convert(p, typeof(object)))));
+            body = invoke.ReturnType == typeof(void) ? Expression.Block(typeof(void), body)
+                : Expression.Convert(Expression.Call(typeof(Closure).GetMethod("Result"), body, Expression.Constant(invoke.ReturnType)), invoke.ReturnType);
+            make = Expression.Lambda<Func<Closure, Delegate>>(Expression.Lambda(t, body, ps), c).Compile();
+            makers[t] = make;
+        }
+        Closure closure = new Closure { func = func, self = self };
+        Delegate result = make(closure);
+        made.AddOrUpdate(result, closure);
+        return result;
+    }
+}
+
+namespace LuaInterface
+{
+    // Reads Lua files: the base looks for them along searchPaths ("?" stands for the module name).
+    public class LuaFileUtils
+    {
+        protected List<string> searchPaths = new List<string>();
+
+        public virtual byte[] ReadFile(string fileName)
+        {
+            string name = fileName.EndsWith(".lua") ? fileName.Substring(0, fileName.Length - 4) : fileName.Replace('.', '/');
+            foreach (string pattern in searchPaths)
+            {
+                string path = pattern.Replace("?", name);
+                if (File.Exists(path))
+                {
+                    return File.ReadAllBytes(path);
+                }
+            }
+            return null;
+        }
+
+        public virtual string FindFileError(string fileName)
+        {
+            StringBuilder sb = StringBuilderCache.Acquire();
+            foreach (string pattern in searchPaths)
+            {
+                sb.AppendFormat("\n\tno file '{0}'", pattern.Replace("?", fileName));
+            }
+            return StringBuilderCache.GetStringAndRelease(sb);
+        }
+    }
+
+    public static class StringBuilderCache
+    {
+        [ThreadStatic] static StringBuilder cached;
+
+        public static StringBuilder Acquire(int capacity = 256)
+        {
+            StringBuilder sb = cached;
+            if (sb != null && sb.Capacity >= capacity)
+            {
+                cached = null;
+                sb.Clear();
+                return sb;
+            }
+            return new StringBuilder(capacity);
+        }
+
+        public static string GetStringAndRelease(StringBuilder sb)
+        {
+            string s = sb.ToString();
+            cached = sb;
+            return s;
+        }
+    }
+
+    public static class Debugger
+    {
+        public static bool useLog = true;
+
+        public static void Log(string msg)
+        {
+            if (useLog)
+            {
+                Debug.Log(msg);
+            }
+        }
+
+        public static void LogWarning(string msg)
+        {
+            Debug.LogWarning(msg);
+        }
+    }
+
+    public enum LuaTypes
+    {
+        LUA_TNONE = -1,
+        LUA_TNIL = 0,
+        LUA_TBOOLEAN = 1,
+        LUA_TLIGHTUSERDATA = 2,
+        LUA_TNUMBER = 3,
+        LUA_TSTRING = 4,
+        LUA_TTABLE = 5,
+        LUA_TFUNCTION = 6,
+        LUA_TUSERDATA = 7,
+        LUA_TTHREAD = 8,
+    }
+
+    public enum LuaGCOptions
+    {
+        LUA_GCSTOP = 0,
+        LUA_GCRESTART = 1,
+        LUA_GCCOLLECT = 2,
+        LUA_GCCOUNT = 3,
+        LUA_GCCOUNTB = 4,
+        LUA_GCSTEP = 5,
+    }
+
+    // The head of lua_Debug (the project's LuaHook delegate takes it by ref).
+    public struct Lua_Debug
+    {
+        public int eventcode;
+        public IntPtr name;
+        public IntPtr namewhat;
+        public IntPtr what;
+        public IntPtr source;
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class MonoPInvokeCallbackAttribute : Attribute
+    {
+        public MonoPInvokeCallbackAttribute(Type t)
+        {
+            DelegateType = t;
+        }
+
+        public Type DelegateType { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Method)]
+    public sealed class NoToLuaAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class LuaByteBufferAttribute : Attribute
+    {
+    }
+}
