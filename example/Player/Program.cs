@@ -6,6 +6,7 @@ using UnityEngine.SceneManagement;
 
 // The player: registers the host's scenes and prefabs, loads the first scene and runs frames,
 // fed by an optional input script (see DESIGN.md, Input script).
+// dotnet run --project example/Player [-- script.txt] [--frames N] [--scene MapEditor]
 public static class Program
 {
     public static int Main(string[] args)
@@ -21,7 +22,13 @@ public static class Program
             }
             else if (args[i] == "--scene" && i + 1 < args.Length)
             {
+                // the game starts at Ini (GlobalModule); the map editor is a stand-alone tool scene
                 scene = args[++i];
+                if (scene != "Ini" && scene != "MapEditor")
+                {
+                    Console.Error.WriteLine("--scene takes Ini or MapEditor");
+                    return 2;
+                }
             }
             else
             {
@@ -111,7 +118,8 @@ public class Player
                 Host.MoveMouse(F(w[1]), F(w[2]));
                 break;
             case "axis":
-                Host.SetAxis(w[1], F(w[2]));
+                // the name may hold spaces ("Mouse ScrollWheel"); the value is the last word
+                Host.SetAxis(rest.Substring(0, rest.LastIndexOf(' ')).Trim(), F(w[w.Length - 1]));
                 break;
             case "gui":
                 Host.GuiClick(F(w[1]), F(w[2]));

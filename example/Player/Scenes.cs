@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -202,9 +203,10 @@ public static class Scenes
 
     // World units: the map (2500 x 1500) is centred on the origin, the toolbar (ToolKit) stands right of it, and the
     // camera shows 2000 units vertically, so on the default 1920 x 1080 screen a world point (x, y) is at pixel
-    // (960 + x * 0.54, 540 + y * 0.54).
+    // (960 + x * 0.54, 540 + y * 0.54). Maps are saved in the project's Map folder (dataPath/Map).
     public static void MapEditor()
     {
+        Directory.CreateDirectory(Path.Combine(Application.dataPath, "Map"));
         GameObject cam = Go("Main Camera", null);
         cam.tag = "MainCamera";
         cam.transform.position = new Vector3(0, 0, -10);
@@ -248,12 +250,13 @@ public static class Scenes
         editor.m_ItemProp = Prefab(MapItemPrefab + "Prop");
     }
 
-    // A map item (58 x 58, two grid cells) or its toolbar entry; born points are tagged Respawn.
+    // A map item (29 x 29: one grid cell, as the arrows add the next item 29 units on) or its toolbar entry; born
+    // points are tagged Respawn (a placed item is a copy of its toolbar entry, tag included).
     public static GameObject MapItem(string name, GameObject parent)
     {
         GameObject go = Go(name, parent);
         go.AddComponent<SpriteRenderer>();
-        go.AddComponent<BoxCollider2D>().size = new Vector2(58, 58);
+        go.AddComponent<BoxCollider2D>().size = new Vector2(29, 29);
         if (name.Contains("Respawn"))
         {
             go.tag = "Respawn";

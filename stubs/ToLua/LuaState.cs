@@ -113,7 +113,6 @@ function api.traceback(m) return debug.traceback(tostring(m), 2) end
 api.require = require
 api.ubox = setmetatable({}, { __mode = 'v' })
 api.generic = api.newmeta('object')
-api.generic['.cls'] = {}
 local function valuetype(name, fields, defaults)
     local mt = { ['.vt'] = name }
     mt.__index = mt
@@ -164,8 +163,6 @@ return api
         readonly ConcurrentQueue<int> deadRefs = new ConcurrentQueue<int>();
         internal int errRef, apiRef, uboxRef, genericRef, vector2Ref, colorRef, getRef, setRef, pathRef, tracebackRef, requireRef;
         string className;
-
-        public IntPtr L => lua.Handle;
 
         public LuaState(LuaFileUtils loader = null)
         {
