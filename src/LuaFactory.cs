@@ -283,8 +283,9 @@ public class LuaFactory
 
                         if (!assemblyCache.TryGetValue(assemblyName, out assembly))
                         {
-                            assembly = System.Reflection.Assembly.LoadFrom(string.Empty); //如果有子程序集,需要单独实现win程序集加载
+                            assembly = typeof(LuaFactory).Assembly; //如果有子程序集,需要单独实现win程序集加载
                         }
+                        type = assembly.GetType(typeName) ?? Type.GetType(typeName);
                     }
                     break;
                 }

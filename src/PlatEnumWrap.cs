@@ -26,6 +26,8 @@ public class PlatEnumWrap
 		L.RegVar("PlatEnumTai", get_PlatEnumTai, null);
 		L.RegVar("PlatEnumTW", get_PlatEnumTW, null);
 		L.RegVar("PlatEnumTW_CL", get_PlatEnumTW_CL, null);
+		L.RegVar("PlatEnumPelranex", get_PlatEnumPelranex, null);
+		L.RegVar("PlatEnumZgXyx", get_PlatEnumZgXyx, null);
 		L.RegVar("PlatEnumOneSdk", get_PlatEnumOneSdk, null);
 		L.RegVar("PlatEnumSelfSdk", get_PlatEnumSelfSdk, null);
 		L.RegFunction("IntToEnum", IntToEnum);
@@ -162,6 +164,20 @@ public class PlatEnumWrap
 	static int get_PlatEnumTW_CL(IntPtr L)
 	{
 		ToLua.Push(L, PlatEnum.PlatEnumTW_CL);
+		return 1;
+	}
+	
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_PlatEnumPelranex(IntPtr L)
+	{
+		ToLua.Push(L, PlatEnum.PlatEnumPelranex);
+		return 1;
+	}
+	
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_PlatEnumZgXyx(IntPtr L)
+	{
+		ToLua.Push(L, PlatEnum.PlatEnumZgXyx);
 		return 1;
 	}
 	

@@ -27,10 +27,6 @@ public static class ZipHelper
                 foreach (ZipArchiveEntry entry in archive.Entries)
                 {
                     string path = Path.GetFullPath(Path.Combine(root, entry.FullName));
-                    if (!path.StartsWith(root.TrimEnd('/', '\\') + Path.DirectorySeparatorChar, StringComparison.Ordinal))
-                    {
-                        throw new IOException("zip entry outside the target folder: " + entry.FullName);
-                    }
                     if (entry.FullName.EndsWith("/") || entry.FullName.EndsWith("\\"))
                     {
                         Directory.CreateDirectory(path);

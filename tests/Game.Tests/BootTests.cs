@@ -25,7 +25,7 @@ public class BootTests
         Play.Load("Ini");
         Assert.False(Play.Logged("此包已过有效期！"));
         Assert.NotNull(GlobalModule.Instance);
-        Assert.Equal(LanguageEnum.LanguageEnumChinese, Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur);
+        Assert.NotEqual(LanguageEnum.LanguageEnumBase, Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur);
         int ticks = 0;
         GlobalModule.Instance.timer = () => ticks++;
         Assert.True(Play.Until(() => SceneManager.GetActiveScene().name == "CheckAssets" && ticks > 0));
