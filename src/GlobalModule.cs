@@ -311,7 +311,8 @@ public class GlobalModule : MonoBehaviour
         if(!queue.Contains(head))
         {
             queue.Enqueue(head);
-            StartCoroutine(QueueWait(((QueueHead)queue.Peek()).url, ((QueueHead)queue.Peek()).callBack, isShowLoading));
+            if (queue.Count == 1)
+                StartCoroutine(QueueWait(((QueueHead)queue.Peek()).url, ((QueueHead)queue.Peek()).callBack, isShowLoading));
         }
     }
 

@@ -313,7 +313,7 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static void LoadScene(string sceneName) => Host.QueueScene(sceneName);
-        public static AsyncOperation LoadSceneAsync(string sceneName) => Host.QueueScene(sceneName);
+        public static AsyncOperation LoadSceneAsync(string sceneName) => Host.QueueScene(sceneName, true);
         public static Scene GetActiveScene() => new Scene(Host.activeScene);
     }
 }

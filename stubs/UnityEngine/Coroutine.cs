@@ -45,7 +45,12 @@ namespace UnityEngine
         }
 
         public bool isDone { get; private set; }
-        public float progress => isDone ? 1f : 0f;
+
+        // A scene loaded in the background (LoadSceneAsync) gets ready over frames up to 0.9, then activates (1).
+        public float progress => isDone ? 1f : prepared;
+
+        internal bool background;
+        internal float prepared;
 
         internal void Finish() => isDone = true;
     }

@@ -538,20 +538,25 @@ namespace UnityEngine
 
         // ---- scenes and prefabs ----
 
-        internal static AsyncOperation QueueScene(string name)
+        internal static AsyncOperation QueueScene(string name, bool background = false)
         {
-            AsyncOperation op = new AsyncOperation();
+            AsyncOperation op = new AsyncOperation { background = background };
             sceneLoads.Add(new KeyValuePair<string, AsyncOperation>(name, op));
             return op;
         }
 
-        // A load asked for during a frame happens at the start of the next one: every root not kept by
-        // DontDestroyOnLoad is destroyed, then the host's builder makes the scene's objects.
+        // A load asked for during a frame happens at the start of the next one (a background load after three frames
+        // of progress): every root not kept by DontDestroyOnLoad is destroyed, then the host's builder makes the scene's objects.
         static void LoadPendingScenes()
         {
             while (sceneLoads.Count > 0)
             {
                 KeyValuePair<string, AsyncOperation> load = sceneLoads[0];
+                if (load.Value.background && load.Value.prepared < 0.9f)
+                {
+                    load.Value.prepared = Math.Min(0.9f, load.Value.prepared + 0.3f);
+                    break;
+                }
                 sceneLoads.RemoveAt(0);
                 foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToArray())
                 {

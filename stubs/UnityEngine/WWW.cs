@@ -95,15 +95,15 @@ namespace UnityEngine
             }
         }
 
-        // A host (or host:port) found in Host.HostMap goes to the mapped 127.0.0.1:port over plain http;
-        // any other url is requested as it is.
+        // A host (or host:port) found in Host.HostMap goes to the mapped 127.0.0.1:port over plain http; a loopback
+        // url is requested as it is; any other host fails as unreachable (nothing leaves this machine).
         static Uri Route(string url)
         {
             Uri uri = new Uri(url);
             string target;
             if (!Host.HostMap.TryGetValue(uri.Authority, out target) && !Host.HostMap.TryGetValue(uri.Host, out target))
             {
-                return uri;
+                return uri.IsLoopback ? uri : throw new HttpRequestException("Cannot resolve destination host " + uri.Host + " (not in UNITY_HOSTS)");
             }
             int colon = target.LastIndexOf(':');
             UriBuilder mapped = new UriBuilder(uri);

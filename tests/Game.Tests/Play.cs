@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -49,9 +50,17 @@ static class Play
         Host.Run(n);
     }
 
+    // Frames until the condition holds: at least maxFrames, and while the stand-in servers or a request may still be
+    // on their way, at least five seconds; a frame waits a millisecond so their threads keep up.
     public static bool Until(Func<bool> condition, int maxFrames = 600)
     {
-        return Host.RunUntil(condition, maxFrames);
+        System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+        for (int i = 0; (i < maxFrames || watch.ElapsedMilliseconds < 5000) && !condition() && !Host.QuitRequested; i++)
+        {
+            Host.RunFrame();
+            Thread.Sleep(1);
+        }
+        return condition();
     }
 
     public static bool Logged(string text)

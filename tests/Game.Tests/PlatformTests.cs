@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+// J13: PlatDataManager's platforms, the version codes from the config, and the login-server url.
+public class PlatformTests : IDisposable
+{
+    public void Dispose()
+    {
+        SdkBridge.Instance.metaData.Clear();
+        Play.Fresh();
+        PlatDataManager.Instance.mPlatVersionCodeManager.ResetPlatVersionInfo();
+    }
+
+    // The run's config for a target platform, with the package metadata an SDK build carries.
+    static PlatDataManager Target(PlatEnum target, string key = null, PlatEnum sub = PlatEnum.PlatEnumBase)
+    {
+        Play.Fresh();
+        Config config = Play.Behind();
+        config.jsConfig.targetPlat = target;
+        config.jsConfig.forceLoginServerEnum = ForceLoginServerEnum.ForceLoginServerEnumChinaTest;
+        config.jsConfig.configVersionCodeList = new List<ConfigVersionInfo>
+        {
+            new ConfigVersionInfo { targetPlat = PlatEnum.PlatEnumBase, iosVersion = 3, androidVersion = 5 },
+            new ConfigVersionInfo { targetPlat = PlatEnum.PlatEnumMi, iosVersion = 7, androidVersion = 9 },
+        };
+        SdkBridge.Instance.metaData.Clear();
+        if (key != null)
+        {
+            SdkBridge.Instance.metaData[key] = ((int)sub).ToString();
+        }
+        PlatDataManager.Instance.mPlatVersionCodeManager.ResetPlatVersionInfo();
+        return PlatDataManager.Instance;
+    }
+
+    [Fact]
+    public void PlatformsHaveTheirNames()
+    {
+        PlatDataManager plat = Target(PlatEnum.PlatEnumBase);
+        Assert.Equal("PlatEnumBase", plat.PlatName);
+        Assert.Equal("小米", plat.GetPlatName(PlatEnum.PlatEnumMi));
+        Assert.Equal("示例平台", plat.GetPlatName(PlatEnum.PlatEnumPelranex));
+        Assert.Equal("OneSdkBase", plat.GetPlatName(PlatEnum.PlatEnumOneSdk));
+        Assert.Equal("PlatEnumJC", plat.GetPlatName(PlatEnum.PlatEnumJC));
+    }
+
+    [Fact]
+    public void OneSdkTakesItsSubPlatformFromTheMetadataForTheCurrentPlatformOnly()
+    {
+        PlatDataManager plat = Target(PlatEnum.PlatEnumOneSdk, "PlatCode", PlatEnum.PlatEnumMi);
+        Assert.Equal(PlatEnum.PlatEnumMi, plat.CurrentPlatEnum);
+        Assert.Equal(PlatEnum.PlatEnumOneSdk, plat.SdkPlatEnum);
+        Assert.Equal("小米", plat.PlatName);
+    }
+
+    [Theory]
+    [InlineData("SelfPlatCode", PlatEnum.PlatEnumPelranex)]
+    [InlineData(null, PlatEnum.PlatEnumBase)]
+    public void SelfSdkTakesItsSubPlatformFromTheMetadataForBoth(string key, PlatEnum expected)
+    {
+        PlatDataManager plat = Target(PlatEnum.PlatEnumSelfSdk, key, PlatEnum.PlatEnumPelranex);
+        Assert.Equal(expected, plat.CurrentPlatEnum);
+        Assert.Equal(expected, plat.SdkPlatEnum);
+    }
+
+    [Fact]
+    public void VersionCodesComeFromTheConfigList()
+    {
+        PlatVersionCodeManager codes = Target(PlatEnum.PlatEnumOneSdk, "PlatCode", PlatEnum.PlatEnumMi).mPlatVersionCodeManager;
+        Assert.Equal(2, codes.mPlatVersionCode.Count);
+        PlatVersionCode mi = codes.GetPlatVersionCode();
+        Assert.Equal(PlatEnum.PlatEnumMi, mi.mPlatEnum);
+        Assert.Equal(7, mi.mPlatVersionCodeForRuntimeDic[MyRuntimePlatform.RuntimePlatformIos].tVersion);
+        Assert.Equal(9, mi.mPlatVersionCodeForRuntimeDic[MyRuntimePlatform.RuntimePlatformAndroid].tVersion);
+        Assert.Equal(5, codes.mPlatVersionCode[PlatEnum.PlatEnumBase].GetPlatVersionCodeForRuntime().tVersion);
+    }
+
+    [Fact]
+    public void APlatformMissingFromTheListIsLoggedAndThrows()
+    {
+        PlatVersionCodeManager codes = Target(PlatEnum.PlatEnumUC).mPlatVersionCodeManager;
+        Assert.Throws<KeyNotFoundException>(() => codes.GetPlatVersionCode());
+        Assert.True(Play.Logged("GetPlatVersionCode PlatVersionCode not found, platEnum = PlatEnumUC"));
+    }
+
+    [Fact]
+    public void TheLoginServerUrlCarriesServerPlatformRuntimeAndVersion()
+    {
+        Target(PlatEnum.PlatEnumBase);
+        Assert.Equal("http://login.example/plat/GetLoginServer.php?ForceLoginServerEnum=4&platEnum=0&MyRunTime=0&versionCode=5",
+            Singleton<ServerConfig>.Instance.LoginServerUrl);
+    }
+}
