@@ -3,12 +3,10 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// 已加载资源包的缓存。包文件在 persistent 的 HotFixAssets/&lt;path&gt;，没有时用 StreamingAssets/HotFixAssets/&lt;path&gt;
+/// 已加载资源包的缓存：包文件先找 persistent 下的 HotFixAssets，没有再找 StreamingAssets 下的
 /// </summary>
 public class AssetBundleManager
 {
-    public const string CommonBundlePath = "common";
-
     private static AssetBundleManager mInstance;
 
     public static AssetBundleManager Instance
@@ -28,9 +26,7 @@ public class AssetBundleManager
 
     private Dictionary<string, CustomBundle> mBundleDic = new Dictionary<string, CustomBundle>();
 
-    /// <summary>
-    /// 取已加载的包，没有就从文件加载；找不到文件返回 null
-    /// </summary>
+    //取已加载的包，没有就从文件加载；找不到文件返回 null
     public CustomBundle LoadBundle(string path)
     {
         CustomBundle customBundle;
@@ -74,18 +70,16 @@ public class AssetBundleManager
         {
             return;
         }
-        commonBundle = LoadBundle(CommonBundlePath);
+        commonBundle = LoadBundle("common");
         if (commonBundle == null)
         {
-            Debuger.LogError("common bundle not found : " + CommonBundlePath);
+            Debuger.LogError("common bundle not found");
             return;
         }
         commonBundle.AddRef();
     }
 
-    /// <summary>
-    /// 卸载除公共包以外的所有包
-    /// </summary>
+    //卸载除公共包以外的所有包
     public static void CleanAll()
     {
         CustomBundle common = Instance.commonBundle;

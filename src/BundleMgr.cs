@@ -9,9 +9,7 @@ public class BundleMgr
 {
     private List<CustomBundle> mBundleList = new List<CustomBundle>();
 
-    /// <summary>
-    /// 加载 path 包；T 是 CustomBundle 时回调包本身，否则回调包里名为 assetName 的 T 资源
-    /// </summary>
+    //加载 path 包；T 是 CustomBundle 时回调包本身，否则回调包里名为 assetName 的 T 资源
     public void GetAssetsAsync<T>(string path, string assetName, Action<T> onSuccess, Action<string> onError = null, bool isShowLog = true) where T : class
     {
         CustomBundle customBundle = AssetBundleManager.Instance.LoadBundle(path);
@@ -31,7 +29,7 @@ public class BundleMgr
         {
             asset = customBundle.GetObj(assetName) as T;
         }
-        if (asset == null && customBundle.bundle != null)
+        if (asset == null)
         {
             asset = customBundle.bundle.LoadAsset(assetName, typeof(T)) as T;
         }
@@ -40,18 +38,15 @@ public class BundleMgr
             Fail("asset " + assetName + " not found in bundle " + path, onError, isShowLog);
             return;
         }
-        if (onSuccess != null)
-        {
-            onSuccess(asset);
-        }
+        onSuccess(asset);
     }
 
-    public void GetSprite(string path, string spriteName, Action<Sprite> onSuccess, Action<string> onError = null, bool isShowLog = true)
+    public void GetSprite(string path, string spriteName, Action<Sprite> onSuccess, Action<string> onError, bool isShowLog)
     {
         GetAssetsAsync(path, spriteName, onSuccess, onError, isShowLog);
     }
 
-    public void GetTexture(string path, string texName, Action<Texture> onSuccess, Action<string> onError = null)
+    public void GetTexture(string path, string texName, Action<Texture> onSuccess, Action<string> onError)
     {
         GetAssetsAsync(path, texName, onSuccess, onError, true);
     }

@@ -1,4 +1,3 @@
-using System;
 using LitJson;
 using UnityEngine;
 
@@ -30,10 +29,6 @@ public class Config
     public Config()
     {
         TextAsset asset = Resources.Load("Config") as TextAsset;
-        if (asset == null)
-        {
-            throw new InvalidOperationException("Resources/Config.json not found");
-        }
         jsConfig = JsonMapper.ToObject<JsonConfig>(asset.text);
     }
 
@@ -54,18 +49,11 @@ public class Config
     public ForceLoginServerEnum forceLoginServerEnum { get { return jsConfig.forceLoginServerEnum; } }
     public bool isUseObb { get { return jsConfig.isUseObb; } }
 
-    /// <summary>
-    /// 当前目标平台的版本配置
-    /// </summary>
+    //当前目标平台的版本配置
     public ConfigVersionInfo configVersionInfo { get { return GetConfigVersionInfo(targetPlat); } }
 
     public ConfigVersionInfo GetConfigVersionInfo(PlatEnum plat)
     {
-        ConfigVersionInfo info = jsConfig.configVersionCodeList.Find(o => o.targetPlat == plat);
-        if (info == null)
-        {
-            Debuger.LogError("GetConfigVersionInfo not found, plat = " + plat);
-        }
-        return info;
+        return jsConfig.configVersionCodeList.Find(o => o.targetPlat == plat);
     }
 }

@@ -73,9 +73,7 @@ public class CustomBundle
         }
     }
 
-    /// <summary>
-    /// 不管引用计数直接卸载（AssetBundleManager.CleanAll 用）
-    /// </summary>
+    //不管引用计数直接卸载（AssetBundleManager.CleanAll 用）
     public void Release(bool unloadAllLoadedObjects)
     {
         refCount = 0;

@@ -9,12 +9,10 @@ public class CustomStringReader
 
     public CustomStringReader(string text)
     {
-        this.text = text ?? string.Empty;
+        this.text = text;
     }
 
-    /// <summary>
-    /// 当前行的下一列；一行的最后一列读完后转到下一行；没有了返回 null
-    /// </summary>
+    //当前行的下一列；一行的最后一列读完后转到下一行；没有了返回 null
     public string ReadTab()
     {
         if (position >= text.Length && !afterTab)
@@ -39,9 +37,7 @@ public class CustomStringReader
         return field;
     }
 
-    /// <summary>
-    /// 当前行剩下的部分（不含换行）；没有了返回 null
-    /// </summary>
+    //当前行剩下的部分（不含换行）；没有了返回 null
     public string ReadLine()
     {
         if (position >= text.Length && !afterTab)
@@ -59,9 +55,7 @@ public class CustomStringReader
         return line;
     }
 
-    /// <summary>
-    /// 剩下的全部文本
-    /// </summary>
+    //剩下的全部文本
     public string ReadAll()
     {
         string rest = text.Substring(position);

@@ -4,9 +4,7 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// 数据表管理（挂在 GlobalModule 上）。
-/// 表格是 Tab 分隔的文本，第一行是表头，之后一行一条，由对应的 Pro 类按当前语言列解析。
-/// LoadLocalTable 读包里的 Resources/Table；GetData 再逐张读热更目录 HotFixAssets/Table 里更新过的表并报告进度。
+/// 数据表管理（挂在 GlobalModule 上）：表格是 Tab 分隔的文本，第一行是表头，之后一行一条，由对应的 Pro 类解析
 /// </summary>
 public class DownLoadDataManager : MonoBehaviour
 {
@@ -37,9 +35,7 @@ public class DownLoadDataManager : MonoBehaviour
         mLuaHander.Dispose();
     }
 
-    /// <summary>
-    /// 加载包里的表格
-    /// </summary>
+    //加载包里的表格
     public void LoadLocalTable()
     {
         if (mLuaHander.UseLua("LoadLocalTable"))
@@ -50,19 +46,12 @@ public class DownLoadDataManager : MonoBehaviour
         for (int i = 0; i < mTableNames.Length; i++)
         {
             TextAsset asset = Resources.Load(TablePath + mTableNames[i]) as TextAsset;
-            if (asset == null)
-            {
-                Debuger.LogError("table not found : " + mTableNames[i]);
-                continue;
-            }
             LoadTable(mTableNames[i], asset.text);
         }
         Debuger.Log("LoadLocalTable sceneStr = " + mSceneStrProDic.Count + " errorCode = " + mErrorCodeProDic.Count + " userAttr = " + userAttrDic.Count);
     }
 
-    /// <summary>
-    /// 读热更下来的表格（persistent HotFixAssets/Table/*.txt），每帧一张，进度报给 LoadingManger
-    /// </summary>
+    //读热更下来的表格（persistent HotFixAssets/Table/*.txt），每帧一张，进度报给 LoadingManger
     public void GetData()
     {
         if (mLuaHander.UseLua("GetData"))

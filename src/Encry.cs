@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -26,32 +25,14 @@ namespace MTooltip
             }
         }
 
-        /// <summary>
-        /// 不是 Encrypt 的结果时记录错误并原样返回
-        /// </summary>
         public static string Decrypt(string str)
         {
-            try
+            byte[] all = Convert.FromBase64String(str);
+            using (Aes aes = Aes.Create())
             {
-                byte[] all = Convert.FromBase64String(str);
-                using (Aes aes = Aes.Create())
-                {
-                    aes.Key = key;
-                    int ivLength = aes.BlockSize / 8;
-                    if (all.Length < ivLength * 2)
-                    {
-                        throw new CryptographicException("too short");
-                    }
-                    byte[] iv = new byte[ivLength];
-                    Buffer.BlockCopy(all, 0, iv, 0, ivLength);
-                    byte[] data = aes.DecryptCbc(new ReadOnlySpan<byte>(all, ivLength, all.Length - ivLength), iv);
-                    return Encoding.UTF8.GetString(data);
-                }
-            }
-            catch (Exception e) when (e is FormatException || e is CryptographicException)
-            {
-                Debuger.LogError("Encry.Decrypt: not an encrypted text, " + e.Message);
-                return str;
+                aes.Key = key;
+                //前 16 字节是 IV
+                return Encoding.UTF8.GetString(aes.DecryptCbc(all.AsSpan(16), all.AsSpan(0, 16)));
             }
         }
     }

@@ -1,8 +1,6 @@
 public static class GHTool
 {
-    /// <summary>
-    /// 字节数的简短显示：512B, 1.50KB, 2.30MB, 1.00GB
-    /// </summary>
+    //字节数的简短显示：512B, 1.50KB, 2.30MB, 1.00GB
     public static string ShowBytesInShortString(long bytes)
     {
         if (bytes < 1024)

@@ -3,17 +3,10 @@ using UnityEngine;
 
 public static class GetStreamingAssets
 {
-    /// <summary>
-    /// 读取 StreamingAssets 下的文件（root 为空时用 Application.streamingAssetsPath），不存在返回 null
-    /// </summary>
+    //读取 StreamingAssets 下的文件（streamingAssetsPath 为空时用 Application.streamingAssetsPath），不存在返回 null
     public static byte[] GetAsset(string path, string streamingAssetsPath = null)
     {
-        string root = string.IsNullOrEmpty(streamingAssetsPath) ? Application.streamingAssetsPath : streamingAssetsPath;
-        string file = Path.Combine(root, path.TrimStart('/', '\\'));
-        if (!File.Exists(file))
-        {
-            return null;
-        }
-        return File.ReadAllBytes(file);
+        string file = Path.Combine(string.IsNullOrEmpty(streamingAssetsPath) ? Application.streamingAssetsPath : streamingAssetsPath, path);
+        return File.Exists(file) ? File.ReadAllBytes(file) : null;
     }
 }

@@ -5,12 +5,10 @@ using UnityEngine;
 /// </summary>
 public static class MUITools
 {
-    /// <summary>
-    /// 复制 prefab 挂到 parent 下，位置归零
-    /// </summary>
+    //复制 prefab 挂到 parent 下，位置归零
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
-        GameObject go = Object.Instantiate(prefab) as GameObject;
+        GameObject go = Object.Instantiate(prefab);
         go.name = prefab.name;
         Transform t = go.transform;
         t.SetParent(parent.transform, false);

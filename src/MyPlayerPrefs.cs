@@ -37,9 +37,7 @@ public static class MyPlayerPrefs
         PlayerPrefs.DeleteKey(PwdKey);
     }
 
-    /// <summary>
-    /// 玩家选择的语言（LanguageEnum），0 = 没有选择
-    /// </summary>
+    //玩家选择的语言（LanguageEnum），0 = 没有选择
     public static int GetCurrentLanguage()
     {
         return PlayerPrefs.GetInt(CurrentLanguageKey, 0);

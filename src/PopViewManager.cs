@@ -4,20 +4,17 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// 弹窗管理（挂在 Ini 场景的 UI 根节点上，切场景不销毁）。
-/// 弹窗从 Resources/PopView/&lt;PopViewPath&gt; 加载，复制到本节点下，每种只开一个。
-/// 场景里要准备的子节点（字段由搭建场景的代码赋值）：
-///   loadingMask      全屏加载遮罩（默认隐藏），它的子节点 loadingIcon 是加载图标（默认隐藏）
-///   localLoadingMask 局部加载遮罩（默认隐藏）
-///   textTipsManager  飘字层（一直显示）：TextTipsManager + Canvas，textTipsSort 子节点，textLabel 飘字模板
+/// 弹窗管理（挂在 UI 根节点上，切场景不销毁）：弹窗从 Resources/PopView 加载到本节点下，每种只开一个
 /// </summary>
 public class PopViewManager : MonoBehaviour
 {
     public static PopViewManager Instance { get; private set; }
 
+    //全屏加载遮罩和它下面的加载图标，局部加载遮罩（默认隐藏）
     public GameObject loadingMask;
     public GameObject loadingIcon;
     public GameObject localLoadingMask;
+    //飘字层
     public TextTipsManager textTipsManager;
 
     //ShowLoading(false) 时加载图标延迟显示的秒数，回包快时不闪图标
@@ -41,11 +38,6 @@ public class PopViewManager : MonoBehaviour
 
     public static void CreatePopSingle(LobbyPopEnum popEnum, Action<GameObject> callBack = null)
     {
-        if (Instance == null)
-        {
-            Debuger.LogError("CreatePopSingle without PopViewManager : " + popEnum);
-            return;
-        }
         GameObject pop = Instance.OpenPop(popEnum);
         if (pop != null && callBack != null)
         {
@@ -55,31 +47,22 @@ public class PopViewManager : MonoBehaviour
 
     public static void ClosePop(GameObject go)
     {
-        if (Instance != null)
+        foreach (KeyValuePair<LobbyPopEnum, GameObject> pair in Instance.mPopDic)
         {
-            foreach (KeyValuePair<LobbyPopEnum, GameObject> pair in Instance.mPopDic)
+            if (pair.Value == go)
             {
-                if (pair.Value == go)
-                {
-                    Instance.mPopDic.Remove(pair.Key);
-                    break;
-                }
+                Instance.mPopDic.Remove(pair.Key);
+                break;
             }
         }
-        if (go != null)
-        {
-            Destroy(go);
-        }
+        Destroy(go);
     }
 
     public void CloseAllPop()
     {
         foreach (GameObject go in mPopDic.Values)
         {
-            if (go != null)
-            {
-                Destroy(go);
-            }
+            Destroy(go);
         }
         mPopDic.Clear();
     }
@@ -87,14 +70,14 @@ public class PopViewManager : MonoBehaviour
     private GameObject OpenPop(LobbyPopEnum popEnum)
     {
         GameObject pop;
-        if (mPopDic.TryGetValue(popEnum, out pop) && pop != null)
+        if (mPopDic.TryGetValue(popEnum, out pop))
         {
             pop.SetActive(true);
             return pop;
         }
 
         string path = GetPopPath(popEnum);
-        GameObject prefab = path == null ? null : Resources.Load(ResourcesPath.PopViewAssetsPath + path) as GameObject;
+        GameObject prefab = Resources.Load(ResourcesPath.PopViewAssetsPath + path) as GameObject;
         if (prefab == null)
         {
             Debuger.LogError("pop view not found : " + popEnum + " " + path);

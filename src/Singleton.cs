@@ -5,7 +5,6 @@ using System;
 /// </summary>
 public class Singleton<T> where T : class
 {
-    private static readonly object locker = new object();
     private static T instance;
 
     public static T Instance
@@ -14,13 +13,7 @@ public class Singleton<T> where T : class
         {
             if (instance == null)
             {
-                lock (locker)
-                {
-                    if (instance == null)
-                    {
-                        instance = (T)Activator.CreateInstance(typeof(T), true);
-                    }
-                }
+                instance = (T)Activator.CreateInstance(typeof(T), true);
             }
             return instance;
         }

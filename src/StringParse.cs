@@ -8,30 +8,19 @@ public static class StringParse
 {
     private static readonly Dictionary<string, string> cache = new Dictionary<string, string>();
 
-    /// <summary>
-    /// 相同内容的字符串只保留一份
-    /// </summary>
+    //相同内容的字符串只保留一份
     public static string GetCacheString(string str)
     {
-        if (str == null)
+        string cached;
+        if (!cache.TryGetValue(str, out cached))
         {
-            return null;
+            cached = str;
+            cache.Add(str, cached);
         }
-        lock (cache)
-        {
-            string cached;
-            if (!cache.TryGetValue(str, out cached))
-            {
-                cached = str;
-                cache.Add(str, cached);
-            }
-            return cached;
-        }
+        return cached;
     }
 
-    /// <summary>
-    /// 表格里的文字列：去掉首尾的引号，'|' 表示换行
-    /// </summary>
+    //表格里的文字列：去掉首尾的引号，'|' 表示换行
     public static string MultiLanguageString(string str)
     {
         if (string.IsNullOrEmpty(str))
@@ -45,12 +34,10 @@ public static class StringParse
         return GetCacheString(str.Replace('|', '\n'));
     }
 
-    /// <summary>
-    /// "1,2,3" 转 int 数组，空串为空数组
-    /// </summary>
+    //"1,2,3" 转 int 数组，空串为空数组
     public static int[] StringToIntList(string str)
     {
-        if (string.IsNullOrEmpty(str) || str.Trim().Length == 0)
+        if (string.IsNullOrWhiteSpace(str))
         {
             return new int[0];
         }

@@ -12,19 +12,13 @@ public class TimeManager
     private const string FullFormat = DayFormat + " " + SecondFormat;
     private const int DaySeconds = 86400;
 
-    /// <summary>
-    /// 时区偏移（秒），默认本机时区
-    /// </summary>
+    //时区偏移（秒），默认本机时区
     public static int _timeZoneOffset = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalSeconds;
 
-    /// <summary>
-    /// 服务器时间 - 本地时间（秒）
-    /// </summary>
+    //服务器时间 - 本地时间（秒）
     private static int synOffset = 0;
 
-    /// <summary>
-    /// 服务器下发的时区（小时，如 8 表示 UTC+8）
-    /// </summary>
+    //服务器下发的时区（小时，如 8 表示 UTC+8）
     public static void SetTimeZoneOffset(int timeZone)
     {
         _timeZoneOffset = timeZone * 3600;
@@ -40,9 +34,7 @@ public class TimeManager
         return (DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds;
     }
 
-    /// <summary>
-    /// 毫秒时间戳转 epoch
-    /// </summary>
+    //毫秒时间戳转 epoch
     public static int GetEpochByLongTime(long time)
     {
         return (int)(time / 1000);
@@ -58,18 +50,14 @@ public class TimeManager
         return GetEpoch() + synOffset;
     }
 
-    /// <summary>
-    /// 记录服务器当前时间，返回与本地时间的差值
-    /// </summary>
+    //记录服务器当前时间，返回与本地时间的差值
     public static int SetTimeSynServer(int nowEpoch)
     {
         synOffset = nowEpoch - GetEpoch();
         return synOffset;
     }
 
-    /// <summary>
-    /// 今天已过去的秒数（服务器时间）
-    /// </summary>
+    //今天已过去的秒数（服务器时间）
     public static int GetSecond()
     {
         int now = GetEpochSyn();
@@ -81,9 +69,7 @@ public class TimeManager
         return GetEpochSyn() + deltaTime;
     }
 
-    /// <summary>
-    /// date: yyyy-MM-dd, time: HH:mm:ss
-    /// </summary>
+    //date: yyyy-MM-dd, time: HH:mm:ss
     public static int GetEpochFormStr(string date, string time)
     {
         return GetUTFromFullTimeString(date.Trim() + " " + time.Trim());
@@ -99,9 +85,7 @@ public class TimeManager
         return GetTimeString(timeStamp, DayFormat);
     }
 
-    /// <summary>
-    /// 1 = 星期一 ... 7 = 星期日
-    /// </summary>
+    //1 = 星期一 ... 7 = 星期日
     public static int GetWeekDay(int time)
     {
         int day = (int)ToLocal(time).DayOfWeek;
@@ -118,25 +102,19 @@ public class TimeManager
         return GetTimeString(epoch, "HH时mm分ss秒");
     }
 
-    /// <summary>
-    /// 今天（服务器时间）HH:mm:ss 时刻的 epoch
-    /// </summary>
+    //今天（服务器时间）HH:mm:ss 时刻的 epoch
     public static int GetNowDayEpochFromString(string timeString)
     {
         return GetStartDay(GetEpochSyn()) + GetUTFromTimeString(timeString);
     }
 
-    /// <summary>
-    /// formatStr 为 .NET 日期格式，如 yyyy/MM/dd HH:mm
-    /// </summary>
+    //formatStr 为 .NET 日期格式，如 yyyy/MM/dd HH:mm
     public static string GetTimeString(int time, string formatStr)
     {
         return ToLocal(time).ToString(formatStr, CultureInfo.InvariantCulture);
     }
 
-    /// <summary>
-    /// 同上，格式中的日期分隔符 '/' 换成 delimeter
-    /// </summary>
+    //同上，格式中的日期分隔符 '/' 换成 delimeter
     public static string GetTimeString(int time, string formatStr, string delimeter)
     {
         DateTimeFormatInfo info = (DateTimeFormatInfo)CultureInfo.InvariantCulture.DateTimeFormat.Clone();
@@ -149,9 +127,7 @@ public class TimeManager
         return DateTime.Parse(timeStr, CultureInfo.InvariantCulture);
     }
 
-    /// <summary>
-    /// 已过去 second 秒的描述
-    /// </summary>
+    //已过去 second 秒的描述
     public static string GetTimeBeforeStr(int second)
     {
         if (second >= DaySeconds)
@@ -169,9 +145,7 @@ public class TimeManager
         return "刚刚";
     }
 
-    /// <summary>
-    /// 距离 time（epoch）还有多久的描述
-    /// </summary>
+    //距离 time（epoch）还有多久的描述
     public static string GetTimeAfterStr(int time)
     {
         int left = Math.Max(time - GetEpochSyn(), 0);
@@ -190,26 +164,20 @@ public class TimeManager
         return left + "秒后";
     }
 
-    /// <summary>
-    /// yyyy-MM-dd HH:mm:ss 转 epoch
-    /// </summary>
+    //yyyy-MM-dd HH:mm:ss 转 epoch
     public static int GetUTFromFullTimeString(string timeString)
     {
         DateTime time = DateTime.ParseExact(timeString.Trim(), FullFormat, CultureInfo.InvariantCulture);
         return ToEpoch(DateTime.SpecifyKind(time, DateTimeKind.Utc));
     }
 
-    /// <summary>
-    /// HH:mm:ss 转当天的秒数
-    /// </summary>
+    //HH:mm:ss 转当天的秒数
     public static int GetUTFromTimeString(string timeString)
     {
         return (int)TimeSpan.Parse(timeString.Trim(), CultureInfo.InvariantCulture).TotalSeconds;
     }
 
-    /// <summary>
-    /// time 所在那天 0 点的 epoch
-    /// </summary>
+    //time 所在那天 0 点的 epoch
     public static int GetStartDay(int time)
     {
         long local = (long)time + _timeZoneOffset;

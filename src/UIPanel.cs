@@ -21,9 +21,7 @@ public class UIPanel : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// 比所有启用面板都高的下一个层级
-    /// </summary>
+    //比所有启用面板都高的下一个层级
     public static int nextUnusedDepth
     {
         get

@@ -9,11 +9,6 @@ public class UISprite : Image
     //为 true 时 ResetPivot 用精灵自己的轴心
     public bool pivotUseSprite;
 
-    private RectTransform rectTransform
-    {
-        get { return (RectTransform)transform; }
-    }
-
     public int Height
     {
         get { return Mathf.RoundToInt(rectTransform.sizeDelta.y); }
@@ -22,7 +17,7 @@ public class UISprite : Image
 
     public void ResetPivot()
     {
-        if (sprite != null && sprite.rect.width > 0 && sprite.rect.height > 0)
+        if (sprite.rect.width > 0 && sprite.rect.height > 0)
         {
             rectTransform.pivot = new Vector2(sprite.pivot.x / sprite.rect.width, sprite.pivot.y / sprite.rect.height);
         }

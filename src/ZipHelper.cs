@@ -4,15 +4,12 @@ using System.IO.Compression;
 
 public static class ZipHelper
 {
-    /// <summary>
-    /// 解压 zip 到 outDir（覆盖已有文件）；process.outSize 为解压后总字节数，inSize 为已写出字节数
-    /// </summary>
-    public static bool UnZip(string zipFile, string outDir, DeCompressProcess process, out string error)
+    //解压 zip 到 outDir（覆盖已有文件）；process.outSize 为解压后总字节数，inSize 为已写出字节数
+    public static void UnZip(string zipFile, string outDir, DeCompressProcess process, out string error)
     {
         error = string.Empty;
         try
         {
-            string root = Path.GetFullPath(outDir);
             using (ZipArchive archive = ZipFile.OpenRead(zipFile))
             {
                 long total = 0;
@@ -26,8 +23,8 @@ public static class ZipHelper
                 byte[] buffer = new byte[81920];
                 foreach (ZipArchiveEntry entry in archive.Entries)
                 {
-                    string path = Path.GetFullPath(Path.Combine(root, entry.FullName));
-                    if (entry.FullName.EndsWith("/") || entry.FullName.EndsWith("\\"))
+                    string path = Path.Combine(outDir, entry.FullName);
+                    if (entry.Name.Length == 0)
                     {
                         Directory.CreateDirectory(path);
                         continue;
@@ -45,13 +42,11 @@ public static class ZipHelper
                     }
                 }
             }
-            return true;
         }
         catch (Exception e)
         {
             error = e.Message;
             Debuger.LogError("UnZip " + zipFile + " error : " + e);
-            return false;
         }
     }
 }

@@ -16,19 +16,14 @@ public static class Program
         int maxFrames = 100000;
         for (int i = 0; i < args.Length; i++)
         {
-            if (args[i] == "--frames" && i + 1 < args.Length)
+            if (args[i] == "--frames")
             {
                 maxFrames = int.Parse(args[++i]);
             }
-            else if (args[i] == "--scene" && i + 1 < args.Length)
+            else if (args[i] == "--scene")
             {
-                // the game starts at Ini (GlobalModule); the map editor is a stand-alone tool scene
-                scene = args[++i];
-                if (scene != "Ini" && scene != "MapEditor")
-                {
-                    Console.Error.WriteLine("--scene takes Ini or MapEditor");
-                    return 2;
-                }
+                // the game starts at Ini (GlobalModule and its expiry check); the map editor is the one stand-alone tool scene
+                scene = args[++i] == "MapEditor" ? "MapEditor" : "Ini";
             }
             else
             {
@@ -61,15 +56,12 @@ public class Player
 
     public int Left
     {
-        get { return Math.Max(0, maxFrames - Total); }
+        get { return maxFrames - Total; }
     }
 
     public void Frames(int n)
     {
-        if (!Host.QuitRequested)
-        {
-            Total += Host.Run(Math.Min(n, Left));
-        }
+        Total += Host.Run(Math.Min(n, Left));
     }
 
     // Runs the script's commands; false when it ended with `quit`.

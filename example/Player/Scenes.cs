@@ -8,10 +8,10 @@ using UnityEngine.UI;
 public static class Scenes
 {
     // Prefabs that scenes reference directly (in Unity: asset links in the scene), kept under the host's own paths.
-    public const string AudioManagerPrefab = "Host/AudioManager";
-    public const string TextTipsInfoPrefab = "Host/TextTipsInfo";
-    public const string AccountInfoShowPrefab = "Host/AccountInfoShow";
-    public const string MapItemPrefab = "Host/MapEditor/";
+    const string AudioManagerPrefab = "Host/AudioManager";
+    const string TextTipsInfoPrefab = "Host/TextTipsInfo";
+    const string AccountInfoShowPrefab = "Host/AccountInfoShow";
+    const string MapItemPrefab = "Host/MapEditor/";
 
     // The map editor's toolbar items and the item each one places (CMapCamera drops the toolbar name's last letter).
     public static readonly string[] MapItems =
@@ -91,7 +91,6 @@ public static class Scenes
     public static GameObject UiRoot()
     {
         GameObject root = Ui("UIRoot", null);
-        root.AddComponent<Canvas>();
         PopViewManager manager = root.AddComponent<PopViewManager>();
         manager.loadingMask = Ui("loadingMask", root);
         manager.loadingIcon = Ui("loadingIcon", manager.loadingMask);
@@ -125,7 +124,6 @@ public static class Scenes
         go.AddComponent<UIPanel>();
         TipsManager tips = go.AddComponent<TipsManager>();
         tips.background = Ui("background", go);
-        tips.background.AddComponent<Image>();
         tips.background.AddComponent<BoxCollider>();
         tips.tittleObj = Ui("tittle", go);
         tips.tittleLabel = Label("tittleLabel", tips.tittleObj);
@@ -140,7 +138,6 @@ public static class Scenes
     static GameObject Button(string name, GameObject parent, string text)
     {
         GameObject go = Ui(name, parent);
-        go.AddComponent<Image>();
         if (text != null)
         {
             Label("Text", go, text);
@@ -158,7 +155,6 @@ public static class Scenes
     public static void CheckAssets()
     {
         GameObject root = Ui("CheckAssets", null);
-        root.AddComponent<Canvas>();
         CheckAssets check = root.AddComponent<CheckAssets>();
         check.backTex = new[] { Ui("bg0", root).AddComponent<Image>(), Ui("bg1", root).AddComponent<Image>() };
         check.taskProcess = Ui("taskProcess", root).AddComponent<Slider>();
@@ -170,7 +166,6 @@ public static class Scenes
     public static void Loading()
     {
         GameObject root = Ui("Loading", null);
-        root.AddComponent<Canvas>();
         LoadingManger loading = root.AddComponent<LoadingManger>();
         loading.bar = Ui("bar", root).AddComponent<Slider>();
         loading.tipsLabel = Label("tipsLabel", root);
@@ -179,12 +174,10 @@ public static class Scenes
     public static void Login()
     {
         GameObject root = Ui("Login", null);
-        root.AddComponent<Canvas>();
         GameObject list = Ui("AccountList", root);
         AccountListManager accounts = list.AddComponent<AccountListManager>();
         accounts.showAccountToggle = Ui("showAccountToggle", list).AddComponent<Toggle>();
         accounts.closeBg = Ui("closeBg", list);
-        accounts.closeBg.AddComponent<Image>();
         accounts.mWrapContent = Ui("content", list).AddComponent<UISprite>();
         accounts.accountPrefab = Prefab(AccountInfoShowPrefab);
     }
@@ -192,7 +185,6 @@ public static class Scenes
     public static GameObject AccountInfoShow()
     {
         GameObject go = Ui("AccountInfoShow", null);
-        go.AddComponent<Image>();
         AccountInfoShow show = go.AddComponent<AccountInfoShow>();
         show.accountLabel = Label("accountLabel", go);
         show.delBtn = Button("delBtn", go, null);
@@ -215,7 +207,6 @@ public static class Scenes
         editor.rectMat = new Material();
 
         GameObject canvas = Ui("Canvas", null);
-        canvas.AddComponent<Canvas>();
         editor.m_Canvas = canvas;
 
         GameObject map = Ui("Map", canvas);

@@ -1,4 +1,4 @@
-// Stand-in for DOTween (DG.Tweening): the settings and control extensions and the uGUI DOFade shortcut. Written for this project.
+// Stand-in for DOTween (DG.Tweening): the settings extensions and the uGUI DOFade shortcut. Written for this project.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -29,7 +29,7 @@ namespace DG.Tweening
         // The engine stand-in's AnimationCurve holds no keys, so there is no curve to follow.
         public static T SetEase<T>(this T t, AnimationCurve animCurve) where T : Tween
         {
-            throw new NotSupportedException("SetEase(AnimationCurve): the engine stand-in's AnimationCurve has no keys; use an Ease or an EaseFunction");
+            throw new NotSupportedException("SetEase(AnimationCurve): the stand-in AnimationCurve has no keys");
         }
 
         public static T SetRecyclable<T>(this T t) where T : Tween { return Set(t, s => s.recyclable = true); }
@@ -95,17 +95,6 @@ namespace DG.Tweening
         }
     }
 
-    public static class TweenExtensions
-    {
-        public static void Kill(this Tween t, bool complete = false) { t.Kill(complete); }
-        public static T Pause<T>(this T t) where T : Tween { t.Pause(); return t; }
-        public static T Play<T>(this T t) where T : Tween { t.Play(); return t; }
-        public static void Rewind(this Tween t, bool includeDelay = true) { t.Rewind(includeDelay); }
-        public static bool IsActive(this Tween t) { return t.active; }
-        public static bool IsPlaying(this Tween t) { return t.active && t.playing; }
-        public static bool IsComplete(this Tween t) { return t.complete; }
-    }
-
     public static class DOTweenModuleUI
     {
         public static TweenerCore<Color, Color, ColorOptions> DOFade(this Image target, float endValue, float duration)
@@ -120,7 +109,7 @@ namespace DG.Tweening
 
         static TweenerCore<Color, Color, ColorOptions> Fade(Graphic target, float endValue, float duration)
         {
-            return DOTween.ToAlpha(() => target.color, c => target.color = c, endValue, duration).SetTarget(target);
+            return DOTween.Create(ColorPlugin.Instance, () => target.color, c => target.color = c, new Color(0, 0, 0, endValue), duration).SetTarget(target);
         }
     }
 }

@@ -20,8 +20,8 @@ namespace DG.Tweening
 
     public enum LoopType { Restart, Yoyo, Incremental }
 
-    // Normal and Fixed tweens advance in Update (this player loop has no physics step), Late ones in LateUpdate,
-    // Manual ones only through DOTween.ManualUpdate.
+    // Normal and Fixed tweens advance in Update (this player loop has no physics step), Late ones in LateUpdate;
+    // nothing here makes a manual update.
     public enum UpdateType { Normal, Late, Fixed, Manual }
 
     public enum ScrambleMode { None, All, Uppercase, Lowercase, Numerals, Custom }
@@ -30,7 +30,8 @@ namespace DG.Tweening
     public delegate void TweenCallback<in T>(T value);
     public delegate float EaseFunction(float time, float duration, float overshootOrAmplitude, float period);
 
-    // What SetAs copies from another tween or from a TweenParams.
+    // What SetAs copies from another tween or from a TweenParams. Nothing here looks tweens up by id or rewinds them,
+    // and game time has no time scale, so an independent update is the same step.
     internal class TweenSettings
     {
         internal object id, target;
@@ -53,11 +54,6 @@ namespace DG.Tweening
     public class TweenParams
     {
         internal TweenSettings s = new TweenSettings();
-
-        public TweenParams SetDelay(float delay) { s.delay = delay; return this; }
-        public TweenParams SetEase(Ease ease) { s.ease = ease; s.customEase = null; return this; }
-        public TweenParams SetLoops(int loops, LoopType loopType = LoopType.Restart) { s.loops = loops == 0 ? 1 : loops; s.loopType = loopType; return this; }
-        public TweenParams OnComplete(TweenCallback action) { s.onComplete = action; return this; }
     }
 
     public abstract class Tween
@@ -66,7 +62,7 @@ namespace DG.Tweening
         internal float duration;
         internal double position, elapsedDelay;                 // summed in double so that N frames of 1/N s make 1 s
         internal int completedLoops;
-        internal bool active, playing, started, complete;
+        internal bool playing, started, complete;          // not playing: completed without autoKill
 
         internal abstract void Startup();                        // after the delay: read the start value, work out the change
         internal abstract float ChangeSize();                    // how far the value moves (speed-based duration)
@@ -78,13 +74,13 @@ namespace DG.Tweening
             duration = newDuration;
             position = elapsedDelay = 0;
             completedLoops = 0;
-            active = playing = true;
+            playing = true;
             started = complete = false;
         }
 
         internal void Advance(float dt)
         {
-            if (!active || !playing)
+            if (!playing)
             {
                 return;
             }
@@ -92,7 +88,6 @@ namespace DG.Tweening
             if (s.target is UnityEngine.Object && unityTarget == null)
             {
                 // the target was destroyed: the tween goes away without callbacks
-                active = false;
                 DOTween.Remove(this);
                 return;
             }
@@ -112,10 +107,6 @@ namespace DG.Tweening
                 }
                 s.onStart?.Invoke();
                 s.onPlay?.Invoke();
-                if (!active || !playing)
-                {
-                    return;
-                }
             }
             position += dt;
             int steps = 0;
@@ -139,20 +130,22 @@ namespace DG.Tweening
             }
             ApplyPosition();
             s.onUpdate?.Invoke();
-            for (; steps > 0 && active; steps--)
+            for (; steps > 0; steps--)
             {
                 s.onStepComplete?.Invoke();
             }
-            if (complete && active)
+            if (complete)
             {
                 s.onComplete?.Invoke();
                 if (s.autoKill)
                 {
-                    Kill(false);
+                    DOTween.Remove(this);
+                    s.onKill?.Invoke();
                 }
                 else
                 {
-                    Pause();
+                    playing = false;
+                    s.onPause?.Invoke();
                 }
             }
         }
@@ -168,66 +161,6 @@ namespace DG.Tweening
             float eased = s.customEase != null ? s.customEase(x, 1f, s.overshootOrAmplitude, s.period) : Easing.Evaluate(s.ease, x, s.overshootOrAmplitude, s.period);
             Apply(eased, s.loopType == LoopType.Incremental ? loop : 0);
         }
-
-        internal void Kill(bool completeFirst)
-        {
-            if (!active)
-            {
-                return;
-            }
-            if (completeFirst && !complete && s.loops >= 0)
-            {
-                playing = true;
-                s.autoKill = true;
-                Advance(float.MaxValue);                        // runs to the end: OnComplete, then killed with OnKill
-                return;
-            }
-            active = false;
-            DOTween.Remove(this);
-            s.onKill?.Invoke();
-        }
-
-        internal void Pause()
-        {
-            if (active && playing)
-            {
-                playing = false;
-                s.onPause?.Invoke();
-            }
-        }
-
-        internal void Play()
-        {
-            if (active && !playing)
-            {
-                playing = true;
-                if (started)
-                {
-                    s.onPlay?.Invoke();
-                }
-            }
-        }
-
-        internal void Rewind(bool includeDelay)
-        {
-            bool atStart = position == 0 && completedLoops == 0 && (!includeDelay || elapsedDelay == 0);
-            position = 0;
-            completedLoops = 0;
-            complete = false;
-            playing = false;
-            if (includeDelay)
-            {
-                elapsedDelay = 0;
-            }
-            if (started)
-            {
-                ApplyPosition();
-            }
-            if (!atStart)
-            {
-                s.onRewind?.Invoke();
-            }
-        }
     }
 
     public abstract class Tweener : Tween
@@ -239,94 +172,51 @@ namespace DG.Tweening
         internal abstract void SetFrom(bool isRelative);
     }
 
-    // Progress x in [0, 1] to eased progress. Elastic and Back read the amplitude/overshoot and period set with SetEase.
+    // Progress x in [0, 1] to eased progress. Each family has an "in" curve; "out" (but OutElastic's own) and "in-out"
+    // are made from it. Elastic and Back read the amplitude/overshoot and period set with SetEase.
     internal static class Easing
     {
         internal static float Evaluate(Ease ease, float x, float overshoot, float period)
         {
-            double t = x;
-            switch (ease)
-            {
-                case Ease.Linear: return x;
-                case Ease.InSine: return (float)(1 - Math.Cos(t * Math.PI / 2));
-                case Ease.OutSine: return (float)Math.Sin(t * Math.PI / 2);
-                case Ease.InOutSine: return (float)(-(Math.Cos(Math.PI * t) - 1) / 2);
-                case Ease.InQuad: return Power(t, 2, 0);
-                case Ease.InOutQuad: return Power(t, 2, 2);
-                case Ease.InCubic: return Power(t, 3, 0);
-                case Ease.OutCubic: return Power(t, 3, 1);
-                case Ease.InOutCubic: return Power(t, 3, 2);
-                case Ease.InQuart: return Power(t, 4, 0);
-                case Ease.OutQuart: return Power(t, 4, 1);
-                case Ease.InOutQuart: return Power(t, 4, 2);
-                case Ease.InQuint: return Power(t, 5, 0);
-                case Ease.OutQuint: return Power(t, 5, 1);
-                case Ease.InOutQuint: return Power(t, 5, 2);
-                case Ease.InExpo: return t == 0 ? 0 : (float)Math.Pow(2, 10 * t - 10);
-                case Ease.OutExpo: return t == 1 ? 1 : (float)(1 - Math.Pow(2, -10 * t));
-                case Ease.InOutExpo:
-                    if (t == 0 || t == 1) return x;
-                    return (float)(t < 0.5 ? Math.Pow(2, 20 * t - 10) / 2 : (2 - Math.Pow(2, -20 * t + 10)) / 2);
-                case Ease.InCirc: return (float)(1 - Math.Sqrt(1 - t * t));
-                case Ease.OutCirc: return (float)Math.Sqrt(1 - (t - 1) * (t - 1));
-                case Ease.InOutCirc:
-                    return (float)(t < 0.5 ? (1 - Math.Sqrt(1 - 4 * t * t)) / 2 : (Math.Sqrt(1 - Math.Pow(-2 * t + 2, 2)) + 1) / 2);
-                case Ease.InBack: return (float)((overshoot + 1) * t * t * t - overshoot * t * t);
-                case Ease.OutBack: return (float)(1 + (overshoot + 1) * Math.Pow(t - 1, 3) + overshoot * Math.Pow(t - 1, 2));
-                case Ease.InOutBack:
-                    double c = overshoot * 1.525;
-                    return (float)(t < 0.5
-                        ? Math.Pow(2 * t, 2) * ((c + 1) * 2 * t - c) / 2
-                        : (Math.Pow(2 * t - 2, 2) * ((c + 1) * (2 * t - 2) + c) + 2) / 2);
-                case Ease.InElastic: return Elastic(t, overshoot, period, 0);
-                case Ease.OutElastic: return Elastic(t, overshoot, period, 1);
-                case Ease.InOutElastic: return Elastic(t, overshoot, period, 2);
-                case Ease.InBounce: return 1 - BounceOut(1 - t);
-                case Ease.OutBounce: return BounceOut(t);
-                case Ease.InOutBounce: return t < 0.5 ? (1 - BounceOut(1 - 2 * t)) / 2 : (1 + BounceOut(2 * t - 1)) / 2;
-                default: return Power(t, 2, 1);                  // OutQuad, also for Unset (the default ease)
-            }
+            if (ease == Ease.Linear) return x;
+            int e = (ease == Ease.Unset ? (int)Ease.OutQuad : (int)ease) - (int)Ease.InSine;   // OutQuad is the default ease
+            int family = e / 3, mode = e % 3;
+            if (mode == 0) return (float)In(family, x, overshoot, period);
+            if (mode == 1) return (float)(family == 7 ? Elastic(x, overshoot, period, true) : 1 - In(family, 1 - x, overshoot, period));
+            return (float)(x < 0.5 ? In(family, 2 * x, overshoot, period) / 2 : 1 - In(family, 2 - 2 * x, overshoot, period) / 2);
         }
 
-        // mode 0: in, 1: out, 2: in-out
-        static float Power(double t, int n, int mode)
+        // families in Ease order: Sine, Quad, Cubic, Quart, Quint, Expo, Circ, Elastic, Back, Bounce
+        static double In(int family, double t, double s, double period)
         {
-            if (mode == 0) return (float)Math.Pow(t, n);
-            if (mode == 1) return (float)(1 - Math.Pow(1 - t, n));
-            return (float)(t < 0.5 ? Math.Pow(2, n - 1) * Math.Pow(t, n) : 1 - Math.Pow(-2 * t + 2, n) / 2);
+            switch (family)
+            {
+                case 0: return 1 - Math.Cos(t * Math.PI / 2);
+                case 5: return t == 0 ? 0 : Math.Pow(2, 10 * t - 10);
+                case 6: return 1 - Math.Sqrt(1 - t * t);
+                case 7: return Elastic(t, s, period, false);
+                case 8: return (s + 1) * t * t * t - s * t * t;
+                case 9: return 1 - BounceOut(1 - t);
+                default: return Math.Pow(t, family + 1);
+            }
         }
 
-        static float Elastic(double t, double amplitude, double period, int mode)
+        static double Elastic(double t, double amplitude, double period, bool outward)
         {
-            if (t == 0 || t == 1) return (float)t;
-            double p = period > 0 ? period : (mode == 2 ? 0.45 : 0.3);
-            double a = amplitude, shift;
-            if (a < 1)
-            {
-                a = 1;
-                shift = p / 4;
-            }
-            else
-            {
-                shift = p / (2 * Math.PI) * Math.Asin(1 / a);
-            }
-            double w = 2 * Math.PI / p;
-            if (mode == 0) return (float)(-(a * Math.Pow(2, 10 * (t - 1)) * Math.Sin((t - 1 - shift) * w)));
-            if (mode == 1) return (float)(a * Math.Pow(2, -10 * t) * Math.Sin((t - shift) * w) + 1);
-            t = t * 2 - 1;
-            return (float)(t < 0
-                ? -0.5 * a * Math.Pow(2, 10 * t) * Math.Sin((t - shift) * w)
-                : 0.5 * a * Math.Pow(2, -10 * t) * Math.Sin((t - shift) * w) + 1);
+            if (t == 0 || t == 1) return t;
+            double p = period > 0 ? period : 0.3, a = Math.Max(amplitude, 1);
+            double shift = p / (2 * Math.PI) * Math.Asin(1 / a), w = 2 * Math.PI / p;
+            return outward ? a * Math.Pow(2, -10 * t) * Math.Sin((t - shift) * w) + 1 : -a * Math.Pow(2, 10 * (t - 1)) * Math.Sin((t - 1 - shift) * w);
         }
 
-        static float BounceOut(double t)
+        static double BounceOut(double t)
         {
             const double n = 7.5625, d = 2.75;
-            if (t < 1 / d) return (float)(n * t * t);
-            if (t < 2 / d) { t -= 1.5 / d; return (float)(n * t * t + 0.75); }
-            if (t < 2.5 / d) { t -= 2.25 / d; return (float)(n * t * t + 0.9375); }
+            if (t < 1 / d) return n * t * t;
+            if (t < 2 / d) { t -= 1.5 / d; return n * t * t + 0.75; }
+            if (t < 2.5 / d) { t -= 2.25 / d; return n * t * t + 0.9375; }
             t -= 2.625 / d;
-            return (float)(n * t * t + 0.984375);
+            return n * t * t + 0.984375;
         }
     }
 
@@ -346,34 +236,7 @@ namespace DG.Tweening
             return Create(StringPlugin.Instance, getter, setter, endValue, duration);
         }
 
-        public static TweenerCore<Color, Color, ColorOptions> ToAlpha(DOGetter<Color> getter, DOSetter<Color> setter, float endValue, float duration)
-        {
-            TweenerCore<Color, Color, ColorOptions> t = Create(ColorPlugin.Instance, getter, setter, new Color(0, 0, 0, endValue), duration);
-            t.plugOptions.alphaOnly = true;
-            return t;
-        }
-
-        // Kills the tweens with this id or target; returns how many.
-        public static int Kill(object targetOrId, bool complete = false)
-        {
-            int count = 0;
-            foreach (Tween t in tweens.ToArray())
-            {
-                if (t.active && (Equals(t.s.id, targetOrId) || Equals(t.s.target, targetOrId)))
-                {
-                    t.Kill(complete);
-                    count++;
-                }
-            }
-            return count;
-        }
-
-        public static void ManualUpdate(float deltaTime, float unscaledDeltaTime)
-        {
-            Step(UpdateType.Manual, deltaTime, unscaledDeltaTime);
-        }
-
-        static TweenerCore<T1, T2, TPlugOptions> Create<T1, T2, TPlugOptions>(TweenPlugin<T1, T2, TPlugOptions> plugin, DOGetter<T1> getter, DOSetter<T1> setter, T2 endValue, float duration) where TPlugOptions : struct
+        internal static TweenerCore<T1, T2, TPlugOptions> Create<T1, T2, TPlugOptions>(TweenPlugin<T1, T2, TPlugOptions> plugin, DOGetter<T1> getter, DOSetter<T1> setter, T2 endValue, float duration) where TPlugOptions : struct
         {
             int i = pool.FindIndex(p => p is TweenerCore<T1, T2, TPlugOptions>);
             TweenerCore<T1, T2, TPlugOptions> t = i >= 0 ? (TweenerCore<T1, T2, TPlugOptions>)pool[i] : new TweenerCore<T1, T2, TPlugOptions>();
@@ -403,14 +266,14 @@ namespace DG.Tweening
             }
         }
 
-        internal static void Step(UpdateType updateType, float deltaTime, float unscaledDeltaTime)
+        internal static void Step(UpdateType updateType, float deltaTime)
         {
             foreach (Tween t in tweens.ToArray())
             {
                 UpdateType type = t.s.updateType == UpdateType.Fixed ? UpdateType.Normal : t.s.updateType;
                 if (type == updateType)
                 {
-                    t.Advance(t.s.isIndependentUpdate ? unscaledDeltaTime : deltaTime);
+                    t.Advance(deltaTime);
                 }
             }
         }
@@ -422,18 +285,17 @@ namespace DG.Tweening.Core
     public delegate T DOGetter<out T>();
     public delegate void DOSetter<in T>(T pNewValue);
 
-    // Lives on the hidden "[DOTween]" GameObject and advances every tween each frame by game time (which has no time
-    // scale here, so independent-update tweens get the same step).
+    // Lives on the hidden "[DOTween]" GameObject and advances every tween each frame by game time.
     public class DOTweenComponent : MonoBehaviour
     {
         void Update()
         {
-            DOTween.Step(UpdateType.Normal, Time.deltaTime, Time.deltaTime);
+            DOTween.Step(UpdateType.Normal, Time.deltaTime);
         }
 
         void LateUpdate()
         {
-            DOTween.Step(UpdateType.Late, Time.deltaTime, Time.deltaTime);
+            DOTween.Step(UpdateType.Late, Time.deltaTime);
         }
     }
 
@@ -587,25 +449,20 @@ namespace DG.Tweening.Core
         }
     }
 
+    // Fades (DOFade): only the alpha moves; the rest of the colour is read back at each step.
     internal class ColorPlugin : TweenPlugin<Color, Color, ColorOptions>
     {
         internal static readonly ColorPlugin Instance = new ColorPlugin();
 
         internal override Color ToValue(Color value) { return value; }
-        internal override Color Add(Color a, Color b) { return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a); }
-        internal override Color Diff(Color end, Color start) { return new Color(end.r - start.r, end.g - start.g, end.b - start.b, end.a - start.a); }
-
-        internal override float Size(ColorOptions o, Color c)
-        {
-            return o.alphaOnly ? Math.Abs(c.a) : Math.Max(Math.Max(Math.Abs(c.r), Math.Abs(c.g)), Math.Max(Math.Abs(c.b), Math.Abs(c.a)));
-        }
+        internal override Color Add(Color a, Color b) { return new Color(a.r, a.g, a.b, a.a + b.a); }
+        internal override Color Diff(Color end, Color start) { return new Color(0, 0, 0, end.a - start.a); }
+        internal override float Size(ColorOptions o, Color c) { return Math.Abs(c.a); }
 
         internal override Color Evaluate(TweenerCore<Color, Color, ColorOptions> t, float eased, int increments)
         {
-            float f = increments + eased;
-            Color s = t.startValue, c = t.changeValue;
-            Color result = t.plugOptions.alphaOnly ? t.getter() : new Color(s.r + c.r * f, s.g + c.g * f, s.b + c.b * f, 0);
-            result.a = s.a + c.a * f;
+            Color result = t.getter();
+            result.a = t.startValue.a + t.changeValue.a * (increments + eased);
             return result;
         }
     }
@@ -708,6 +565,5 @@ namespace DG.Tweening.Plugins.Options
 
     public struct ColorOptions
     {
-        public bool alphaOnly;
     }
 }

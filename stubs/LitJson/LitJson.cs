@@ -1,10 +1,8 @@
 // Stand-in for LitJson: JsonData and JsonMapper as the game calls them, handing the work on to System.Text.Json. Written for this project.
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
-using System.Text.Json.Serialization;
 
 namespace LitJson
 {
@@ -32,13 +30,8 @@ namespace LitJson
         {
             get
             {
-                JsonObject obj = node as JsonObject;
-                if (obj == null)
-                {
-                    throw new InvalidOperationException("JsonData is not an object");
-                }
                 JsonNode child;
-                if (!obj.TryGetPropertyValue(prop_name, out child))
+                if (!node.AsObject().TryGetPropertyValue(prop_name, out child))
                 {
                     throw new KeyNotFoundException("The given key '" + prop_name + "' was not present");
                 }
@@ -50,13 +43,7 @@ namespace LitJson
                 {
                     node = new JsonObject();
                 }
-                JsonObject obj = node as JsonObject;
-                if (obj == null)
-                {
-                    throw new InvalidOperationException("JsonData is not an object");
-                }
-                JsonNode child = value == null ? null : value.node;
-                obj[prop_name] = child != null && child.Parent != null ? child.DeepClone() : child;
+                node[prop_name] = value.node;
             }
         }
 
@@ -70,26 +57,21 @@ namespace LitJson
             return new JsonData(JsonValue.Create(data));
         }
 
+        // Throws when the value is not a boolean.
         public static explicit operator bool(JsonData data)
         {
-            bool b;
-            JsonValue v = data.node as JsonValue;
-            if (v == null || !v.TryGetValue(out b))
-            {
-                throw new InvalidCastException("Instance of JsonData doesn't hold a boolean");
-            }
-            return b;
+            return data.node.GetValue<bool>();
         }
 
         public string ToJson()
         {
-            return node == null ? "{}" : node.ToJsonString();
+            return node.ToJsonString();
         }
 
         // Scalars give their text (a string its value, numbers invariant, booleans "True"/"False").
         public override string ToString()
         {
-            switch (node == null ? JsonValueKind.Object : node.GetValueKind())
+            switch (node.GetValueKind())
             {
                 case JsonValueKind.String: return node.GetValue<string>();
                 case JsonValueKind.True: return bool.TrueString;
@@ -102,47 +84,32 @@ namespace LitJson
                         return l.ToString(CultureInfo.InvariantCulture);
                     }
                     return double.Parse(raw, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-                case JsonValueKind.Array: return "JsonData array";
-                default: return "JsonData object";
+                default: return node.ToJsonString();
             }
         }
     }
 
     public class JsonMapper
     {
-        static readonly JsonDocumentOptions documentOptions = new JsonDocumentOptions
-        {
-            CommentHandling = JsonCommentHandling.Skip,
-            AllowTrailingCommas = true,
-        };
-
-        // Public fields and properties; enums read from numbers or names and are written as numbers.
-        static readonly JsonSerializerOptions readOptions = new JsonSerializerOptions
-        {
-            IncludeFields = true,
-            ReadCommentHandling = JsonCommentHandling.Skip,
-            AllowTrailingCommas = true,
-            Converters = { new JsonStringEnumConverter() },
-        };
-
-        static readonly JsonSerializerOptions writeOptions = new JsonSerializerOptions
+        // Public fields and properties; enums as numbers.
+        static readonly JsonSerializerOptions options = new JsonSerializerOptions
         {
             IncludeFields = true,
         };
 
         public static JsonData ToObject(string json)
         {
-            return JsonData.Wrap(JsonNode.Parse(json, null, documentOptions));
+            return JsonData.Wrap(JsonNode.Parse(json));
         }
 
         public static T ToObject<T>(string json)
         {
-            return JsonSerializer.Deserialize<T>(json, readOptions);
+            return JsonSerializer.Deserialize<T>(json, options);
         }
 
         public static string ToJson(object obj)
         {
-            return JsonSerializer.Serialize(obj, writeOptions);
+            return JsonSerializer.Serialize(obj, options);
         }
     }
 }

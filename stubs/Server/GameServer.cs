@@ -85,19 +85,10 @@ namespace StandIn
         public short ReadInt16() { return br.ReadInt16(); }
         public int ReadInt32() { return br.ReadInt32(); }
         public long ReadInt64() { return br.ReadInt64(); }
-        public bool ReadBool() { return br.ReadBoolean(); }
-        public float ReadFloat() { return br.ReadSingle(); }
-        public double ReadDouble() { return br.ReadDouble(); }
 
         public string ReadString()
         {
-            short length = br.ReadInt16();
-            byte[] bytes = br.ReadBytes(length);
-            if (length < 0 || bytes.Length != length)
-            {
-                throw new EndOfStreamException("string field longer than the frame");
-            }
-            return Encoding.UTF8.GetString(bytes);
+            return Encoding.UTF8.GetString(br.ReadBytes(br.ReadInt16()));
         }
 
         // A Cryptop field (PushCrypt*, SendPacketCryptData): hash (EncryptType 1) then the encrypted text; checked and decrypted.
@@ -187,12 +178,7 @@ namespace StandIn
                     while (true)
                     {
                         stream.ReadExactly(head);
-                        int length = BitConverter.ToInt32(head, 0);
-                        if (length < 6)
-                        {
-                            break;
-                        }
-                        byte[] rest = new byte[length - 4];
+                        byte[] rest = new byte[BitConverter.ToInt32(head, 0) - 4];
                         stream.ReadExactly(rest);
                         server.Handle(this, new ReceivedFrame(Id, BitConverter.ToInt16(rest, 0), rest.AsSpan(2).ToArray(), Key, EncryptType));
                     }
@@ -240,21 +226,9 @@ namespace StandIn
             get { lock (gate) return new List<ReceivedFrame>(received); }
         }
 
-        public void ClearReceived()
-        {
-            lock (gate) received.Clear();
-        }
-
         public Account FindAccount(string name)
         {
             lock (gate) return accounts.TryGetValue(name, out Account account) ? account : null;
-        }
-
-        // Sends a frame to the latest connected client.
-        public bool Push(short opcode, int errcode, params object[] fields)
-        {
-            GameClient client = LastClient;
-            return client != null && client.Push(opcode, errcode, fields);
         }
 
         public static byte[] Frame(short opcode, int errcode, params object[] fields)
@@ -272,16 +246,11 @@ namespace StandIn
                     case short s: bw.Write(s); break;
                     case long l: bw.Write(l); break;
                     case bool b: bw.Write(b); break;
-                    case float f: bw.Write(f); break;
-                    case double d: bw.Write(d); break;
-                    case Enum e: bw.Write(Convert.ToInt32(e)); break;
-                    case byte[] raw: bw.Write(raw); break;
                     case string str:
                         byte[] bytes = Encoding.UTF8.GetBytes(str);
                         bw.Write((short)bytes.Length);
                         bw.Write(bytes);
                         break;
-                    default: throw new ArgumentException("not a protocol field type: " + field?.GetType());
                 }
             }
             bw.Flush();
@@ -293,11 +262,6 @@ namespace StandIn
         public static string Decrypt(string encrypted, int key)
         {
             return Encoding.UTF8.GetString(Cryptop.Mix(Convert.FromBase64String(encrypted), key));
-        }
-
-        public static string OpcodeName(short opcode)
-        {
-            return Enum.IsDefined(typeof(Opcodes), (int)opcode) ? ((Opcodes)opcode).ToString() : opcode.ToString();
         }
 
         // Sets a player attribute and sends USER_ATTR_CHANGE to the account's connected clients.
@@ -333,61 +297,42 @@ namespace StandIn
         internal void Handle(GameClient client, ReceivedFrame frame)
         {
             lock (gate) received.Add(frame);
-            Say("client " + client.Id + " sent " + OpcodeName(frame.Opcode) + " (" + frame.Body.Length + " bytes)");
+            Say("client " + client.Id + " sent " + (Opcodes)frame.Opcode + " (" + frame.Body.Length + " bytes)");
             FrameReader reader = frame.Read();
-            try
+            switch ((Opcodes)frame.Opcode)
             {
-                switch ((Opcodes)frame.Opcode)
-                {
-                    case Opcodes.LOGIN_PLAT_BY_TYPE_WITH_PWD:
-                        Login(client, frame.Opcode, reader.ReadString(), reader.ReadString());
-                        break;
-                    case Opcodes.LOGIN:
-                        Login(client, frame.Opcode, reader.ReadString(), Md5.GetMd5Str(reader.ReadString()));
-                        break;
-                    case Opcodes.LOGIN_PLAT_BY_TYPE:
-                        reader.ReadInt32();
-                        Login(client, frame.Opcode, reader.ReadString(), null);
-                        break;
-                    case Opcodes.ENTER_GAME:
-                        EnterGame(client, reader.ReadString(), reader.ReadString());
-                        break;
-                    case Opcodes.USER_ENTER_LOBBY:
-                        EnterLobby(client, reader.ReadString(), reader.ReadInt32());
-                        break;
-                    case Opcodes.USER_UP_LV:
-                        LevelUp(client);
-                        break;
-                    case Opcodes.GET_RECOMMEND_SERVER:
-                        client.Push(frame.Opcode, 0, ServerListFields(client.Account));
-                        break;
-                    case Opcodes.PING:
-                        // the answer to our heartbeat, or the client's own ping (answered, and its reply absorbed)
-                        if (client.pingSent)
-                        {
-                            client.pingSent = false;
-                        }
-                        else
-                        {
-                            client.Ping();
-                        }
-                        break;
-                }
-            }
-            catch (Exception e) when (e is IOException || e is InvalidDataException)
-            {
-                Say("client " + client.Id + " bad " + OpcodeName(frame.Opcode) + ": " + e.Message);
-                client.Push(frame.Opcode, (int)Errcode.ERR_INVALID_REQUEST);
+                case Opcodes.LOGIN_PLAT_BY_TYPE_WITH_PWD:
+                    Login(client, frame.Opcode, reader.ReadString(), reader.ReadString());
+                    break;
+                case Opcodes.LOGIN:
+                    Login(client, frame.Opcode, reader.ReadString(), Md5.GetMd5Str(reader.ReadString()));
+                    break;
+                case Opcodes.LOGIN_PLAT_BY_TYPE:
+                    reader.ReadInt32();
+                    Login(client, frame.Opcode, reader.ReadString(), null);
+                    break;
+                case Opcodes.ENTER_GAME:
+                    EnterGame(client, reader.ReadString(), reader.ReadString());
+                    break;
+                case Opcodes.USER_ENTER_LOBBY:
+                    EnterLobby(client, reader.ReadString(), reader.ReadInt32());
+                    break;
+                case Opcodes.PING:
+                    // the answer to our heartbeat, or the client's own ping (answered, and its reply absorbed)
+                    if (client.pingSent)
+                    {
+                        client.pingSent = false;
+                    }
+                    else
+                    {
+                        client.Ping();
+                    }
+                    break;
             }
         }
 
         void Login(GameClient client, short opcode, string name, string md5Pwd)
         {
-            if (string.IsNullOrEmpty(name))
-            {
-                client.Push(opcode, (int)Errcode.ERR_USER_ACCOUNT_IS_NULL);
-                return;
-            }
             Account account;
             lock (gate)
             {
@@ -413,7 +358,6 @@ namespace StandIn
             client.Push((short)Opcodes.USER_ATTR_INIT, 0, AttrFields(account));
         }
 
-        // Accepted with the password as stored (md5) or plain.
         void EnterGame(GameClient client, string name, string pwd)
         {
             Account account = FindAccount(name);
@@ -421,7 +365,7 @@ namespace StandIn
             {
                 client.Push((short)Opcodes.ENTER_GAME, (int)Errcode.ERR_USER_ACCOUNT_NOT_EXIST);
             }
-            else if (account.Md5Pwd != null && account.Md5Pwd != pwd && account.Md5Pwd != Md5.GetMd5Str(pwd))
+            else if (account.Md5Pwd != null && account.Md5Pwd != Md5.GetMd5Str(pwd))
             {
                 client.Push((short)Opcodes.ENTER_GAME, (int)Errcode.ERR_USER_PWD_ERR);
             }
@@ -451,19 +395,6 @@ namespace StandIn
                 client.Key, account.CreateTime, 0, account.LoginTime, 0, client.EncryptType);
             client.Push((short)Opcodes.USER_ATTR_INIT, 0, AttrFields(account));
             client.Push((short)Opcodes.USER_ENTER_LOBBY, 0);
-        }
-
-        void LevelUp(GameClient client)
-        {
-            Account account = client.Account == null ? null : FindAccount(client.Account);
-            if (account == null)
-            {
-                client.Push((short)Opcodes.USER_UP_LV, (int)Errcode.ERR_INVALID_REQUEST);
-                return;
-            }
-            int lv;
-            lock (gate) lv = account.Attrs.TryGetValue((int)AttrType.ATTR_LV, out int now) ? now : 0;
-            SetAttr(account.Name, (int)AttrType.ATTR_LV, lv + 1);
         }
 
         object[] AttrFields(Account account)

@@ -13,8 +13,8 @@ namespace StandIn
         const string Usage =
             "usage: dotnet run --project stubs/Server -- [--http 8080] [--tcp 9000] [--updates <folder of <version>.zip>]\n" +
             "       [--force-update] [--encrypt-type 1]   (port 0 picks a free port)\n" +
-            "commands: clients | push <client|last> <opcode> <errcode> [i:int h:int16 l:int64 b:bool s:text s:\"a text\"]...\n" +
-            "          ping <client> | close <client> | attr <account> <id> <value> | servers <client> | quit";
+            "commands: push <client|last> <opcode> <errcode> [i:int h:int16 l:int64 b:bool s:text s:\"a text\"]...\n" +
+            "          attr <account> <id> <value> | servers <client|last> | quit";
 
         public static int Main(string[] args)
         {
@@ -78,16 +78,9 @@ namespace StandIn
             {
                 switch (words[0])
                 {
-                    case "clients":
-                        return string.Join("\n", server.Clients.Select(c => c.Id + " " + (c.Connected ? "connected" : "closed") + " account=" + c.Account + " key=" + c.Key));
                     case "push":
                         object[] fields = words.Skip(4).Select(Field).ToArray();
                         return Client(server, words[1]).Push((short)Code<Opcodes>(words[2]), Code<Errcode>(words[3]), fields) ? "sent" : "not sent";
-                    case "ping":
-                        return Client(server, words[1]).Ping() ? "sent" : "not sent";
-                    case "close":
-                        Client(server, words[1]).Close();
-                        return "closed";
                     case "attr":
                         server.SetAttr(words[1], int.Parse(words[2]), int.Parse(words[3]));
                         return "set";

@@ -2,7 +2,6 @@
 // Written for this project over KeraLua (real Lua 5.4).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -12,7 +11,7 @@ using LuaInterface;
 using UnityEngine;
 
 // Creates the Lua state with the loader from InitLoader, binds the wraps (LuaBinder) and runs no script of its own.
-public class LuaClient : MonoBehaviour
+public abstract class LuaClient : MonoBehaviour
 {
     public static LuaClient Instance { get; protected set; }
 
@@ -23,10 +22,7 @@ public class LuaClient : MonoBehaviour
         return Instance != null ? Instance.luaState : null;
     }
 
-    protected virtual LuaFileUtils InitLoader()
-    {
-        return new LuaFileUtils();
-    }
+    protected abstract LuaFileUtils InitLoader();
 
     protected virtual void Awake()
     {
@@ -87,7 +83,7 @@ public static class DelegateFactory
         return made.TryGetValue(d, out c) && c.self == null ? c.func : null;
     }
 
-    public static Delegate CreateDelegate(Type t, LuaFunction func = null)
+    public static Delegate CreateDelegate(Type t, LuaFunction func)
     {
         return CreateDelegate(t, func, null);
     }
@@ -120,57 +116,26 @@ public static class DelegateFactory
 
 namespace LuaInterface
 {
-    // Reads Lua files: the base looks for them along searchPaths ("?" stands for the module name).
-    public class LuaFileUtils
+    // Reads Lua files for require (the project's LuaFileLoader); searchPaths are "?" patterns for its error message.
+    public abstract class LuaFileUtils
     {
         protected List<string> searchPaths = new List<string>();
 
-        public virtual byte[] ReadFile(string fileName)
-        {
-            string name = fileName.EndsWith(".lua") ? fileName.Substring(0, fileName.Length - 4) : fileName.Replace('.', '/');
-            foreach (string pattern in searchPaths)
-            {
-                string path = pattern.Replace("?", name);
-                if (File.Exists(path))
-                {
-                    return File.ReadAllBytes(path);
-                }
-            }
-            return null;
-        }
+        public abstract byte[] ReadFile(string fileName);
 
-        public virtual string FindFileError(string fileName)
-        {
-            StringBuilder sb = StringBuilderCache.Acquire();
-            foreach (string pattern in searchPaths)
-            {
-                sb.AppendFormat("\n\tno file '{0}'", pattern.Replace("?", fileName));
-            }
-            return StringBuilderCache.GetStringAndRelease(sb);
-        }
+        public abstract string FindFileError(string fileName);
     }
 
     public static class StringBuilderCache
     {
-        [ThreadStatic] static StringBuilder cached;
-
-        public static StringBuilder Acquire(int capacity = 256)
+        public static StringBuilder Acquire()
         {
-            StringBuilder sb = cached;
-            if (sb != null && sb.Capacity >= capacity)
-            {
-                cached = null;
-                sb.Clear();
-                return sb;
-            }
-            return new StringBuilder(capacity);
+            return new StringBuilder();
         }
 
         public static string GetStringAndRelease(StringBuilder sb)
         {
-            string s = sb.ToString();
-            cached = sb;
-            return s;
+            return sb.ToString();
         }
     }
 
@@ -192,49 +157,30 @@ namespace LuaInterface
         }
     }
 
+    // Lua's type codes (lua_type); the wraps compare against LUA_TFUNCTION only.
     public enum LuaTypes
     {
-        LUA_TNONE = -1,
-        LUA_TNIL = 0,
-        LUA_TBOOLEAN = 1,
-        LUA_TLIGHTUSERDATA = 2,
-        LUA_TNUMBER = 3,
-        LUA_TSTRING = 4,
-        LUA_TTABLE = 5,
         LUA_TFUNCTION = 6,
-        LUA_TUSERDATA = 7,
-        LUA_TTHREAD = 8,
     }
 
+    // Lua's collector options (lua_gc); the game asks for a full collection only.
     public enum LuaGCOptions
     {
-        LUA_GCSTOP = 0,
-        LUA_GCRESTART = 1,
         LUA_GCCOLLECT = 2,
-        LUA_GCCOUNT = 3,
-        LUA_GCCOUNTB = 4,
-        LUA_GCSTEP = 5,
     }
 
-    // The head of lua_Debug (the project's LuaHook delegate takes it by ref).
+    // lua_Debug, named by the project's LuaHook delegate; nothing here sets a hook.
     public struct Lua_Debug
     {
-        public int eventcode;
-        public IntPtr name;
-        public IntPtr namewhat;
-        public IntPtr what;
-        public IntPtr source;
     }
 
+    // Marks the wraps' functions as called from native code; the delegate type is not needed here.
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class MonoPInvokeCallbackAttribute : Attribute
     {
         public MonoPInvokeCallbackAttribute(Type t)
         {
-            DelegateType = t;
         }
-
-        public Type DelegateType { get; }
     }
 
     [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Method)]

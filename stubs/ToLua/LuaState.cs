@@ -159,14 +159,13 @@ return api
         readonly Dictionary<object, int> handles = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
         readonly Dictionary<Type, int> metas = new Dictionary<Type, int>();
         readonly HashSet<Type> classes = new HashSet<Type>();
-        readonly Dictionary<Type, int> pushMetas = new Dictionary<Type, int>();
         readonly ConcurrentQueue<int> deadRefs = new ConcurrentQueue<int>();
         internal int errRef, apiRef, uboxRef, genericRef, vector2Ref, colorRef, getRef, setRef, pathRef, tracebackRef, requireRef;
         string className;
 
-        public LuaState(LuaFileUtils loader = null)
+        public LuaState(LuaFileUtils loader)
         {
-            this.loader = loader ?? new LuaFileUtils();
+            this.loader = loader;
             lua = new Lua(true);
             lua.Encoding = Encoding.UTF8;
             states[lua.Handle] = this;
@@ -228,35 +227,27 @@ return api
 
         static int Dispatch(IntPtr L)
         {
-            Lua l = Lua.FromIntPtr(L);
+            LuaState st = Get(L, out Lua l);
+            int id = (int)l.ToInteger(Lua.UpValueIndex(1));
             string err;
+            pendingError = null;
+            pendingException = null;
             try
             {
-                LuaState st = Get(L, out l);
-                int id = (int)l.ToInteger(Lua.UpValueIndex(1));
-                pendingError = null;
-                pendingException = null;
-                try
+                int n = st.funcs[id](L);
+                if (pendingError == null)
                 {
-                    int n = st.funcs[id](L);
-                    if (pendingError == null)
-                    {
-                        return n;
-                    }
-                    err = Describe(st.funcNames[id], pendingError, pendingException);
+                    return n;
                 }
-                catch (Exception e)
-                {
-                    err = Describe(st.funcNames[id], e.Message, e);
-                }
-                pendingError = null;
-                pendingException = null;
-                l.RawGetInteger(LuaRegistry.Index, st.errRef);
+                err = Describe(st.funcNames[id], pendingError, pendingException);
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                return 0;
+                err = Describe(st.funcNames[id], e.Message, e);
             }
+            pendingError = null;
+            pendingException = null;
+            l.RawGetInteger(LuaRegistry.Index, st.errRef);
             PushString(l, err);
             return 2;
         }
@@ -332,9 +323,7 @@ return api
                 PushString(l, loader.FindFileError(name));
                 return 1;
             }
-            int skip = bytes.Length >= 3 && bytes[0] == 0xEF && bytes[1] == 0xBB && bytes[2] == 0xBF ? 3 : 0;
-            byte[] code = skip == 0 ? bytes : bytes[skip..];
-            if (l.LoadBuffer(code, "@" + name + ".lua") != LuaStatus.OK)
+            if (l.LoadBuffer(bytes, "@" + name + ".lua") != LuaStatus.OK)
             {
                 return LuaDLL.luaL_throw(L, string.Format("error loading module '{0}':\n\t{1}", name, ToStr(l, -1)));
             }
@@ -389,7 +378,6 @@ return api
             int mt = MetaRef(t);
             int baseMt = baseType == null || baseType == typeof(object) ? 0 : MetaRef(baseType);
             classes.Add(t);
-            pushMetas.Clear();
             ApiFunction("begin");
             PushString(lua, path);
             lua.RawGetInteger(LuaRegistry.Index, mt);
@@ -451,24 +439,17 @@ return api
 
         // ---------- object handles ----------
 
+        // The class table of the type or its nearest wrapped base; else the generic one.
         int MetaFor(Type t)
         {
-            int r;
-            if (pushMetas.TryGetValue(t, out r))
-            {
-                return r;
-            }
-            r = genericRef;
             for (Type b = t; b != null; b = b.BaseType)
             {
                 if (classes.Contains(b))
                 {
-                    r = metas[b];
-                    break;
+                    return metas[b];
                 }
             }
-            pushMetas[t] = r;
-            return r;
+            return genericRef;
         }
 
         internal void PushObject(Lua l, object o)
@@ -693,10 +674,6 @@ return api
 
         public void Dispose()
         {
-            if (lua == null)
-            {
-                return;
-            }
             IntPtr handle = lua.Handle;
             lua.Close();
             states.Remove(handle);

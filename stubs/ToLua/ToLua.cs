@@ -306,34 +306,29 @@ namespace LuaInterface
 
     public static class ToLua
     {
-        static LuaState State(IntPtr L, out Lua l)
-        {
-            return LuaState.Get(L, out l);
-        }
-
         public static void Push(IntPtr L, object obj)
         {
-            State(L, out Lua l).Push(l, obj);
+            LuaState.Get(L, out Lua l).Push(l, obj);
         }
 
         public static void PushObject(IntPtr L, object o)
         {
-            State(L, out Lua l).Push(l, o);
+            LuaState.Get(L, out Lua l).Push(l, o);
         }
 
         public static void PushValue(IntPtr L, ValueType v)
         {
-            State(L, out Lua l).Push(l, v);
+            LuaState.Get(L, out Lua l).Push(l, v);
         }
 
         public static void SetBack(IntPtr L, int stackPos, object o)
         {
-            State(L, out Lua l).SetBack(l, stackPos, o);
+            LuaState.Get(L, out Lua l).SetBack(l, stackPos, o);
         }
 
         public static object ToObject(IntPtr L, int stackPos)
         {
-            return State(L, out Lua l).ToObject(l, stackPos);
+            return LuaState.Get(L, out Lua l).ToObject(l, stackPos);
         }
 
         public static object ToVarObject(IntPtr L, int stackPos)
@@ -343,7 +338,7 @@ namespace LuaInterface
 
         public static object[] ToParamsObject(IntPtr L, int stackPos, int count)
         {
-            LuaState st = State(L, out Lua l);
+            LuaState st = LuaState.Get(L, out Lua l);
             object[] a = new object[Math.Max(count, 0)];
             for (int i = 0; i < a.Length; i++)
             {
@@ -354,7 +349,7 @@ namespace LuaInterface
 
         public static object CheckObject(IntPtr L, int stackPos, Type type)
         {
-            return State(L, out Lua l).CheckObject(l, stackPos, type);
+            return LuaState.Get(L, out Lua l).CheckObject(l, stackPos, type);
         }
 
         public static object CheckUnityObject(IntPtr L, int stackPos, Type type)
@@ -399,7 +394,7 @@ namespace LuaInterface
 
         public static LuaFunction ToLuaFunction(IntPtr L, int stackPos)
         {
-            LuaState st = State(L, out Lua l);
+            LuaState st = LuaState.Get(L, out Lua l);
             return l.Type(stackPos) == LuaType.Function ? new LuaFunction(st, st.MakeRef(l, stackPos)) : null;
         }
 
@@ -413,18 +408,17 @@ namespace LuaInterface
             return (LuaTable)CheckObject(L, stackPos, typeof(LuaTable));
         }
 
+        // Vector2 and Color live in Lua as tables; anything else reads as the default value.
         public static Vector2 ToVector2(IntPtr L, int stackPos)
         {
-            LuaState st = State(L, out Lua l);
-            return l.Type(stackPos) == LuaType.Table ? LuaState.TableToVector2(l, stackPos)
-                : st.ObjectAt(l, stackPos) is Vector2 v ? v : default(Vector2);
+            Lua l = Lua.FromIntPtr(L);
+            return l.Type(stackPos) == LuaType.Table ? LuaState.TableToVector2(l, stackPos) : default(Vector2);
         }
 
         public static Color ToColor(IntPtr L, int stackPos)
         {
-            LuaState st = State(L, out Lua l);
-            return l.Type(stackPos) == LuaType.Table ? LuaState.TableToColor(l, stackPos)
-                : st.ObjectAt(l, stackPos) is Color c ? c : default(Color);
+            Lua l = Lua.FromIntPtr(L);
+            return l.Type(stackPos) == LuaType.Table ? LuaState.TableToColor(l, stackPos) : default(Color);
         }
 
         public static int op_ToString(IntPtr L)

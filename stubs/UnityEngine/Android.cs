@@ -5,25 +5,16 @@ namespace UnityEngine
 {
     public class AndroidJavaObject
     {
-        public AndroidJavaObject(string className, params object[] args)
+        internal AndroidJavaObject(string className)
         {
             throw NoJava("new " + GetType().Name + "(\"" + className + "\")");
         }
 
-        public void Call(string methodName, params object[] args)
-        {
-            throw NoJava("Call(\"" + methodName + "\")");
-        }
+        public void Call(string methodName, params object[] args) => throw NoJava(methodName);
 
-        public ReturnType Call<ReturnType>(string methodName, params object[] args)
-        {
-            throw NoJava("Call<" + typeof(ReturnType).Name + ">(\"" + methodName + "\")");
-        }
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) => throw NoJava(methodName);
 
-        public FieldType GetStatic<FieldType>(string fieldName)
-        {
-            throw NoJava("GetStatic<" + typeof(FieldType).Name + ">(\"" + fieldName + "\")");
-        }
+        public FieldType GetStatic<FieldType>(string fieldName) => throw NoJava(fieldName);
 
         static PlatformNotSupportedException NoJava(string what)
         {

@@ -2,7 +2,6 @@
 // Debug, Screen, SystemInfo, PlayerPrefs, Resources and assets, scenes. Written for this project; no renderer.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -15,28 +14,22 @@ namespace UnityEngine
     public enum RuntimePlatform
     {
         OSXEditor,
-        OSXPlayer,
-        WindowsPlayer,
         WindowsEditor,
         IPhonePlayer,
         Android,
-        LinuxPlayer,
-        LinuxEditor
+        LinuxPlayer
     }
 
     public enum SystemLanguage
     {
         Chinese,
         English,
-        ChineseSimplified,
-        ChineseTraditional,
-        Unknown
+        ChineseTraditional
     }
 
     public enum NetworkReachability
     {
         NotReachable,
-        ReachableViaCarrierDataNetwork,
         ReachableViaLocalAreaNetwork
     }
 
@@ -50,7 +43,7 @@ namespace UnityEngine
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
         public static bool runInBackground { get; set; }
-        public static int targetFrameRate { get; set; } = -1;
+        public static int targetFrameRate { get; set; }
 
         public static SystemLanguage systemLanguage
         {
@@ -78,12 +71,8 @@ namespace UnityEngine
 
     public static class Time
     {
-        static readonly Stopwatch clock = Stopwatch.StartNew();
-
         public static float time => (float)Host.time;
         public static float deltaTime => Host.FrameTime;
-        public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
-        public static int frameCount => Host.frameCount;
     }
 
     public static class Debug
@@ -98,31 +87,29 @@ namespace UnityEngine
     {
         public int width { get; set; }
         public int height { get; set; }
-        public int refreshRate { get; set; }
 
-        public override string ToString() => width + " x " + height + " @ " + refreshRate + "Hz";
+        public override string ToString() => width + " x " + height;
     }
 
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 
     // One window of the player; its size is the current resolution.
     public static class Screen
     {
         internal const int DefaultWidth = 1920, DefaultHeight = 1080;
-        static Resolution current = new Resolution { width = DefaultWidth, height = DefaultHeight, refreshRate = 60 };
+        static Resolution current = new Resolution { width = DefaultWidth, height = DefaultHeight };
 
         public static Resolution currentResolution => current;
         public static int width => current.width;
         public static int height => current.height;
-        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+        public static int sleepTimeout { get; set; }
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
-            current = new Resolution { width = width, height = height, refreshRate = current.refreshRate };
+            current = new Resolution { width = width, height = height };
         }
     }
 
@@ -179,31 +166,16 @@ namespace UnityEngine
             }
         }
 
-        public static int GetInt(string key, int defaultValue = 0)
+        public static int GetInt(string key, int defaultValue)
         {
             string v = Get(key, "int");
             return v == null ? defaultValue : int.Parse(v, CultureInfo.InvariantCulture);
         }
 
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            string v = Get(key, "float");
-            return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture);
-        }
-
-        public static string GetString(string key, string defaultValue = "") => Get(key, "string") ?? defaultValue;
+        public static string GetString(string key, string defaultValue) => Get(key, "string") ?? defaultValue;
 
         public static void SetInt(string key, int value) => Set(key, "int", value.ToString(CultureInfo.InvariantCulture));
-        public static void SetFloat(string key, float value) => Set(key, "float", value.ToString("R", CultureInfo.InvariantCulture));
         public static void SetString(string key, string value) => Set(key, "string", value ?? string.Empty);
-
-        public static bool HasKey(string key)
-        {
-            lock (gate)
-            {
-                return Data.ContainsKey(key);
-            }
-        }
 
         public static void DeleteKey(string key)
         {
@@ -214,40 +186,18 @@ namespace UnityEngine
             }
         }
 
-        public static void DeleteAll()
-        {
-            lock (gate)
-            {
-                Data.Clear();
-                Save();
-            }
-        }
-
-        public static void Save()
-        {
-            lock (gate)
-            {
-                File.WriteAllText(FilePath, JsonSerializer.Serialize(Data));
-            }
-        }
+        static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Data));
     }
 
     public class TextAsset : Object
     {
-        readonly byte[] data;
-
-        internal TextAsset(string name, byte[] data)
+        internal TextAsset(string name, string text)
         {
             this.name = name;
-            this.data = data;
+            this.text = text;
         }
 
-        public string text => Encoding.UTF8.GetString(data).TrimStart('\uFEFF');
-        public byte[] bytes => data;
-    }
-
-    public partial class AssetBundle : Object
-    {
+        public string text { get; }
     }
 
     public class Texture : Object
@@ -279,7 +229,7 @@ namespace UnityEngine
                 string file = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", path + ext);
                 if (File.Exists(file))
                 {
-                    return new TextAsset(Path.GetFileName(path), File.ReadAllBytes(file));
+                    return new TextAsset(Path.GetFileName(path), File.ReadAllText(file));
                 }
             }
             Debug.LogWarning("Resources.Load: nothing at '" + path + "'");
@@ -287,13 +237,7 @@ namespace UnityEngine
         }
 
         // Drops the cached prefab templates (the next Load builds them again).
-        public static AsyncOperation UnloadUnusedAssets()
-        {
-            Host.UnloadPrefabs();
-            AsyncOperation op = new AsyncOperation();
-            op.Finish();
-            return op;
-        }
+        public static void UnloadUnusedAssets() => Host.UnloadPrefabs();
     }
 }
 

@@ -8,28 +8,14 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public partial class AssetBundle
+    public class AssetBundle : Object
     {
-        static readonly HashSet<string> loadedFiles = new HashSet<string>();
-
-        string file;
         readonly List<Object> assets = new List<Object>();
 
         public static AssetBundle LoadFromFile(string path)
         {
-            string full = Path.GetFullPath(path);
-            if (!File.Exists(full))
-            {
-                Debug.LogError("Unable to open archive file: " + path);
-                return null;
-            }
-            if (loadedFiles.Contains(full))
-            {
-                Debug.LogError("The AssetBundle '" + path + "' can't be loaded because another AssetBundle with the same files is already loaded.");
-                return null;
-            }
-            AssetBundle bundle = new AssetBundle { file = full, name = Path.GetFileName(full) };
-            foreach (string raw in File.ReadAllLines(full))
+            AssetBundle bundle = new AssetBundle { name = Path.GetFileName(path) };
+            foreach (string raw in File.ReadAllLines(path))
             {
                 string line = raw.Trim();
                 if (line.Length == 0 || line.StartsWith("#"))
@@ -52,33 +38,16 @@ namespace UnityEngine
                         break;
                 }
             }
-            loadedFiles.Add(full);
             return bundle;
         }
 
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
 
-        public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
+        public Object LoadAsset(string name, Type type) => assets.Find(a => a.name == name && type.IsInstanceOfType(a));
 
-        public Object LoadAsset(string name, Type type)
-        {
-            if (file == null)
-            {
-                Debug.LogError("AssetBundle.LoadAsset on an unloaded bundle: " + name);
-                return null;
-            }
-            return assets.Find(a => a.name == name && type.IsInstanceOfType(a));
-        }
-
-        // The bundle's file may be loaded again; with unloadAllLoadedObjects its assets become destroyed objects.
+        // With unloadAllLoadedObjects the loaded assets become destroyed objects.
         public void Unload(bool unloadAllLoadedObjects)
         {
-            if (file == null)
-            {
-                return;
-            }
-            loadedFiles.Remove(file);
-            file = null;
             if (unloadAllLoadedObjects)
             {
                 foreach (Object asset in assets)

@@ -7,15 +7,10 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class YieldInstruction
-    {
-    }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal string method;
-        internal IEnumerator root;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();   // nested IEnumerators, innermost on top
         internal object wait;
         internal int waitFrame;
@@ -23,7 +18,7 @@ namespace UnityEngine
         internal bool done;
     }
 
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
 
@@ -38,7 +33,7 @@ namespace UnityEngine
         public abstract bool keepWaiting { get; }
     }
 
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         internal AsyncOperation()
         {
@@ -67,7 +62,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine co = new Coroutine { owner = owner, method = method, root = routine };
+            Coroutine co = new Coroutine { owner = owner, method = method };
             co.stack.Push(routine);
             coroutines.Add(co);
             Step(co);

@@ -4,8 +4,6 @@
 // For the other engine files (internal):
 //   Host.AllObjects()                     every live GameObject (scene objects, no prefab templates), in creation order
 //   Host.Subtree(go)                      go and its descendants, depth first
-//   Host.SendMessageTo(c, method, args)   calls c's method by name (any access, base classes too); false if it has none;
-//                                         an exception is logged as an error
 //   GameObject.GetComponents<Component>() every component, the Transform first
 //   partial methods for the devices part: BeginFrameInput, EndFrameInput (called each frame), ResetInput (Host.Reset)
 // Inside a scene or prefab builder and inside Instantiate, Awake/OnEnable wait until the whole hierarchy is made (as
@@ -32,7 +30,7 @@ namespace UnityEngine
         static readonly List<Object> toDestroy = new List<Object>();
         static readonly List<KeyValuePair<string, AsyncOperation>> sceneLoads = new List<KeyValuePair<string, AsyncOperation>>();
         static readonly List<GameObject> deferred = new List<GameObject>();
-        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static int deferDepth;
         static bool buildingAsset, quitSent, waitingOnIO, inFrame;
         internal static string activeScene = string.Empty;
@@ -54,7 +52,7 @@ namespace UnityEngine
         }
 
         public static Dictionary<string, string> HostMap { get; } = ParseHosts(Environment.GetEnvironmentVariable("UNITY_HOSTS"));
-        public static float FrameTime { get; set; } = 1f / 30;
+        internal const float FrameTime = 1f / 30;   // game seconds per frame
         public static bool QuitRequested { get; internal set; }
         public static List<string> Log { get; } = new List<string>();
         public static string LastOpenedUrl { get; internal set; }   // the last Application.OpenURL
@@ -84,22 +82,18 @@ namespace UnityEngine
 
         public static void RegisterPrefab(string path, Func<GameObject> build) => prefabBuilders[path] = build;
 
+        // The live objects are destroyed as by DestroyImmediate (OnDisable, OnDestroy), so none stays subscribed.
         public static void Reset()
         {
-            foreach (GameObject g in objects)
+            while (objects.Count > 0)
             {
-                g.destroyed = true;
-                g.live = false;
-                g.components.ForEach(c => c.destroyed = true);
+                DestroyNow(objects[0]);
             }
-            objects.Clear();
             toDestroy.Clear();
             coroutines.Clear();
             sceneLoads.Clear();
             prefabs.Clear();
-            deferred.Clear();
-            deferDepth = 0;
-            buildingAsset = quitSent = waitingOnIO = QuitRequested = false;
+            quitSent = QuitRequested = false;
             activeScene = string.Empty;
             time = 0;
             frameCount = 0;
@@ -136,7 +130,7 @@ namespace UnityEngine
             SendToStarted("OnGUI");
             foreach (MonoBehaviour b in Behaviours())
             {
-                if (Runs(b) && b.gameObject.components.Any(c => c.GetType().Name == "Camera"))
+                if (Runs(b) && b.GetComponent<Camera>() != null)
                 {
                     Send(b, "OnPostRender");
                 }
@@ -164,37 +158,20 @@ namespace UnityEngine
             }
         }
 
+        // Frames until Application.Quit; after a frame in which a coroutine waits on a pending request (WWW), a
+        // millisecond's pause.
         public static int Run(int maxFrames)
         {
             int n = 0;
             for (; n < maxFrames && !QuitRequested; n++)
             {
-                Frame();
+                RunFrame();
+                if (waitingOnIO)
+                {
+                    Thread.Sleep(1);
+                }
             }
             return n;
-        }
-
-        public static bool RunUntil(Func<bool> condition, int maxFrames)
-        {
-            for (int n = 0; n < maxFrames && !QuitRequested; n++)
-            {
-                if (condition())
-                {
-                    return true;
-                }
-                Frame();
-            }
-            return condition();
-        }
-
-        // A frame, then a millisecond's pause while a coroutine waits on a pending request (WWW).
-        static void Frame()
-        {
-            RunFrame();
-            if (waitingOnIO)
-            {
-                Thread.Sleep(1);
-            }
         }
 
         static IEnumerable<MonoBehaviour> Behaviours() => objects.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>().ToArray());
@@ -226,43 +203,32 @@ namespace UnityEngine
             }
         }
 
-        internal static MethodInfo FindMethod(Type type, string name, int argCount)
+        // A parameterless instance method by name (any access, base classes too).
+        internal static MethodInfo FindMethod(Type type, string name)
         {
-            if (methods.TryGetValue((type, name, argCount), out MethodInfo m))
+            if (methods.TryGetValue((type, name), out MethodInfo m))
             {
                 return m;
             }
             for (Type t = type; t != null && m == null; t = t.BaseType)
             {
                 m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(x => x.Name == name && !x.IsGenericMethodDefinition && x.GetParameters().Length == argCount);
+                    .FirstOrDefault(x => x.Name == name && !x.IsGenericMethodDefinition && x.GetParameters().Length == 0);
             }
-            return methods[(type, name, argCount)] = m;
+            return methods[(type, name)] = m;
         }
 
-        internal static bool SendMessageTo(Component c, string method, params object[] args)
+        // Calls a MonoBehaviour's message method; an exception is logged.
+        static void Send(Component c, string message)
         {
-            MethodInfo m = FindMethod(c.GetType(), method, args.Length);
-            if (m == null)
-            {
-                return false;
-            }
+            MethodInfo m = c is MonoBehaviour ? FindMethod(c.GetType(), message) : null;
             try
             {
-                m.Invoke(c, args);
+                m?.Invoke(c, null);
             }
             catch (TargetInvocationException e)
             {
                 Debug.LogException(e.InnerException);
-            }
-            return true;
-        }
-
-        static void Send(Component c, string message)
-        {
-            if (c is MonoBehaviour)
-            {
-                SendMessageTo(c, message);
             }
         }
 
@@ -396,15 +362,12 @@ namespace UnityEngine
                 }
                 g.transform.parent?.children.Remove(g.transform);
             }
-            else if (o is Component c)
+            else
             {
+                Component c = (Component)o;
                 Retire(c);
                 c.destroyed = true;
                 c.gameObject.components.Remove(c);
-            }
-            else
-            {
-                o.destroyed = true;
             }
         }
 
@@ -424,7 +387,7 @@ namespace UnityEngine
 
         // ---- Instantiate ----
 
-        internal static Object Clone(Object original, Transform parent, Vector3? position, Quaternion rotation)
+        internal static Object Clone(Object original, Vector3? position)
         {
             GameObject src = original as GameObject ?? ((Component)original).gameObject;
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
@@ -440,14 +403,9 @@ namespace UnityEngine
                         CopyFields(c, (Component)pair.Value, map);
                     }
                 }
-                if (parent != null)
-                {
-                    copy.transform.SetParent(parent, false);
-                }
                 if (position.HasValue)
                 {
                     copy.transform.position = position.Value;
-                    copy.transform.rotation = rotation;
                 }
             });
             return original is Component oc ? map[oc] : copy;

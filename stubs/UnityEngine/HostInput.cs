@@ -12,7 +12,6 @@ namespace UnityEngine
         // Scripted input waits in this queue; each frame makes the next one event current (so "mouse down", "move",
         // "mouse up" are three frames, and a click on a text field comes before the typing into it).
         static readonly Queue<Action> inputQueue = new Queue<Action>();
-        static readonly Dictionary<string, float> heldAxes = new Dictionary<string, float>();
         static List<string> lastScreen = new List<string>();
 
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
@@ -54,14 +53,7 @@ namespace UnityEngine
 
         public static void SetAxis(string name, float value)
         {
-            inputQueue.Enqueue(() =>
-            {
-                if (!name.StartsWith("Mouse ", StringComparison.Ordinal))
-                {
-                    heldAxes[name] = value;
-                }
-                axes[name] = value;
-            });
+            inputQueue.Enqueue(() => axes[name] = value);
         }
 
         public static void GuiClick(float x, float y)
@@ -134,7 +126,7 @@ namespace UnityEngine
                 Debug.LogWarning("Click: no active GameObject named " + name);
                 return;
             }
-            PointerEventData data = new PointerEventData(new Vector2(mousePosition.x, mousePosition.y));
+            PointerEventData data = new PointerEventData();
             Component[] components = target.GetComponents<Component>();
             bool handled = Deliver<IPointerDownHandler>(components, h => h.OnPointerDown(data))
                 | Deliver<IPointerUpHandler>(components, h => h.OnPointerUp(data))
@@ -230,10 +222,6 @@ namespace UnityEngine
             guiClick = null;
             typed = null;
             axes.Clear();
-            foreach (KeyValuePair<string, float> kv in heldAxes)
-            {
-                axes[kv.Key] = kv.Value;
-            }
             lastScreen = guiDrawn;
             guiDrawn = new List<string>();
             GL.ResetFrame();
@@ -242,7 +230,6 @@ namespace UnityEngine
         static partial void ResetInput()
         {
             inputQueue.Clear();
-            heldAxes.Clear();
             Array.Clear(mouseHeld, 0, 3);
             mousePosition = new Vector3(0, 0, 0);
             guiFocus = null;

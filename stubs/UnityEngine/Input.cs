@@ -4,21 +4,15 @@ using System.Globalization;
 
 namespace UnityEngine
 {
+    // The keys the code reads.
     public enum KeyCode
     {
-        None = 0,
-        Backspace = 8,
-        Tab = 9,
-        Return = 13,
         Escape = 27,
-        Space = 32,
-        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        Delete = 127,
-        UpArrow = 273,
-        DownArrow = 274,
-        RightArrow = 275,
-        LeftArrow = 276,
+        A = 97,
+        D = 100,
+        S = 115,
+        W = 119,
+        Delete = 127
     }
 
     public static class Input
@@ -49,8 +43,8 @@ namespace UnityEngine
             return Host.mouseUp[button];
         }
 
-        // "Mouse X"/"Mouse Y" are this frame's mouse movement (sensitivity 0.1) plus any scripted value;
-        // every "Mouse ..." axis (also "Mouse ScrollWheel") lasts one frame, other axes hold their value.
+        // "Mouse X"/"Mouse Y" are this frame's mouse movement (sensitivity 0.1) plus any scripted value; a scripted
+        // axis (e.g. "Mouse ScrollWheel") lasts one frame.
         public static float GetAxis(string axisName)
         {
             float v;
@@ -80,17 +74,12 @@ namespace UnityEngine
             {
                 Host.guiFocus = position;
             }
-            if (Host.typed != null && Host.guiFocus.HasValue && Same(Host.guiFocus.Value, position))
+            if (Host.typed != null && Equals(Host.guiFocus, position))
             {
                 text = Host.ApplyTyping(text ?? string.Empty);
             }
             Host.guiDrawn.Add("GUI TextField " + Show(position) + " \"" + text + "\"");
             return text;
-        }
-
-        internal static bool Same(Rect a, Rect b)
-        {
-            return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height;
         }
 
         static string Show(Rect r)
@@ -99,32 +88,26 @@ namespace UnityEngine
         }
     }
 
-    // Immediate-mode drawing: nothing is drawn; each finished primitive batch is listed for Host.Dump, misuse is logged.
+    // Immediate-mode drawing: nothing is drawn; each finished primitive batch is listed for Host.Dump.
     public static class GL
     {
         public const int LINES = 1;
         public const int QUADS = 7;
 
-        static int mode = -1;
-        static int depth;
-        static bool pixelMatrix;
+        static int mode;
+        static bool pixelMatrix;    // the only matrix state: pixel or world coordinates
+        static readonly Stack<bool> saved = new Stack<bool>();
         static Color color = UnityEngine.Color.white;
         static readonly List<Vector3> vertices = new List<Vector3>();
 
         public static void PushMatrix()
         {
-            depth++;
+            saved.Push(pixelMatrix);
         }
 
         public static void PopMatrix()
         {
-            if (depth == 0)
-            {
-                Debug.LogError("GL.PopMatrix: matrix stack is empty");
-                return;
-            }
-            depth--;
-            pixelMatrix = false;
+            pixelMatrix = saved.Pop();
         }
 
         public static void LoadPixelMatrix()
@@ -134,10 +117,6 @@ namespace UnityEngine
 
         public static void Begin(int m)
         {
-            if (mode != -1)
-            {
-                Debug.LogError("GL.Begin: called again before GL.End");
-            }
             mode = m;
             vertices.Clear();
         }
@@ -149,21 +128,11 @@ namespace UnityEngine
 
         public static void Vertex3(float x, float y, float z)
         {
-            if (mode == -1)
-            {
-                Debug.LogError("GL.Vertex3: called outside GL.Begin/GL.End");
-                return;
-            }
             vertices.Add(new Vector3(x, y, z));
         }
 
         public static void End()
         {
-            if (mode == -1)
-            {
-                Debug.LogError("GL.End: called without GL.Begin");
-                return;
-            }
             string line = (mode == QUADS ? "GL QUADS" : "GL LINES") + (pixelMatrix ? " pixel" : " world");
             line += string.Format(CultureInfo.InvariantCulture, " color({0},{1},{2},{3})", color.r, color.g, color.b, color.a);
             foreach (Vector3 v in vertices)
@@ -171,14 +140,13 @@ namespace UnityEngine
                 line += string.Format(CultureInfo.InvariantCulture, " ({0},{1})", v.x, v.y);
             }
             Host.guiDrawn.Add(line);
-            mode = -1;
         }
 
-        // End of frame: the GL state does not carry over to the next frame's rendering.
+        // End of frame: the matrix state does not carry over to the next frame's rendering (OnPostRender may return
+        // between PushMatrix and PopMatrix).
         internal static void ResetFrame()
         {
-            mode = -1;
-            depth = 0;
+            saved.Clear();
             pixelMatrix = false;
         }
     }

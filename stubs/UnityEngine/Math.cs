@@ -1,7 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): vectors, colours, rects and the math helpers the project calls.
 // Written for this project.
-using System.Globalization;
-
 namespace UnityEngine
 {
     public struct Vector2
@@ -15,8 +13,6 @@ namespace UnityEngine
         }
 
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", x, y);
     }
 
     public struct Vector3
@@ -37,23 +33,14 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
-
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z);
     }
 
+    // Rotation is not modelled: identity is the only rotation the code passes.
     public struct Quaternion
     {
         public float x, y, z, w;
 
-        public Quaternion(float x, float y, float z, float w)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-            this.w = w;
-        }
-
-        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        public static Quaternion identity => new Quaternion { w = 1 };
     }
 
     public struct Color
@@ -72,8 +59,6 @@ namespace UnityEngine
         public static Color red => new Color(1, 0, 0, 1);
         public static Color green => new Color(0, 1, 0, 1);
         public static Color yellow => new Color(1, 0.92156863f, 0.015686275f, 1);
-
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
     }
 
     public struct Rect
@@ -88,15 +73,7 @@ namespace UnityEngine
             this.height = height;
         }
 
-        public Vector2 size
-        {
-            get { return new Vector2(width, height); }
-            set
-            {
-                width = value.x;
-                height = value.y;
-            }
-        }
+        public Vector2 size => new Vector2(width, height);
     }
 
     public struct Ray
@@ -120,6 +97,6 @@ namespace UnityEngine
     public static class Random
     {
         // An int in [min, max).
-        public static int Range(int min, int max) => max > min ? System.Random.Shared.Next(min, max) : min;
+        public static int Range(int min, int max) => System.Random.Shared.Next(min, max);
     }
 }

@@ -37,15 +37,10 @@ namespace UnityEngine
 
         public static implicit operator bool(Object exists) => !IsNull(exists);
 
-        public static T Instantiate<T>(T original, Transform parent = null) where T : Object
-        {
-            return (T)Host.Clone(original, parent, null, Quaternion.identity);
-        }
+        public static T Instantiate<T>(T original) where T : Object => (T)Host.Clone(original, null);
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return Host.Clone(original, null, position, rotation);
-        }
+        // Rotation is not modelled.
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Host.Clone(original, position);
 
         public static void Destroy(Object obj) => Host.DestroyLater(obj);
 
@@ -136,11 +131,10 @@ namespace UnityEngine
             return Host.Subtree(this).Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).FirstOrDefault();
         }
 
-        // An active GameObject by name, or by path ("Parent/Child"; a leading '/' anchors it at a root).
+        // An active GameObject by name, or by path ("Parent/Child").
         public static GameObject Find(string name)
         {
-            return Host.AllObjects().FirstOrDefault(g => g.activeInHierarchy &&
-                (name.StartsWith("/") ? g.path == name.Substring(1) : g.path == name || g.path.EndsWith("/" + name)));
+            return Host.AllObjects().FirstOrDefault(g => g.activeInHierarchy && (g.path == name || g.path.EndsWith("/" + name)));
         }
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
@@ -160,12 +154,6 @@ namespace UnityEngine
         {
             get { return gameObject?.name; }
             set { gameObject.name = value; }
-        }
-
-        public string tag
-        {
-            get { return gameObject.tag; }
-            set { gameObject.tag = value; }
         }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
@@ -199,7 +187,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(string methodName)
         {
-            System.Reflection.MethodInfo m = Host.FindMethod(GetType(), methodName, 0);
+            System.Reflection.MethodInfo m = Host.FindMethod(GetType(), methodName);
             if (m == null)
             {
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started: no such method on " + GetType().Name);
@@ -209,8 +197,6 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(string methodName) => Host.StopCoroutines(this, c => c.method == methodName);
-        public void StopCoroutine(IEnumerator routine) => Host.StopCoroutines(this, c => c.root == routine);
-        public void StopCoroutine(Coroutine routine) => Host.StopCoroutines(this, c => c == routine);
         public void StopAllCoroutines() => Host.StopCoroutines(this, c => true);
 
         public static void print(object message) => Debug.Log(message);

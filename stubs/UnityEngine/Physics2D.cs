@@ -3,13 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    public class Collider : Component
+    public class BoxCollider : Component
     {
         public bool enabled { get; set; } = true;
-    }
-
-    public class BoxCollider : Collider
-    {
     }
 
     public abstract class Collider2D : Behaviour
@@ -22,12 +18,11 @@ namespace UnityEngine
         internal abstract bool Contains(float x, float y);
     }
 
-    // An axis-aligned box in the plane of its transform (rotation is not modelled): centre = position + offset * scale,
-    // extent = size * scale, with the scale of the whole parent chain.
+    // An axis-aligned box in the plane of its transform (rotation is not modelled) around its position, extent =
+    // size * scale, with the scale of the whole parent chain.
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size { get; set; } = new Vector2(1, 1);
-        public Vector2 offset { get; set; }
 
         internal override bool Contains(float x, float y)
         {
@@ -38,9 +33,8 @@ namespace UnityEngine
                 sy *= t.localScale.y;
             }
             Vector3 p = transform.position;
-            float cx = p.x + offset.x * sx, cy = p.y + offset.y * sy;
             float hx = Math.Abs(size.x * sx) * 0.5f, hy = Math.Abs(size.y * sy) * 0.5f;
-            return x >= cx - hx && x <= cx + hx && y >= cy - hy && y <= cy + hy;
+            return x >= p.x - hx && x <= p.x + hx && y >= p.y - hy && y <= p.y + hy;
         }
     }
 
@@ -58,7 +52,7 @@ namespace UnityEngine
     {
         // The enabled 2D collider on an active GameObject that the ray meets first where it crosses the collider's
         // plane (z of its transform); on a tie the one found later in the hierarchy (drawn on top) wins.
-        public static RaycastHit2D GetRayIntersection(Ray ray, float distance = float.PositiveInfinity)
+        public static RaycastHit2D GetRayIntersection(Ray ray)
         {
             RaycastHit2D hit = new RaycastHit2D();
             float best = float.PositiveInfinity;
@@ -76,7 +70,7 @@ namespace UnityEngine
                         continue;
                     }
                     float t = (c.transform.position.z - o.z) / d.z;
-                    if (t < 0 || t > distance || t > best || !c.Contains(o.x + d.x * t, o.y + d.y * t))
+                    if (t < 0 || t > best || !c.Contains(o.x + d.x * t, o.y + d.y * t))
                     {
                         continue;
                     }

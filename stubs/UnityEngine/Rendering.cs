@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): Camera (orthographic projection), renderers, Material, AnimationCurve. Written for this project; no renderer.
+// Stand-in for the Unity engine (UnityEngine): Camera (orthographic projection), SpriteRenderer, Material, AnimationCurve. Written for this project; no renderer.
 namespace UnityEngine
 {
     // An orthographic camera looking along +z without rotation; the screen is Screen.width x Screen.height pixels
@@ -54,13 +54,9 @@ namespace UnityEngine
         }
     }
 
-    public class Renderer : Component
+    public class SpriteRenderer : Component
     {
         public int sortingOrder { get; set; }
-    }
-
-    public class SpriteRenderer : Renderer
-    {
         public Color color { get; set; } = Color.white;
     }
 

@@ -16,7 +16,6 @@ namespace UnityEngine
 
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
-        public Quaternion rotation { get; set; } = Quaternion.identity;
 
         public Vector3 position
         {
@@ -51,7 +50,7 @@ namespace UnityEngine
         public Transform GetChild(int index) => children[index];
 
         // A descendant by name or by path "a/b/c".
-        public Transform Find(string n)
+        public Transform FindChild(string n)
         {
             Transform t = this;
             foreach (string part in n.Split('/'))
@@ -65,15 +64,12 @@ namespace UnityEngine
             return t;
         }
 
-        public Transform FindChild(string n) => Find(n);
-
         public void Translate(Vector3 translation) => position += translation;
 
         internal virtual void CopyFrom(Transform src)
         {
             localPosition = src.localPosition;
             localScale = src.localScale;
-            rotation = src.rotation;
         }
 
         // Replaces t in its hierarchy (AddComponent<RectTransform> on a GameObject that has a plain Transform).

@@ -1,47 +1,29 @@
 // Stand-in for the Unity engine (UnityEngine.UI and Canvas): uGUI components as plain state. Written for this project; no renderer.
 namespace UnityEngine.UI
 {
-    public abstract class UIBehaviour : MonoBehaviour
+    public abstract class Graphic : MonoBehaviour
     {
-    }
-
-    public class Selectable : UIBehaviour
-    {
-    }
-
-    public abstract class Graphic : UIBehaviour
-    {
-        Color m_Color = Color.white;
-
         // Unity gives every Graphic a RectTransform; here a plain Transform is swapped for one on first use.
         public RectTransform rectTransform
         {
             get { return (RectTransform)gameObject.AddComponent(typeof(RectTransform)); }
         }
 
-        public virtual Color color
-        {
-            get { return m_Color; }
-            set { m_Color = value; }
-        }
+        public Color color { get; set; } = Color.white;
     }
 
-    public abstract class MaskableGraphic : Graphic
-    {
-    }
-
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         string m_Text = string.Empty;
 
-        public virtual string text
+        public string text
         {
             get { return m_Text; }
             set { m_Text = value ?? string.Empty; }
         }
     }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite { get; set; }
 
@@ -55,19 +37,19 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Slider : Selectable
+    public class Slider : MonoBehaviour
     {
         float m_Value;
 
         // minValue 0 and maxValue 1, as a default Unity slider.
-        public virtual float value
+        public float value
         {
             get { return m_Value; }
             set { m_Value = Mathf.Clamp01(value); }
         }
     }
 
-    public class Toggle : Selectable
+    public class Toggle : MonoBehaviour
     {
         public bool isOn { get; set; }
     }

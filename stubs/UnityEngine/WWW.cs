@@ -27,8 +27,6 @@ namespace UnityEngine
 
         readonly CancellationTokenSource cancel = new CancellationTokenSource();
         readonly Task request;
-        string body = string.Empty;
-        string failure;
 
         public WWW(string url) : this(url, null)
         {
@@ -41,34 +39,11 @@ namespace UnityEngine
         }
 
         public string url { get; private set; }
+        public string text { get; private set; } = string.Empty;
+        public string error { get; private set; }
+        public override bool keepWaiting => !request.IsCompleted;
 
-        public bool isDone
-        {
-            get { return request.IsCompleted; }
-        }
-
-        public string text
-        {
-            get { return isDone ? body : string.Empty; }
-        }
-
-        public string error
-        {
-            get { return isDone ? failure : null; }
-        }
-
-        public override bool keepWaiting
-        {
-            get { return !isDone; }
-        }
-
-        public void Dispose()
-        {
-            if (!isDone)
-            {
-                cancel.Cancel();
-            }
-        }
+        public void Dispose() => cancel.Cancel();
 
         async Task Send(WWWForm form, CancellationToken token)
         {
@@ -82,16 +57,16 @@ namespace UnityEngine
                 using (HttpResponseMessage response = await client.SendAsync(msg, token).ConfigureAwait(false))
                 {
                     byte[] bytes = await response.Content.ReadAsByteArrayAsync(token).ConfigureAwait(false);
-                    body = Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF');
+                    text = Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF');
                     if (!response.IsSuccessStatusCode)
                     {
-                        failure = (int)response.StatusCode + " " + response.ReasonPhrase;
+                        error = (int)response.StatusCode + " " + response.ReasonPhrase;
                     }
                 }
             }
             catch (Exception e)
             {
-                failure = token.IsCancellationRequested ? "Request aborted" : (e.InnerException ?? e).Message;
+                error = token.IsCancellationRequested ? "Request aborted" : (e.InnerException ?? e).Message;
             }
         }
 

@@ -66,7 +66,7 @@ function TipsManager_Lua:OnEnsure(go) clicked = go end
 ";
 
     [Fact]
-    public void TipsManagerGetsItsTableAndLuaAnswersLifecycleAndInit()
+    public void TipsManagerGetsItsTableAndLuaAnswersLifecycleInitAndClicks()
     {
         StartLua();
         Module("Logic/TipsManager_Lua", Tips);
@@ -77,7 +77,10 @@ function TipsManager_Lua:OnEnsure(go) clicked = go end
         Assert.Same(tips.gameObject, Lua("owner"));
         Assert.Equal("hello", Lua("shown"));
         Assert.Equal("", tips.tipsLabel.text);
+        tips.AddClick(tips.ensureQuitBtn, "OnEnsure");
+        Host.Click("ensureQuitBtn");
         Play.Frames(1);
+        Assert.Same(tips.ensureQuitBtn, Lua("clicked"));
         tips.gameObject.SetActive(false);
         PopViewManager.ClosePop(tips.gameObject);
         Play.Frames(1);
@@ -97,18 +100,6 @@ function TipsManager_Lua:OnEnsure(go) clicked = go end
         Receive(Opcodes.TIME_SYNC, TimeManager.GetEpoch() + 100);
         Assert.InRange(TimeManager.GetEpochSyn() - TimeManager.GetEpoch(), 99, 100);
         TimeManager.SetTimeSynServer(TimeManager.GetEpoch());
-    }
-
-    [Fact]
-    public void AddClickCallsTheLuaFunctionOnAClick()
-    {
-        StartLua();
-        Module("Logic/TipsManager_Lua", Tips);
-        TipsManager tips = ShowTips("hello");
-        tips.AddClick(tips.ensureQuitBtn, "OnEnsure");
-        Host.Click("ensureQuitBtn");
-        Play.Frames(1);
-        Assert.Same(tips.ensureQuitBtn, Lua("clicked"));
     }
 
     [Fact]

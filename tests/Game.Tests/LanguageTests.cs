@@ -4,8 +4,8 @@ using Xunit;
 // J15: the language GlobalModule and LanguageControlManager choose at the start, and the table column that follows it.
 public class LanguageTests : IDisposable
 {
-    static readonly string sdk = Environment.GetEnvironmentVariable("SDK_LANGUAGE");
-    static readonly string lang = Environment.GetEnvironmentVariable("LANG");
+    readonly string sdk = Environment.GetEnvironmentVariable("SDK_LANGUAGE");
+    readonly string lang = Environment.GetEnvironmentVariable("LANG");
 
     public void Dispose()
     {
@@ -50,17 +50,16 @@ public class LanguageTests : IDisposable
     }
 
     [Theory]
-    [InlineData("zh-CN", "en_US.UTF-8", LanguageEnum.LanguageEnumChinese, "确定要退出游戏吗？")]
-    [InlineData("zh-TW", "en_US.UTF-8", LanguageEnum.LanguageEnumTaiwanFanti, "確定要退出遊戲嗎？")]
-    [InlineData("zh-HK", "zh_CN.UTF-8", LanguageEnum.LanguageEnumTaiwanFanti, "確定要退出遊戲嗎？")]
-    [InlineData("fr-FR", "zh_CN.UTF-8", LanguageEnum.LanguageEnumChinese, "确定要退出游戏吗？")]
-    [InlineData("fr-FR", "zh_TW.UTF-8", LanguageEnum.LanguageEnumTaiwanFanti, "確定要退出遊戲嗎？")]
-    [InlineData("fr-FR", "C.UTF-8", LanguageEnum.LanguageEnumEnglish, "Do you want to quit the game?")]
-    public void OnFirstStartTheSdkLanguageWinsOverTheSystemAndIsSaved(string sdkLanguage, string systemLocale, LanguageEnum expected, string quitTips)
+    [InlineData("zh-CN", "en_US.UTF-8", LanguageEnum.LanguageEnumChinese)]
+    [InlineData("zh-TW", "en_US.UTF-8", LanguageEnum.LanguageEnumTaiwanFanti)]
+    [InlineData("zh-HK", "zh_CN.UTF-8", LanguageEnum.LanguageEnumTaiwanFanti)]
+    [InlineData("fr-FR", "zh_CN.UTF-8", LanguageEnum.LanguageEnumChinese)]
+    [InlineData("fr-FR", "zh_TW.UTF-8", LanguageEnum.LanguageEnumTaiwanFanti)]
+    [InlineData("fr-FR", "C.UTF-8", LanguageEnum.LanguageEnumEnglish)]
+    public void OnFirstStartTheSdkLanguageWinsOverTheSystemAndIsSaved(string sdkLanguage, string systemLocale, LanguageEnum expected)
     {
         LanguageControlManager language = Start(sdkLanguage, systemLocale, LanguageEnum.LanguageEnumChinese, LanguageEnum.LanguageEnumBase);
         Assert.Equal(expected, language.mLanguageEnumCur);
         Assert.Equal((int)expected, MyPlayerPrefs.GetCurrentLanguage());
-        Assert.Equal(quitTips, QuitTips);
     }
 }

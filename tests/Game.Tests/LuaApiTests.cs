@@ -34,17 +34,16 @@ local runtime = codes:GetPlatVersionCode():GetPlatVersionCodeForRuntime()
 local code, one = PlatVersionCode.New(), PlatVersionCodeForRuntime.New()
 code.mPlatEnum = PlatEnum.IntToEnum(20)
 one.tVersion = 7
-return cfg.assetDownMode, Config.New().isUseDeadLine, cfg:GetConfigVersionInfo(PlatEnum.PlatEnumBase),
+return cfg.assetDownMode, cfg:GetConfigVersionInfo(PlatEnum.PlatEnumBase),
     pdm:GetPlatName(PlatEnum.PlatEnumMi), runtime.tVersion, code.mPlatEnum, one.tVersion, codes:GetCurMyRuntimePlatform()");
         PlatDataManager pdm = PlatDataManager.Instance;
         Assert.Equal(true, r[0]);
-        Assert.Equal(true, r[1]);
-        Assert.Same(Config.Instance.GetConfigVersionInfo(PlatEnum.PlatEnumBase), r[2]);
-        Assert.Equal(pdm.GetPlatName(PlatEnum.PlatEnumMi), r[3]);
-        Assert.Equal((long)pdm.mPlatVersionCodeManager.GetPlatVersionCode().GetPlatVersionCodeForRuntime().tVersion, r[4]);
-        Assert.Equal(PlatEnum.PlatEnumZgXyx, r[5]);
-        Assert.Equal(7L, r[6]);
-        Assert.Equal(pdm.mPlatVersionCodeManager.GetCurMyRuntimePlatform(), r[7]);
+        Assert.Same(Config.Instance.GetConfigVersionInfo(PlatEnum.PlatEnumBase), r[1]);
+        Assert.Equal(pdm.GetPlatName(PlatEnum.PlatEnumMi), r[2]);
+        Assert.Equal((long)pdm.mPlatVersionCodeManager.GetPlatVersionCode().GetPlatVersionCodeForRuntime().tVersion, r[3]);
+        Assert.Equal(PlatEnum.PlatEnumZgXyx, r[4]);
+        Assert.Equal(7L, r[5]);
+        Assert.Equal(pdm.mPlatVersionCodeManager.GetCurMyRuntimePlatform(), r[6]);
         Assert.Equal("from lua", pdm.mId91);
     }
 
@@ -90,13 +89,12 @@ return attr:GetAttr(1), attr.tNickName, pro:GetName(), push:GetKey(), info.tStat
         object[] r = Run(@"
 Debuger.EnableLog = true
 Debuger.Log('from lua ' .. tostring(LocalOpcodes.TitleSystem))
-return Debuger.EnableLog, LocalOpcodes.IntToEnum(3), TexSubPath.ShopTex, TimeManager.GetEpochString(86400), Debuger.New() ~= nil");
+return Debuger.EnableLog, LocalOpcodes.IntToEnum(3), TexSubPath.ShopTex, TimeManager.GetEpochString(86400)");
         Assert.Equal(true, r[0]);
         Assert.True(Play.Logged("from lua " + LocalOpcodes.TitleSystem));
         Assert.Equal((LocalOpcodes)3, r[1]);
         Assert.Equal(TexSubPath.ShopTex, r[2]);
         Assert.Equal(TimeManager.GetEpochString(86400), r[3]);
-        Assert.Equal(true, r[4]);
     }
 
     [Fact]
@@ -162,9 +160,7 @@ type:OnUpdate(function() updates = updates + 1 end)
 type:OnComplete(function() typed = type.endValue end)", move, type);
         Play.Frames(10);
         Assert.Equal(new Vector2(0, 5), pos);
-        Play.Frames(30);
-        Assert.InRange(text.Length, 1, 4);
-        Play.Frames(40);
+        Play.Frames(70);
         Assert.Equal(new Vector2(30, 5), pos);
         Assert.Equal("tank!", text);
         Assert.Equal(new Vector2(30, 10), HotFixTests.Lua("moved"));

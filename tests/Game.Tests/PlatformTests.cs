@@ -34,23 +34,21 @@ public class PlatformTests : IDisposable
     }
 
     [Fact]
-    public void PlatformsHaveTheirNames()
-    {
-        PlatDataManager plat = Target(PlatEnum.PlatEnumBase);
-        Assert.Equal("PlatEnumBase", plat.PlatName);
-        Assert.Equal("小米", plat.GetPlatName(PlatEnum.PlatEnumMi));
-        Assert.Equal("示例平台", plat.GetPlatName(PlatEnum.PlatEnumPelranex));
-        Assert.Equal("OneSdkBase", plat.GetPlatName(PlatEnum.PlatEnumOneSdk));
-        Assert.Equal("PlatEnumJC", plat.GetPlatName(PlatEnum.PlatEnumJC));
-    }
-
-    [Fact]
-    public void OneSdkTakesItsSubPlatformFromTheMetadataForTheCurrentPlatformOnly()
+    public void OneSdkTakesItsSubPlatformNameAndVersionCodesForTheCurrentPlatformOnly()
     {
         PlatDataManager plat = Target(PlatEnum.PlatEnumOneSdk, "PlatCode", PlatEnum.PlatEnumMi);
         Assert.Equal(PlatEnum.PlatEnumMi, plat.CurrentPlatEnum);
         Assert.Equal(PlatEnum.PlatEnumOneSdk, plat.SdkPlatEnum);
         Assert.Equal("小米", plat.PlatName);
+        Assert.Equal("PlatEnumJC", plat.GetPlatName(PlatEnum.PlatEnumJC));
+
+        PlatVersionCodeManager codes = plat.mPlatVersionCodeManager;
+        Assert.Equal(2, codes.mPlatVersionCode.Count);
+        PlatVersionCode mi = codes.GetPlatVersionCode();
+        Assert.Equal(PlatEnum.PlatEnumMi, mi.mPlatEnum);
+        Assert.Equal(7, mi.mPlatVersionCodeForRuntimeDic[MyRuntimePlatform.RuntimePlatformIos].tVersion);
+        Assert.Equal(9, mi.mPlatVersionCodeForRuntimeDic[MyRuntimePlatform.RuntimePlatformAndroid].tVersion);
+        Assert.Equal(5, codes.mPlatVersionCode[PlatEnum.PlatEnumBase].GetPlatVersionCodeForRuntime().tVersion);
     }
 
     [Theory]
@@ -61,18 +59,6 @@ public class PlatformTests : IDisposable
         PlatDataManager plat = Target(PlatEnum.PlatEnumSelfSdk, key, PlatEnum.PlatEnumPelranex);
         Assert.Equal(expected, plat.CurrentPlatEnum);
         Assert.Equal(expected, plat.SdkPlatEnum);
-    }
-
-    [Fact]
-    public void VersionCodesComeFromTheConfigList()
-    {
-        PlatVersionCodeManager codes = Target(PlatEnum.PlatEnumOneSdk, "PlatCode", PlatEnum.PlatEnumMi).mPlatVersionCodeManager;
-        Assert.Equal(2, codes.mPlatVersionCode.Count);
-        PlatVersionCode mi = codes.GetPlatVersionCode();
-        Assert.Equal(PlatEnum.PlatEnumMi, mi.mPlatEnum);
-        Assert.Equal(7, mi.mPlatVersionCodeForRuntimeDic[MyRuntimePlatform.RuntimePlatformIos].tVersion);
-        Assert.Equal(9, mi.mPlatVersionCodeForRuntimeDic[MyRuntimePlatform.RuntimePlatformAndroid].tVersion);
-        Assert.Equal(5, codes.mPlatVersionCode[PlatEnum.PlatEnumBase].GetPlatVersionCodeForRuntime().tVersion);
     }
 
     [Fact]

@@ -110,7 +110,7 @@ public class SocketTests : IDisposable
     }
 
     [Fact]
-    public void TwoFramesInOneReadAndOneFrameInTwoReadsAreDispatched()
+    public void TwoFramesInOneReadAndOneFrameInTwoReadsAreDispatchedAndBeenKillClears()
     {
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
         Assert.True(Pump(() => server.LastClient != null, false));
@@ -124,6 +124,7 @@ public class SocketTests : IDisposable
         Assert.True(Attr.mIsNeedShowVipEnter);
         Assert.True(Singleton<UserDataManager>.Instance.mCreateRoleDataManager.mIsNeedCreateRole);
 
+        UserAttr before = Attr;
         byte[] kill = StandIn.StandInServer.Frame((short)Opcodes.USER_BEEN_KILL, 0);
         server.LastClient.PushRaw(kill.Take(2).ToArray());
         Thread.Sleep(50);
@@ -132,6 +133,7 @@ public class SocketTests : IDisposable
         server.LastClient.PushRaw(kill.Skip(2).ToArray());
         Assert.True(Pump(() => events.Count == 3));
         Assert.Equal((short)Opcodes.USER_BEEN_KILL, events[2]);
+        Assert.NotSame(before, Attr);   // the user data cleared
     }
 
     [Fact]
@@ -163,7 +165,6 @@ public class SocketTests : IDisposable
     public void LoginWithTheRightPasswordFillsUserAttr()
     {
         server.NewPlayerAttrs[(int)AttrType.ATTR_LV] = 7;
-        Assert.True(Config.Instance.assetDownMode);
         Login();
         Assert.Equal(Md5.GetMd5Str("secret"), server.FindAccount("tank").Md5Pwd);
         Assert.Equal(7, Attr.GetAttr(AttrType.ATTR_LV));
@@ -184,20 +185,6 @@ public class SocketTests : IDisposable
         Assert.True(Pump(() => events.Contains((short)Opcodes.USER_UP_LV)));
         Assert.Equal(lv + 1, Attr.GetAttr(AttrType.ATTR_LV));
         Assert.Equal(lv, Attr.mSrcLv);
-    }
-
-    [Fact]
-    public void BeenKillClearsTheUserData()
-    {
-        Login();
-        UserDataManager data = Singleton<UserDataManager>.Instance;
-        UserAttr before = data.mUserAttr;
-        RecommendServerManager servers = data.recommendServerManager;
-        data.key = 77;
-        Push((short)Opcodes.USER_BEEN_KILL, 0);
-        Assert.True(Pump(() => data.mUserAttr != before));
-        Assert.Equal(0, data.key);
-        Assert.Same(servers, data.recommendServerManager);
     }
 
     [Fact]

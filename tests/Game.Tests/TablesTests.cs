@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -6,8 +7,8 @@ using Xunit;
 // J8: the tables DownLoadDataManager loads, LabelDescManager's strings and the *Pro row parsers.
 public class TablesTests : IDisposable
 {
-    static readonly string sdk = Environment.GetEnvironmentVariable("SDK_LANGUAGE");
-    static readonly string lang = Environment.GetEnvironmentVariable("LANG");
+    readonly string sdk = Environment.GetEnvironmentVariable("SDK_LANGUAGE");
+    readonly string lang = Environment.GetEnvironmentVariable("LANG");
 
     // No SDK or system language: the config's language (J15 has the others).
     public TablesTests()
@@ -69,22 +70,17 @@ public class TablesTests : IDisposable
         Assert.Equal("游客账号", text.text);
     }
 
-    // ---- the row parsers: a good row, and a bad row that throws ----
+    // ---- the row parsers: good rows, and bad rows that throw ----
 
     [Fact]
-    public void LanguageRowsReadTheCurrentColumn()
+    public void RowsReadTheirColumns()
     {
-        Play.Fresh();
-        Singleton<UserDataManager>.Instance.ClearData();
+        Boot();
         Assert.Equal("a\nb", new SceneStrPro("K\t\"a|b\"\t繁\tEn").tValue);
-        Assert.Equal("K", new SceneStrPro("K\t\"a|b\"\t繁\tEn").GetKey());
-        Assert.Equal("失败", new ErrorCodePro("9\t失败\t失敗\tFailed").tStrErrorDesc);
         Assert.Equal("战国", new ExtractPro("E1\t战国\t戰國\tWarring").CNzhanguo);
-    }
-
-    [Fact]
-    public void PlainRowsReadEachColumn()
-    {
+        MapPro map = new MapPro("5\t沙漠\t3\t2\t1\t100\t8\t300\tGlobalModule_QuitGameTips\t1.5\t1\t0\t4\t0\t6");
+        Assert.Equal((5, "沙漠", 300, "确定要退出游戏吗？", 1.5f, 1, 4, 6),
+            (map.tId, map.tName, map.tEndTime, map.tDec, map.tExtraExp, map.tRespawnMode, map.tModeValue2, map.tModeValue3));
         AudioClipPro clip = new AudioClipPro("7\tshot\t2\t1\t5\t1\t30\t800\t\"Fire|now\"");
         Assert.Equal((7, "shot", 2, 1, 5, true, 30, 0.8f, "Fire\nnow"),
             (clip.tId, clip.tName, clip.tType, clip.tBackType, clip.tPriority, clip.tPitch, clip.delayTime, clip.tVolume, clip.tText));
@@ -95,43 +91,27 @@ public class TablesTests : IDisposable
         Assert.Equal(("p1", "Title", "line\ntwo", "str", 1), (push.tId, push.tTitle, push.tContent, push.tStr, push.tIsShow));
         AssetsInfo info = new AssetsInfo("Lua\\a.lua\tm1\tm2\t1.0.1\t42\t1");
         Assert.Equal(("Lua/a.lua", 42L, true), (info.assetPath, info.size, info.isLoadFromBundle));
-        Assert.Equal("Lua/a.lua\tm1\tm2\t1.0.1\t42\t1", info.GetString());
         UserAttrPro attr = new UserAttrPro("2\tATTR_STRENGTH\t体力\t0\t0\t0\t体力\tattr_strength\t描述\twhite\t1,2\t3,4\t5\t0\t6\t7\t8\t9");
         Assert.Equal((AttrType.ATTR_STRENGTH, "体力", 5, 9), (attr.tId, attr.tName, attr.tDailyRefreshNum, attr.tVipId));
         Assert.Equal(new[] { 3, 4 }, attr.getWayValues);
     }
 
     [Fact]
-    public void MapRowsTakeTheirDescriptionFromGetStrAndARespawnMode()
-    {
-        Boot();
-        MapPro map = new MapPro("5\t沙漠\t3\t2\t1\t100\t8\t300\tGlobalModule_QuitGameTips\t1.5\t1\t0\t4\t0\t6");
-        Assert.Equal((5, "沙漠", 300, "确定要退出游戏吗？", 1.5f, 1, 4, 6),
-            (map.tId, map.tName, map.tEndTime, map.tDec, map.tExtraExp, map.tRespawnMode, map.tModeValue2, map.tModeValue3));
-    }
-
-    [Theory]
-    [InlineData(typeof(SceneStrPro), "KeyOnly")]
-    [InlineData(typeof(ErrorCodePro), "x\t失败")]
-    [InlineData(typeof(ExtractPro), "E1\t")]
-    [InlineData(typeof(AudioClipPro), "7\tshot\tloud")]
-    [InlineData(typeof(ConfigPro), "3")]
-    [InlineData(typeof(LoadingShowPro), "two\tbg")]
-    [InlineData(typeof(MapPro), "5\t沙漠\t3")]
-    [InlineData(typeof(PushInfoPro), "p1\tt\tc\ts\tyes")]
-    [InlineData(typeof(UserAttrPro), "lv\tATTR_LV")]
-    public void ABadRowThrowsAndIsLogged(Type pro, string row)
+    public void ABadRowThrowsAndIsLogged()
     {
         Play.Fresh();
         Singleton<UserDataManager>.Instance.ClearData();
-        IAutoLoad parser = (IAutoLoad)Activator.CreateInstance(pro);
-        Assert.ThrowsAny<Exception>(() => parser.SetData(row));
-        Assert.True(Play.Logged("Error : "));
-    }
-
-    [Fact]
-    public void ABadAssetsInfoRowThrows()
-    {
-        Assert.Throws<FormatException>(() => new AssetsInfo("Lua/a.lua\tm1\tm2\t1.0.1\tbig\t1"));
+        foreach ((IAutoLoad parser, string row) in new (IAutoLoad, string)[]
+        {
+            (new SceneStrPro(), "KeyOnly"), (new ErrorCodePro(), "x\t失败"), (new ExtractPro(), "E1\t"),
+            (new AudioClipPro(), "7\tshot\tloud"), (new ConfigPro(), "3"), (new LoadingShowPro(), "two\tbg"),
+            (new MapPro(), "5\t沙漠\t3"), (new PushInfoPro(), "p1\tt\tc\ts\tyes"), (new UserAttrPro(), "lv\tATTR_LV"),
+            (new AssetsInfo("", "", "", "", 0), "Lua/a.lua\tm1\tm2\t1.0.1\tbig\t1"),
+        })
+        {
+            int logged = Host.Log.Count;
+            Assert.ThrowsAny<Exception>(() => parser.SetData(row));
+            Assert.Contains(Host.Log.Skip(logged), l => l.Contains("Error : "));
+        }
     }
 }

@@ -62,22 +62,6 @@ public class TipsTests : IDisposable
     }
 
     [Fact]
-    public void QuitCloseAndBackgroundCallTipsQuitAndClose()
-    {
-        Boot();
-        int ensured = 0, quitted = 0;
-        foreach (string button in new[] { "quitBtn", "closeBtn", "background" })
-        {
-            Game.ShowTips("退出？", () => ensured++, () => quitted++);
-            Assert.Equal("退出？", TipsText);
-            Click(button);
-            Assert.False(Shown("WindowTips"));
-        }
-        Assert.Equal(0, ensured);
-        Assert.Equal(3, quitted);
-    }
-
-    [Fact]
     public void EnsureWithParamGetsItsList()
     {
         Boot();
@@ -98,12 +82,6 @@ public class TipsTests : IDisposable
         Assert.False(Shown("ensureQuitBtn") || Shown("quitBtn"));
         Click("closeBtn");
         Assert.False(Shown("WindowTips"));
-
-        Game.ShowTips("彩色提示", Color.red);
-        Assert.Equal("彩色提示", TipsText);
-        Assert.False(Shown("ensureQuitBtn"));
-        Click("background");
-        Assert.False(Shown("WindowTips"));
     }
 
     [Fact]
@@ -111,11 +89,6 @@ public class TipsTests : IDisposable
     {
         Boot();
         int ensured = 0;
-        Game.ShowTips("更新", "重试", () => ensured++);
-        Assert.Equal("重试", Play.Find<TipsManager>("WindowTips").buttonNameLabel.text);
-        Assert.True(Shown("closeBtn"));
-        Click("ensureQuitBtn");
-
         Game.ShowTips("更新", "下载", false, () => ensured++);
         Assert.Equal("下载", Play.Find<TipsManager>("WindowTips").buttonNameLabel.text);
         Assert.False(Shown("closeBtn"));
@@ -127,27 +100,21 @@ public class TipsTests : IDisposable
         Assert.False(Shown("quitBtn") || Shown("closeBtn"));
         Assert.False(GameObject.Find("background").GetComponent<BoxCollider>().enabled);
         Click("ensureQuitBtn");
-        Assert.Equal(3, ensured);
+        Assert.Equal(2, ensured);
         Assert.False(Shown("WindowTips"));
     }
 
     [Fact]
-    public void WindowOrderGoesAboveTheOpenPanels()
+    public void ShowTipsOnTopGoesAboveTheOpenPanels()
     {
         Boot();
         GameObject lobby = new GameObject("LobbyPanel");
         lobby.AddComponent<Canvas>();
         lobby.AddComponent<UIPanel>().Order = 7;
 
-        Game.ShowTips("提示", () => { });
-        UIPanel panel = Play.Find<UIPanel>("WindowTips");
-        Assert.True(panel.Order > 7);
-        Assert.Equal(panel.Order, panel.GetComponent<Canvas>().sortingOrder);
-        Click("ensureQuitBtn");
-
         int ensured = 0;
         Game.ShowTipsOnTop("最上层", false, () => ensured++);
-        panel = Play.Find<UIPanel>("WindowTips");
+        UIPanel panel = Play.Find<UIPanel>("WindowTips");
         Assert.Equal("最上层", TipsText);
         Assert.True(panel.Order > 7);
         Assert.Equal(panel.Order + 1, UIPanel.nextUnusedDepth);

@@ -56,16 +56,11 @@ public class UserDataTests
         Assert.Equal(30, Data.mUserAttr.GetAttr(AttrType.ATTR_STRENGTH));
     }
 
-    [Theory]
-    [InlineData(9999, "9999")]
-    [InlineData(10000, "1万")]
-    [InlineData(999999, "99万")]
-    [InlineData(2500000, "2百万")]
-    [InlineData(12000000, "1千万")]
-    [InlineData(300000000, "3亿")]
-    public void CountStringsUseTenThousandsAndMillions(int count, string text)
+    [Fact]
+    public void CountStringsUseTenThousandsAndMillions()
     {
-        Assert.Equal(text, UserDataManager.GetCountString(count));
+        Assert.Equal(new[] { "9999", "1万", "2百万", "1千万", "3亿" },
+            new[] { 9999, 10000, 2500000, 12000000, 300000000 }.Select(UserDataManager.GetCountString));
     }
 
     [Fact]

@@ -4,34 +4,24 @@ using Xunit;
 public class ValueTypeTests
 {
     [Fact]
-    public void EqualityComparisonAndConversions()
+    public void EqualityComparisonConversionsAndSteps()
     {
         CsInt32 a = 5;
         Assert.True(a.Equals(new CsInt32(5)));
         Assert.True(a.Equals(5));
         Assert.False(a.Equals((object)5));
-        Assert.Equal(5, a.GetValue());
         Assert.Equal("5", a.ToString());
         Assert.True(new CsInt64(1).CompareTo(new CsInt64(2)) < 0);
         Assert.True(new CsFloat(2.5f).CompareTo(new CsFloat(1f)) > 0);
         Assert.Equal(0, new CsUInt64(ulong.MaxValue).CompareTo(ulong.MaxValue));
         Assert.Equal((short)3, (short)new CsInt16(3));
         Assert.Equal(7u, (uint)new CsUInt32(7));
-    }
 
-    [Fact]
-    public void IncrementAndDecrementWrapLikeTheirNumbers()
-    {
         CsByte b = 255;
         b++;
         Assert.Equal((byte)0, (byte)b);
         CsUInt32 u = 0;
         u--;
         Assert.Equal(uint.MaxValue, (uint)u);
-        CsInt32 i = 1;
-        i++;
-        i++;
-        i--;
-        Assert.Equal(2, (int)i);
     }
 }

@@ -11,7 +11,8 @@ using UnityEngine.UI;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J20: GlobalModule's web requests against the stand-in server, once the run has reached Login.
+// J20: GlobalModule's web requests against the stand-in server, once the run has reached Login (on the way CheckAssets
+// calls GetServerAddr, whose api request and answer HotUpdateTests checks).
 public class WebTests : IDisposable
 {
     const string Api = "login.tankgame.example";
@@ -86,17 +87,6 @@ public class WebTests : IDisposable
         Play.Frames(30);
         Assert.Equal(new[] { "{\"n\":\"1\"}", "{\"n\":\"2\"}" }, answers);
         Assert.Equal(new[] { "1", "2" }, Asked("GET").Select(r => r.Query["n"]));
-    }
-
-    [Fact]
-    public void GetServerAddrTakesTheHotUpdateUrlFromTheApi()
-    {
-        Singleton<ServerConfig>.Instance.hotFixAssetPath = string.Empty;
-        bool called = false;
-        Global.GetServerAddr(() => called = true);
-        Assert.True(Play.Until(() => called, 5000));
-        Assert.Equal(server.HttpUrl + "Download.php", Singleton<ServerConfig>.Instance.hotFixAssetPath);
-        Assert.Contains("\"code\":107", Asked("POST").Last().Form["info"]);
     }
 
     [Fact]
