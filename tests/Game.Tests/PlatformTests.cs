@@ -76,4 +76,14 @@ public class PlatformTests : IDisposable
         Assert.Equal("http://login.example/plat/GetLoginServer.php?ForceLoginServerEnum=4&platEnum=0&MyRunTime=0&versionCode=5",
             Singleton<ServerConfig>.Instance.LoginServerUrl);
     }
+
+    [Fact]
+    public void LoginByTypeWithNoSdkLoginAsksTheSdkOnTheLoginScreen()
+    {
+        Target(PlatEnum.PlatEnumBase);
+        new UnityEngine.GameObject("LoginManager");
+        SdkBridge.Calls.Clear();
+        PlatDataManager.Instance.LoginByType();
+        Assert.Equal(new[] { "Login()" }, SdkBridge.Calls);
+    }
 }
