@@ -144,6 +144,7 @@ public class GlobalModule : MonoBehaviour
 
         Debuger.Log("SetLanage()::" + Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur);
         Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageObjCur.mTableIndex = (int)Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur;
+        Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageTableIndex = (int)Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur;
     }
 
     void MemoryHackCallBack()

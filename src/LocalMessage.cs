@@ -9,6 +9,6 @@ public class LocalMessage
 
     public static void SendLocalMessage(LocalOpcodes localOpcodes, string func, params object[] parameter)
     {
-        OnLocalRecive(localOpcodes, func, parameter);
+        OnLocalRecive?.Invoke(localOpcodes, func, parameter);
     }
 }

@@ -10,8 +10,14 @@ public static class LuaBinder
         CustomBundleWrap.Register(L);
         DG_Tweening_AxisConstraintWrap.Register(L);
         DebugerWrap.Register(L);
+        DictionaryHelperWrap.Register(L);
+        HotFixBridgeWrap.Register(L);
+        LanguageControlManagerWrap.Register(L);
+        ListHelperWrap.Register(L);
+        LocalMessageWrap.Register(L);
         LocalOpcodesWrap.Register(L);
         LoginDataManagerWrap.Register(L);
+        LuaFactoryWrap.Register(L);
         PlatDataManagerWrap.Register(L);
         PlatEnumWrap.Register(L);
         PlatVersionCodeForRuntimeWrap.Register(L);
@@ -21,6 +27,8 @@ public static class LuaBinder
         PushInfoWrap.Register(L);
         RecommendServerManagerWrap.Register(L);
         SendPacketWrap.Register(L);
+        Singleton_SendPacketWrap.Register(L);
+        Singleton_UserDataManagerWrap.Register(L);
         TexSubPathWrap.Register(L);
         TimeManagerWrap.Register(L);
         TweenerCore_Vector2_Vector2Wrap.Register(L);
@@ -29,5 +37,6 @@ public static class LuaBinder
         UIPanelWrap.Register(L);
         UserAttrProWrap.Register(L);
         UserAttrWrap.Register(L);
+        UserDataManagerWrap.Register(L);
     }
 }

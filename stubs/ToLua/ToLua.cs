@@ -258,7 +258,9 @@ namespace LuaInterface
                 case LuaType.Nil:
                     return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
                 case LuaType.Number:
-                    return (t.IsPrimitive && t != typeof(bool)) || t == typeof(decimal);
+                    // a number with a fraction is not an integer: overloads taking int and float are told apart
+                    bool whole = l.IsInteger(idx) || Math.Floor(l.ToNumber(idx)) == l.ToNumber(idx);
+                    return (t.IsPrimitive && t != typeof(bool) && (whole || t == typeof(float) || t == typeof(double))) || t == typeof(decimal);
                 case LuaType.String:
                     return t == typeof(string);
                 case LuaType.Boolean:
@@ -360,6 +362,17 @@ namespace LuaInterface
         public static T[] CheckObjectArray<T>(IntPtr L, int stackPos)
         {
             return (T[])CheckObject(L, stackPos, typeof(T[]));
+        }
+
+        public static T[] CheckParamsObject<T>(IntPtr L, int stackPos, int count)
+        {
+            LuaState st = LuaState.Get(L, out Lua l);
+            T[] a = new T[Math.Max(count, 0)];
+            for (int i = 0; i < a.Length; i++)
+            {
+                a[i] = (T)st.CheckObject(l, stackPos + i, typeof(T));
+            }
+            return a;
         }
 
         public static T[] CheckNumberArray<T>(IntPtr L, int stackPos) where T : struct

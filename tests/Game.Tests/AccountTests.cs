@@ -35,8 +35,7 @@ public class AccountTests
     [Fact]
     public void HistoryKeepsFiveEncryptedSortedAccountsAndForgetsDeletedOnes()
     {
-        Play.Fresh();
-        Play.Behind();
+        HotFixTests.StartLua();
         for (int i = 1; i <= 6; i++)
         {
             Login("n" + i, "alias" + i, i == 6, 1000 * i);
@@ -52,15 +51,15 @@ public class AccountTests
         Assert.InRange(list[4].timestamp, 7000, 7001);
         Assert.True(list[3].isBind);
 
-        List<string> messages = new List<string>();
-        LocalMessage.OnLocalRecive = (op, func, args) => messages.Add(op + " " + func);
+        // the receiver is hot-fix Lua
+        LuaClient.GetMainState().DoString("messages = {} LocalMessage.OnLocalRecive = function(op, func) messages[#messages + 1] = tostring(op) .. ' ' .. func end");
         try
         {
             foreach (AccountInfo info in list.Skip(1))
             {
                 AccountListDataManager.DeleteHistory(info);
             }
-            Assert.Empty(messages);
+            Assert.Equal("", HotFixTests.Lua("table.concat(messages, ',')"));
             Assert.Equal("n3", MyPlayerPrefs.GetAccount());
             AccountListDataManager.DeleteHistory(list[0]);
         }
@@ -70,7 +69,7 @@ public class AccountTests
         }
         Assert.Empty(AccountListDataManager.ReadHistory());
         Assert.Equal("", MyPlayerPrefs.GetAccount());
-        Assert.Equal(new[] { LocalOpcodes.LoginManger + " DeleteAllAccount" }, messages);
+        Assert.Equal(LocalOpcodes.LoginManger + " DeleteAllAccount", HotFixTests.Lua("table.concat(messages, ',')"));
 
         File.WriteAllText(HistoryFile, Encry.Encrypt("{\"accountName\":\"x\"}"));
         Assert.Empty(AccountListDataManager.ReadHistory());
@@ -118,6 +117,13 @@ public class AccountTests
             list.showAccountToggle.isOn = true;
             Host.Click("closeBg");
             Play.Frames(1);
+            Assert.False(list.showAccountToggle.isOn);
+
+            // the last one, with nobody subscribed to LocalMessage
+            list.showAccountToggle.isOn = true;
+            Host.Click("delBtn");
+            Play.Frames(1);
+            Assert.Equal(new[] { "Other account" }, Shown(list));
             Assert.False(list.showAccountToggle.isOn);
         }
         finally

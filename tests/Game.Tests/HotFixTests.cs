@@ -61,7 +61,10 @@ function TipsManager_Lua:Awake()
     calls[#calls + 1] = 'Awake'
     owner = self.gameObject
 end
-function TipsManager_Lua:Init(info) shown = info end
+function TipsManager_Lua:Init(info)
+    shown = info
+    self.hotFixBridge:AddClick(self.hotFixBridge:GetGameObject('ensureQuitBtn'), 'OnEnsure')
+end
 function TipsManager_Lua:OnEnsure(go) clicked = go end
 ";
 
@@ -77,7 +80,6 @@ function TipsManager_Lua:OnEnsure(go) clicked = go end
         Assert.Same(tips.gameObject, Lua("owner"));
         Assert.Equal("hello", Lua("shown"));
         Assert.Equal("", tips.tipsLabel.text);
-        tips.AddClick(tips.ensureQuitBtn, "OnEnsure");
         Host.Click("ensureQuitBtn");
         Play.Frames(1);
         Assert.Same(tips.ensureQuitBtn, Lua("clicked"));
@@ -85,6 +87,28 @@ function TipsManager_Lua:OnEnsure(go) clicked = go end
         PopViewManager.ClosePop(tips.gameObject);
         Play.Frames(1);
         Assert.Equal("Awake,OnEnable,Start,OnDisable,OnDestroy", Lua("table.concat(calls, ',')"));
+    }
+
+    [Fact]
+    public void ALuaOverrideRunsTheEnsureCallbackItIsHanded()
+    {
+        StartLua();
+        Module("Logic/TipsManager_Lua", @"
+TipsManager_Lua = {}
+TipsManager_Lua.__index = TipsManager_Lua
+function TipsManager_Lua.new() return setmetatable({}, TipsManager_Lua) end
+function TipsManager_Lua:Init(info, ensure)
+    local bridge = self.hotFixBridge
+    found = bridge:GetLuaTable('TipsManager_Lua') == self and bridge:GetObjComponent('tipsLabel', 'Text')
+    bridge:AddClick(bridge:GetGameObject('ensureQuitBtn'), function(self, go) LuaFactory.ExecAction(ensure) end)
+end");
+        bool ensured = false;
+        GlobalModule.Instance.ShowTips("sure?", () => ensured = true);
+        TipsManager tips = Play.Find<TipsManager>("WindowTips");
+        Assert.Same(tips.tipsLabel, Lua("found"));
+        Host.Click("ensureQuitBtn");
+        Play.Frames(1);
+        Assert.True(ensured);
     }
 
     [Fact]

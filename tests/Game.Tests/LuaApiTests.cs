@@ -106,11 +106,11 @@ return Debuger.EnableLog, LocalOpcodes.IntToEnum(3), TexSubPath.ShopTex, TimeMan
         ServerConfig.Instance.LoginServerPort = server.TcpPort;
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
         Run(@"
-local sp = ...
+local sp = SendPacket.Instance
 sp:SendPacketIniInt16(114)
 sp:PushInt(7) sp:PushString('tank') sp:PushLong(9) sp:PushInt16(3)
 sp:SendToServer()
-sp.mWaitOpCode = 5", Singleton<SendPacket>.Instance);
+sp.mWaitOpCode = 5");
         StandIn.FrameReader frame = server.WaitFrame(114).Read();
         Assert.Equal(7, frame.ReadInt32());
         Assert.Equal("tank", frame.ReadString());

@@ -47,6 +47,26 @@ public class LuaHelperTests
     }
 
     [Fact]
+    public void FromLuaListsDictionariesArraysAndEnumsByName()
+    {
+        object[] r = LuaApiTests.Run(@"
+local list = LuaFactory.MakeList('int')
+ListHelper.Add(list, 3, 'int') ListHelper.Add(list, 5, 'int')
+ListHelper.Remove(list, 3, 'int')
+local items = ListHelper.ListToTable(list, {})
+local hp = DictionaryHelper.MakeDictionary('string', 'int')
+DictionaryHelper.Add(hp, 'tank', 10, 'string', 'int')
+local ok, err = pcall(LuaFactory.GetEnum, 'NoSuchEnum.Value')
+return #items, items[1], DictionaryHelper.DicToTable(hp, {}).tank, LuaFactory.GetEnum('PlatEnum.PlatEnumZgXyx'),
+    LuaFactory.MakeList('NoSuchType'), ok, LuaFactory.GetArray(1, 2), LuaFactory.GetArray(1, 2.5), LuaFactory.GetArray('a', 'b')");
+        Assert.Equal(new object[] { 1L, 5L, 10L, PlatEnum.PlatEnumZgXyx, null, false }, r[..6]);
+        Assert.True(Play.Logged("未找到该类型"));
+        Assert.Equal(new[] { 1, 2 }, r[6]);
+        Assert.Equal(new[] { 1f, 2.5f }, r[7]);
+        Assert.Equal(new[] { "a", "b" }, r[8]);
+    }
+
+    [Fact]
     public void EnumsByName()
     {
         Assert.Equal(PlatEnum.PlatEnumZgXyx, LuaFactory.GetEnum("PlatEnum.platenumzgxyx"));

@@ -46,15 +46,17 @@ public class TablesTests : IDisposable
     }
 
     [Fact]
-    public void GetStrAnswersFromTheTableThenFromLua()
+    public void GetStrAnswersFromTheTableThenFromLuaInThePlayersLanguage()
     {
+        Environment.SetEnvironmentVariable("SDK_LANGUAGE", "en-US");
         Boot();
-        Assert.Equal("确定要退出游戏吗？", LabelDescManager.GetStr("GlobalModule_QuitGameTips"));
+        Assert.Equal("Do you want to quit the game?", LabelDescManager.GetStr("GlobalModule_QuitGameTips"));
         Assert.Equal("No_Such_Key", LabelDescManager.GetStr("No_Such_Key"));
 
         SceneLoadingTests.StartLua();
         DownLoadDataManager.Instance.mSceneStrProDic.Clear();
-        Assert.Equal("确定要退出游戏吗？", LabelDescManager.GetStr("GlobalModule_QuitGameTips"));
+        GlobalModule.Instance.ShowQuit();
+        Assert.Equal("Do you want to quit the game?", Play.Find<TipsManager>("WindowTips").tipsLabel.text);
         Assert.Equal("No_Such_Key", LabelDescManager.GetStr("No_Such_Key"));
     }
 
