@@ -290,6 +290,7 @@ public class CheckAssets : MonoBehaviour
 
                 if (md5.CompareTo(v.Value.compressedMd5) != 0)
                 {
+                    isCheckOk = false;
                     errorCode = path + "md5 not same : file md5 :" + md5 + " recode md5 : " + v.Value.compressedMd5;
                 }
 

@@ -150,6 +150,23 @@ public class HotUpdateTests : IDisposable
     }
 
     [Fact]
+    public void AChangedCachedFileFailsTheMd5CheckAndIsPreparedAndUpdatedAgain()
+    {
+        Play.Load("Ini");
+        Assert.True(Wait(AtLogin));
+        File.WriteAllText(Persistent("HotFixAssets/" + Module), "LobbyDataManager = {}\n");
+
+        Host.Reset();
+        Play.Behind();
+        Play.Load("Ini");
+        Assert.True(Wait(AtLogin));
+
+        Assert.True(Play.Logged("md5 check error"));
+        Assert.Equal(2, Asked("/updates/").Count);
+        Assert.Equal(NewLua, File.ReadAllText(Persistent("HotFixAssets/" + Module)));
+    }
+
+    [Fact]
     public void ZipChangedAfterTheQueryShowsTheMd5ErrorAndEnsureDownloadsAgain()
     {
         byte[] good = File.ReadAllBytes(update);
