@@ -388,6 +388,8 @@ public class CheckAssets : MonoBehaviour
 
         Dictionary<string, AssetsInfo> assetInfoDic = ReadAssetsInfo(info);
 
+        newFileInfoDic = assetInfoDic;
+
         int totalCount = assetInfoDic.Count;
 
         int curCount = 0;

@@ -116,13 +116,16 @@ public class HotUpdateTests : IDisposable
         Assert.Equal(1f, download.Last().Item2);
         Assert.False(File.Exists(Cache("tmp.zip")));
 
-        foreach (string row in File.ReadAllLines(Path.Combine(Application.streamingAssetsPath, "HotFixAssets/AssetsInfo.txt")).Skip(2))
+        string[] rows = File.ReadAllLines(Path.Combine(Application.streamingAssetsPath, "HotFixAssets/AssetsInfo.txt")).Skip(2).ToArray();
+        foreach (string row in rows)
         {
             AssetsInfo shipped = new AssetsInfo(row);
             Assert.True(shipped.assetPath == Module || shipped.compressedMd5 == Md5.GetMD5HashFromFile(Persistent("HotFixAssets/" + shipped.assetPath)));
         }
         Assert.Equal(NewLua, File.ReadAllText(Persistent("HotFixAssets/" + Module)));
-        Assert.Equal(new[] { "1.0.1", "1", Row(NewLua) }, File.ReadAllLines(Persistent("AssetsInfo.txt")));
+        // the package rows stay, the module's row is the update's
+        Assert.Equal(new[] { "1.0.1", "1" }.Concat(rows.Select(r => r.StartsWith(Module) ? Row(NewLua) : r)),
+            File.ReadAllLines(Persistent("AssetsInfo.txt")));
 
         Assert.NotNull(LuaClient.Instance);
         Assert.Equal("确定要退出游戏吗？", LabelDescManager.GetStr("GlobalModule_QuitGameTips"));
