@@ -112,6 +112,7 @@ public class UnitySocket
         try
 	    {
             clientSocket.Connect(ipEndPoint);
+            recvBytesLen = 0;
                 
 	        if(IsConnect()){
 					Debuger.Log(" Connect Success IP: " + serverIP.ToString() + " Port : " + serverPort.ToString());

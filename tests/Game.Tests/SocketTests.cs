@@ -159,6 +159,21 @@ public class SocketTests : IDisposable
         Assert.True(UnitySocket.IsConnect());
     }
 
+    [Fact]
+    public void APartFrameIsDroppedWithItsConnection()
+    {
+        Assert.True(GlobalModule.Instance.ConnectLoginServer());
+        Assert.True(Pump(() => server.LastClient != null, false));
+        server.LastClient.PushRaw(StandIn.StandInServer.Frame(125, 0, 1).Take(6).ToArray());
+        Thread.Sleep(50);
+        Play.Frames(3);
+        server.LastClient.Close();
+        Assert.True(Pump(() => !UnitySocket.IsConnect()));
+        Login();
+        Assert.Contains((short)Opcodes.USER_ATTR_INIT, events);
+        Assert.Empty(errors);
+    }
+
     // ---- dispatch ----
 
     [Fact]
