@@ -72,8 +72,7 @@ public class PopViewManager : MonoBehaviour
         GameObject pop;
         if (mPopDic.TryGetValue(popEnum, out pop))
         {
-            pop.SetActive(true);
-            return pop;
+            Destroy(pop);
         }
 
         string path = GetPopPath(popEnum);

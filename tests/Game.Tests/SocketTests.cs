@@ -234,6 +234,7 @@ public class SocketTests : IDisposable
         Host.Click("ensureQuitBtn");
         Play.Frames(2);
         Assert.Equal("http://127.0.0.1/update", Host.LastOpenedUrl);
+        Assert.Equal("新版本已发布", WindowText());   // a forced update stays open
     }
 
     [Fact]
@@ -304,6 +305,7 @@ public class SocketTests : IDisposable
         Host.Click("ensureQuitBtn");
         Play.Frames(2);
         Assert.Equal("http://127.0.0.1/site", Host.LastOpenedUrl);
+        Assert.Equal("官网", WindowText());
         Assert.Empty(events);
         Assert.Equal(0, Count(Opcodes.PING));
     }

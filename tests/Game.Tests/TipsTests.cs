@@ -85,6 +85,27 @@ public class TipsTests : IDisposable
     }
 
     [Fact]
+    public void EachTipReplacesTheOpenOneWithItsOwnButtonsAndCallbacks()
+    {
+        Boot();
+        int quit = 0;
+        Game.ShowTips("继续吗？", () => { }, () => quit++);
+        GameObject first = GameObject.Find("WindowTips");
+        Game.ShowTips("出错了", Color.red);
+        Play.Frames(1);
+        Assert.True(first == null);
+        Assert.False(Shown("ensureQuitBtn") || Shown("quitBtn"));
+
+        Game.ShowTips("再试？", () => { });
+        Play.Frames(1);
+        Assert.Equal("再试？", TipsText);
+        Assert.True(Shown("ensureQuitBtn") && Shown("quitBtn"));
+        Click("closeBtn");
+        Assert.Equal(0, quit);
+        Assert.False(Shown("WindowTips"));
+    }
+
+    [Fact]
     public void ButtonNameAndEnableQuit()
     {
         Boot();
