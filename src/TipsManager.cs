@@ -53,6 +53,7 @@ public class TipsManager : HotFixBridge
     {
         if (isUseLua) { CallMethod("Init", info, color); return; }
 
+        tipsLabel.color = color;
         tipsLabel.text = info;
         ensureQuitBtn.gameObject.SetActive(false);
         quitBtn.gameObject.SetActive(false);

@@ -85,7 +85,7 @@ public class TipsTests : IDisposable
     }
 
     [Fact]
-    public void EachTipReplacesTheOpenOneWithItsOwnButtonsAndCallbacks()
+    public void EachTipReplacesTheOpenOneWithItsOwnButtonsCallbacksAndColour()
     {
         Boot();
         int quit = 0;
@@ -94,6 +94,7 @@ public class TipsTests : IDisposable
         Game.ShowTips("出错了", Color.red);
         Play.Frames(1);
         Assert.True(first == null);
+        Assert.Equal(Color.red, Play.Find<Text>("tipsLabel").color);
         Assert.False(Shown("ensureQuitBtn") || Shown("quitBtn"));
 
         Game.ShowTips("再试？", () => { });
