@@ -105,8 +105,15 @@ public class DownLoadDataManager : MonoBehaviour
             if (line.Trim().Length > 0)
             {
                 TPro pro = new TPro();
-                pro.SetData(line);
-                dic[(TKey)System.Convert.ChangeType(pro.GetKey(), typeof(TKey))] = pro;
+                try
+                {
+                    pro.SetData(line);
+                    dic[(TKey)System.Convert.ChangeType(pro.GetKey(), typeof(TKey))] = pro;
+                }
+                catch (System.Exception)
+                {
+                    //坏行跳过（Pro 已记下错误），其余照读
+                }
             }
             line = reader.ReadLine();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -68,6 +69,22 @@ public class TablesTests : IDisposable
         go.AddComponent<LabelDescManager>().strName = " LoginManager_GuestAccount ";
         Play.Frames(1);
         Assert.Equal("游客账号", text.text);
+    }
+
+    [Fact]
+    public void ABadRowOfAHotFixTableIsSkippedAndTheRestLoads()
+    {
+        Boot();
+        Play.Load("Login");
+        string hot = Path.Combine(Application.persistentDataPath, "HotFixAssets/Table");
+        Directory.CreateDirectory(hot);
+        File.WriteAllText(Path.Combine(hot, "SceneStr.txt"), "Key\tChinese\tTaiwanFanti\tEnglish\nKeyOnly\nHot_Key\t热更\t熱更\tHot\n");
+        File.WriteAllText(Path.Combine(hot, "ErrorCode.txt"), "ID\tChinese\tTaiwanFanti\tEnglish\n999\t坏了\t壞了\tBroken\n");
+        DownLoadDataManager.Instance.GetData();
+        Play.Frames(3);
+        Assert.True(Play.Logged("SceneStrPro Type Error"));
+        Assert.Equal("热更", DownLoadDataManager.Instance.mSceneStrProDic["Hot_Key"].tValue);
+        Assert.Equal("坏了", DownLoadDataManager.Instance.mErrorCodeProDic[999].tStrErrorDesc);
     }
 
     // ---- the row parsers: good rows, and bad rows that throw ----
