@@ -174,6 +174,7 @@ public static class Scenes
     public static void Login()
     {
         GameObject root = Ui("Login", null);
+        Go("LoginManager", root);   // PlatDataManager.LoginByType looks it up by name
         GameObject list = Ui("AccountList", root);
         AccountListManager accounts = list.AddComponent<AccountListManager>();
         accounts.showAccountToggle = Ui("showAccountToggle", list).AddComponent<Toggle>();

@@ -81,7 +81,7 @@ public class PlatformTests : IDisposable
     public void LoginByTypeWithNoSdkLoginAsksTheSdkOnTheLoginScreen()
     {
         Target(PlatEnum.PlatEnumBase);
-        new UnityEngine.GameObject("LoginManager");
+        Play.Load("Login");
         SdkBridge.Calls.Clear();
         PlatDataManager.Instance.LoginByType();
         Assert.Equal(new[] { "Login()" }, SdkBridge.Calls);
