@@ -18,8 +18,11 @@ public class SdkBridge
     // The package metadata (the Android manifest's meta-data); this package carries none.
     public readonly Dictionary<string, string> metaData = new Dictionary<string, string>();
 
-    // Filled by a platform login; there is no platform account on this machine.
-    string userId = string.Empty;
+    // The signed-in platform user: SDK_USER_ID if set; nobody is signed in without it.
+    string userId
+    {
+        get { return Environment.GetEnvironmentVariable("SDK_USER_ID") ?? string.Empty; }
+    }
 
     public string platUserId
     {

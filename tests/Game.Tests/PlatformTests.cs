@@ -1,12 +1,17 @@
+extern alias server;
 using System;
 using System.Collections.Generic;
 using Xunit;
+using StandIn = server::StandIn;
 
 // J13: PlatDataManager's platforms, the version codes from the config, and the login-server url.
 public class PlatformTests : IDisposable
 {
+    readonly string user = Environment.GetEnvironmentVariable("SDK_USER_ID");
+
     public void Dispose()
     {
+        Environment.SetEnvironmentVariable("SDK_USER_ID", user);
         SdkBridge.Instance.metaData.Clear();
         Play.Fresh();
         PlatDataManager.Instance.mPlatVersionCodeManager.ResetPlatVersionInfo();
@@ -78,12 +83,25 @@ public class PlatformTests : IDisposable
     }
 
     [Fact]
-    public void LoginByTypeWithNoSdkLoginAsksTheSdkOnTheLoginScreen()
+    public void LoginByTypeOnTheLoginScreenAsksTheSdkOrLogsTheSignedInUserIn()
     {
         Target(PlatEnum.PlatEnumBase);
-        Play.Load("Login");
+        Play.Load("Ini");
+        Play.Load("Login");   // queued behind CheckAssets, which therefore never starts
+        Environment.SetEnvironmentVariable("SDK_USER_ID", null);
         SdkBridge.Calls.Clear();
         PlatDataManager.Instance.LoginByType();
         Assert.Equal(new[] { "Login()" }, SdkBridge.Calls);
+
+        using StandIn.StandInServer server = new StandIn.StandInServer(null);
+        server.Start();
+        ServerConfig.Instance.LoginServerIp = "127.0.0.1";
+        ServerConfig.Instance.LoginServerPort = server.TcpPort;
+        Assert.True(GlobalModule.Instance.ConnectLoginServer());
+        Environment.SetEnvironmentVariable("SDK_USER_ID", "gp-42");
+        PlatDataManager.Instance.LoginByType();
+        Assert.True(Play.Until(() => server.FindAccount("gp-42") != null));
+        Assert.Single(SdkBridge.Calls);
+        UnitySocket.CloseSocket();
     }
 }
