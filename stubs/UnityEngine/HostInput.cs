@@ -126,6 +126,12 @@ namespace UnityEngine
                 Debug.LogWarning("Click: no active GameObject named " + name);
                 return;
             }
+            BoxCollider collider = target.GetComponent<BoxCollider>();
+            if (collider != null && !collider.enabled)
+            {
+                Debug.LogWarning("Click: " + name + " has its collider off");
+                return;
+            }
             PointerEventData data = new PointerEventData();
             Component[] components = target.GetComponents<Component>();
             bool handled = Deliver<IPointerDownHandler>(components, h => h.OnPointerDown(data))

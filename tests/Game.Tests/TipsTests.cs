@@ -121,6 +121,8 @@ public class TipsTests : IDisposable
         Assert.Equal("断开", TipsText);
         Assert.False(Shown("quitBtn") || Shown("closeBtn"));
         Assert.False(GameObject.Find("background").GetComponent<BoxCollider>().enabled);
+        Click("background");
+        Assert.True(Shown("WindowTips"));
         Click("ensureQuitBtn");
         Assert.Equal(2, ensured);
         Assert.False(Shown("WindowTips"));
