@@ -333,6 +333,11 @@ namespace StandIn
 
         void Login(GameClient client, short opcode, string name, string md5Pwd)
         {
+            if (name.Length == 0)
+            {
+                client.Push(opcode, (int)Errcode.ERR_USER_ACCOUNT_IS_NULL);
+                return;
+            }
             Account account;
             lock (gate)
             {

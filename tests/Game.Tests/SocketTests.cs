@@ -259,7 +259,7 @@ public class SocketTests : IDisposable
     // ---- error codes ----
 
     [Fact]
-    public void AWrongPasswordShowsTheErrorCodeText()
+    public void AWrongPasswordOrAnEmptyAccountShowsTheErrorCodeText()
     {
         Login();
         events.Clear();
@@ -271,10 +271,15 @@ public class SocketTests : IDisposable
         Assert.True(Floating(text));
         Assert.Empty(events);
 
+        Send.LOGIN("", "secret");
+        Assert.True(Pump(() => errors.Count == 2));
+        Assert.True(Floating(DownLoadDataManager.Instance.mErrorCodeProDic[(int)Errcode.ERR_USER_ACCOUNT_IS_NULL].tStrErrorDesc));
+        Assert.Null(server.FindAccount(""));
+
         // a code the table lacks goes to Lua's ShowErrCode: without a Lua module nothing shows
         Push((short)Opcodes.USER_PAUSE, 9999);
-        Assert.True(Pump(() => errors.Count == 2));
-        Assert.Equal((short)Opcodes.USER_PAUSE, errors[1]);
+        Assert.True(Pump(() => errors.Count == 3));
+        Assert.Equal((short)Opcodes.USER_PAUSE, errors[2]);
     }
 
     [Fact]
