@@ -159,6 +159,21 @@ public class SocketTests : IDisposable
         Assert.True(UnitySocket.IsConnect());
     }
 
+    [Fact]
+    public void APartFrameIsDroppedWithItsConnection()
+    {
+        Assert.True(GlobalModule.Instance.ConnectLoginServer());
+        Assert.True(Pump(() => server.LastClient != null, false));
+        server.LastClient.PushRaw(StandIn.StandInServer.Frame(125, 0, 1).Take(6).ToArray());
+        Thread.Sleep(50);
+        Play.Frames(3);
+        server.LastClient.Close();
+        Assert.True(Pump(() => !UnitySocket.IsConnect()));
+        Login();
+        Assert.Contains((short)Opcodes.USER_ATTR_INIT, events);
+        Assert.Empty(errors);
+    }
+
     // ---- dispatch ----
 
     [Fact]
@@ -219,6 +234,7 @@ public class SocketTests : IDisposable
         Host.Click("ensureQuitBtn");
         Play.Frames(2);
         Assert.Equal("http://127.0.0.1/update", Host.LastOpenedUrl);
+        Assert.Equal("新版本已发布", WindowText());   // a forced update stays open
     }
 
     [Fact]
@@ -243,7 +259,7 @@ public class SocketTests : IDisposable
     // ---- error codes ----
 
     [Fact]
-    public void AWrongPasswordShowsTheErrorCodeText()
+    public void AWrongPasswordOrAnEmptyAccountShowsTheErrorCodeText()
     {
         Login();
         events.Clear();
@@ -255,10 +271,15 @@ public class SocketTests : IDisposable
         Assert.True(Floating(text));
         Assert.Empty(events);
 
+        Send.LOGIN("", "secret");
+        Assert.True(Pump(() => errors.Count == 2));
+        Assert.True(Floating(DownLoadDataManager.Instance.mErrorCodeProDic[(int)Errcode.ERR_USER_ACCOUNT_IS_NULL].tStrErrorDesc));
+        Assert.Null(server.FindAccount(""));
+
         // a code the table lacks goes to Lua's ShowErrCode: without a Lua module nothing shows
         Push((short)Opcodes.USER_PAUSE, 9999);
-        Assert.True(Pump(() => errors.Count == 2));
-        Assert.Equal((short)Opcodes.USER_PAUSE, errors[1]);
+        Assert.True(Pump(() => errors.Count == 3));
+        Assert.Equal((short)Opcodes.USER_PAUSE, errors[2]);
     }
 
     [Fact]
@@ -289,6 +310,7 @@ public class SocketTests : IDisposable
         Host.Click("ensureQuitBtn");
         Play.Frames(2);
         Assert.Equal("http://127.0.0.1/site", Host.LastOpenedUrl);
+        Assert.Equal("官网", WindowText());
         Assert.Empty(events);
         Assert.Equal(0, Count(Opcodes.PING));
     }

@@ -85,6 +85,28 @@ public class TipsTests : IDisposable
     }
 
     [Fact]
+    public void EachTipReplacesTheOpenOneWithItsOwnButtonsCallbacksAndColour()
+    {
+        Boot();
+        int quit = 0;
+        Game.ShowTips("继续吗？", () => { }, () => quit++);
+        GameObject first = GameObject.Find("WindowTips");
+        Game.ShowTips("出错了", Color.red);
+        Play.Frames(1);
+        Assert.True(first == null);
+        Assert.Equal(Color.red, Play.Find<Text>("tipsLabel").color);
+        Assert.False(Shown("ensureQuitBtn") || Shown("quitBtn"));
+
+        Game.ShowTips("再试？", () => { });
+        Play.Frames(1);
+        Assert.Equal("再试？", TipsText);
+        Assert.True(Shown("ensureQuitBtn") && Shown("quitBtn"));
+        Click("closeBtn");
+        Assert.Equal(0, quit);
+        Assert.False(Shown("WindowTips"));
+    }
+
+    [Fact]
     public void ButtonNameAndEnableQuit()
     {
         Boot();
@@ -99,6 +121,8 @@ public class TipsTests : IDisposable
         Assert.Equal("断开", TipsText);
         Assert.False(Shown("quitBtn") || Shown("closeBtn"));
         Assert.False(GameObject.Find("background").GetComponent<BoxCollider>().enabled);
+        Click("background");
+        Assert.True(Shown("WindowTips"));
         Click("ensureQuitBtn");
         Assert.Equal(2, ensured);
         Assert.False(Shown("WindowTips"));
