@@ -1,23 +1,26 @@
 // Stand-ins for the native plugins: TalkingData analytics (MyTdgaWrap), JPush (JPush.JPushBinding), the Google Play OBB
-// downloader (GooglePlayDownloader) and EasyTouch (type only). They accept what they are told; the OBB downloader answers
-// from this machine. Written for this project.
+// downloader (GooglePlayDownloader) and EasyTouch (type only). The analytics and push stand-ins log what they are told;
+// the OBB downloader answers from this machine. Written for this project.
 using System.IO;
 using UnityEngine;
 
 public static class MyTdgaWrap
 {
-    public static void OnStart() { }
-    public static void OnEnd() { }
-    public static void SetLv(int lv) { }
-    public static void OnReward(int amount, string reason) { }
-    public static void GoldUse(string item, int itemCount, int itemTotalPrice) { }
-    public static void OnChargeSuccess(string orderId) { }
-    public static void OnTaskBegin(string taskId) { }
-    public static void OnTaskCompleted(string taskId) { }
-    public static void OnTaskFailed(string taskId, string reason) { }
+    static void Event(string call) { Debug.Log("TalkingData " + call); }
+
+    public static void OnStart() { Event("OnStart()"); }
+    public static void OnEnd() { Event("OnEnd()"); }
+    public static void SetLv(int lv) { Event("SetLv(" + lv + ")"); }
+    public static void OnReward(int amount, string reason) { Event("OnReward(" + amount + ", " + reason + ")"); }
+    public static void GoldUse(string item, int itemCount, int itemTotalPrice) { Event("GoldUse(" + item + ", " + itemCount + ", " + itemTotalPrice + ")"); }
+    public static void OnChargeSuccess(string orderId) { Event("OnChargeSuccess(" + orderId + ")"); }
+    public static void OnTaskBegin(string taskId) { Event("OnTaskBegin(" + taskId + ")"); }
+    public static void OnTaskCompleted(string taskId) { Event("OnTaskCompleted(" + taskId + ")"); }
+    public static void OnTaskFailed(string taskId, string reason) { Event("OnTaskFailed(" + taskId + ", " + reason + ")"); }
 
     public static void OnChargeRequest(string orderId, string iapId, float price, string currencyType, int virtualCurrencyAmount, string paymentType)
     {
+        Event("OnChargeRequest(" + orderId + ", " + iapId + ", " + price + ", " + currencyType + ", " + virtualCurrencyAmount + ", " + paymentType + ")");
     }
 }
 
@@ -29,6 +32,7 @@ namespace JPush
 
         public void initJPush()
         {
+            Debug.Log("JPush initJPush()");
         }
     }
 }
