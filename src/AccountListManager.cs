@@ -38,7 +38,7 @@ public class AccountListManager : MonoBehaviour {
 			}
 			else
 			{
-				Singleton<SendPacket>.Instance.LOGIN(accountInfo.aliasAccountName, accountInfo.pwd);
+				Singleton<SendPacket>.Instance.LOGIN(accountInfo.accountName, accountInfo.pwd);
 			}
 		}
 	}

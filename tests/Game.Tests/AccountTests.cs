@@ -100,8 +100,8 @@ public class AccountTests
 
             list.showAccountToggle.isOn = true;
             Host.Click("0004");
-            Assert.True(Play.Until(() => server.FindAccount("Bound One") != null));
-            Assert.Equal(Md5.GetMd5Str("pw-bound1"), server.FindAccount("Bound One").Md5Pwd);
+            Assert.True(Play.Until(() => server.FindAccount("bound1") != null));   // the login account, not the nickname
+            Assert.Equal(Md5.GetMd5Str("pw-bound1"), server.FindAccount("bound1").Md5Pwd);
             Assert.False(list.showAccountToggle.isOn);
 
             Host.Click("delBtn"); // the first shown: the guest's
