@@ -7,7 +7,7 @@ public static class MyPlayerPrefs
 {
     public const string AccountKey = "account";
     public const string AccountAliasKey = "accountAlias";
-    public const string PwdKey = "pwd"; //SendPacket.LOGIN 直接写入
+    public const string PwdKey = "pwd"; //SendPacket.LOGIN 直接写入（加密）
     public const string CurrentLanguageKey = "currentLanguage";
     public const string IsNeedClearCacheKey = "isNeedClearCache";
     public const string LastServerIpAddrKey = "lastServerIpAddr";
@@ -27,7 +27,8 @@ public static class MyPlayerPrefs
 
     public static string GetPwd()
     {
-        return PlayerPrefs.GetString(PwdKey, string.Empty);
+        string pwd = PlayerPrefs.GetString(PwdKey, string.Empty);
+        return pwd.Length == 0 ? pwd : MTooltip.Encry.Decrypt(pwd);
     }
 
     public static void DeleteAccountInfo()

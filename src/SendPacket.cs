@@ -340,7 +340,7 @@ public class SendPacket : Singleton<SendPacket> {
             int tgId = (int)PlatDataManager.Instance.CurrentPlatEnum;
             SendPacketData((Int16)Opcodes.LOGIN_PLAT_BY_TYPE_WITH_PWD,accountName , mdgPwd , tgId , (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform , code.GetPlatVersionCodeForRuntime().tVersion);
         }
-        PlayerPrefs.SetString("pwd", pwd);
+        PlayerPrefs.SetString("pwd", MTooltip.Encry.Encrypt(pwd));
         GlobalModule.Instance.ShowLoading();
         Debuger.LogError("4");
     }

@@ -17,7 +17,7 @@ public class AccountTests
     {
         PlayerPrefs.SetString(MyPlayerPrefs.AccountKey, name);
         PlayerPrefs.SetString(MyPlayerPrefs.AccountAliasKey, alias);
-        PlayerPrefs.SetString(MyPlayerPrefs.PwdKey, "pw-" + name);
+        PlayerPrefs.SetString(MyPlayerPrefs.PwdKey, Encry.Encrypt("pw-" + name));   // as SendPacket.LOGIN stores it
         Singleton<UserDataManager>.Instance.mLoginDataManager.tIsBind = bound;
         TimeManager.SetTimeSynServer(serverTime);
         AccountListDataManager.WriteHistory();

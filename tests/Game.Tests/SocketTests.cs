@@ -182,6 +182,8 @@ public class SocketTests : IDisposable
         server.NewPlayerAttrs[(int)AttrType.ATTR_LV] = 7;
         Login();
         Assert.Equal(Md5.GetMd5Str("secret"), server.FindAccount("tank").Md5Pwd);
+        Assert.DoesNotContain("secret", PlayerPrefs.GetString(MyPlayerPrefs.PwdKey, ""));   // kept encrypted, for the account history
+        Assert.Equal("secret", MyPlayerPrefs.GetPwd());
         Assert.Equal(7, Attr.GetAttr(AttrType.ATTR_LV));
         Assert.Equal(7, Attr.mSrcLv);
         Assert.False(PopViewManager.Instance.loadingMask.activeSelf);
