@@ -113,6 +113,7 @@ public class UnitySocket
 	    {
             clientSocket.Connect(ipEndPoint);
             recvBytesLen = 0;
+            lastReachability = Application.internetReachability;
                 
 	        if(IsConnect()){
 					Debuger.Log(" Connect Success IP: " + serverIP.ToString() + " Port : " + serverPort.ToString());

@@ -98,6 +98,7 @@ public class SocketTests : IDisposable
     [Fact]
     public void ConnectLoginServerSendsKeepAliveDeviceAndVersion()
     {
+        UnitySocket.lastReachability = NetworkReachability.NotReachable;   // GlobalModule started offline, the network is up now
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
         Assert.True(Pump(() => server.Received.Count == 3, false));
         Assert.Equal(new[] { Opcodes.KEEP_ALIVE, Opcodes.DEVICE_CS_STAT, Opcodes.USER_VERSION_CODE },
