@@ -74,6 +74,7 @@ public class UnitySocket
 	    }
         catch(System.Exception e){
             Debuger.Log(e.ToString());
+            return false;
         }
         return true;
     }
