@@ -29,7 +29,7 @@ public class UnitySocket
         catch (SocketException e)
         {
             if (e.NativeErrorCode.Equals(10035))
-                return (false);
+                return (true);
             else
                 return (false);
         }
@@ -98,6 +98,10 @@ public class UnitySocket
     }
 
     Debuger.Log("ipAddress.AddressFamily = " + ipAddress.AddressFamily + " serverIp = " + serverIP + " port = " + serverPort);
+    if (null != clientSocket)
+    {
+        clientSocket.Close();
+    }
     if (ipAddress.AddressFamily == AddressFamily.InterNetwork)
     {
         clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -126,6 +130,8 @@ public class UnitySocket
             Debuger.Log(ex.ToString());
 	    }
             
+        clientSocket.Close();
+        clientSocket = null;
 	    return false;
 	}
     
@@ -182,6 +188,9 @@ public class UnitySocket
             {    
                 if(clientSocket.Available == 0)
                 {
+                    //对端关闭了链接
+                    clientSocket.Close();
+                    clientSocket = null;
                     return; 
                 }                                         
                 //设置Socket标志
