@@ -39,7 +39,6 @@ public class PlatVersionCodeManager
         else
         {
 			Debug.LogError("GetPlatVersionCode PlatVersionCode not found, platEnum = " + platEnum);
-			target = mPlatVersionCode [platEnum];
         }
         return target;
     }

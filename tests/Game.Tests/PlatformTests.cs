@@ -67,10 +67,10 @@ public class PlatformTests : IDisposable
     }
 
     [Fact]
-    public void APlatformMissingFromTheListIsLoggedAndThrows()
+    public void APlatformMissingFromTheListIsLoggedAndGivesNull()
     {
         PlatVersionCodeManager codes = Target(PlatEnum.PlatEnumUC).mPlatVersionCodeManager;
-        Assert.Throws<KeyNotFoundException>(() => codes.GetPlatVersionCode());
+        Assert.Null(codes.GetPlatVersionCode());
         Assert.True(Play.Logged("GetPlatVersionCode PlatVersionCode not found, platEnum = PlatEnumUC"));
     }
 
