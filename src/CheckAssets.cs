@@ -778,12 +778,12 @@ public class CheckAssets : MonoBehaviour
             yield break;
         }
 
-        WriteFileMd5(version);
+        WriteFileMd5(version, versionCode);
         File.Delete(tmpZipPath);   
         OnLoadComplate();
     }
 
-    private void WriteFileMd5(string version)
+    private void WriteFileMd5(string version, int versionCode)
     {
         if (File.Exists(tempAssetPath +"diff.txt"))
         {

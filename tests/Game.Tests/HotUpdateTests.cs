@@ -132,6 +132,15 @@ public class HotUpdateTests : IDisposable
     }
 
     [Fact]
+    public void AnUpdateWritesItsOwnVersionCode()
+    {
+        File.Move(update, Path.Combine(updates, "1.0.2.zip"));
+        Play.Load("Ini");
+        Assert.True(Wait(AtLogin));
+        Assert.Equal(new[] { "1.0.2", "2" }, File.ReadAllLines(Persistent("AssetsInfo.txt")).Take(2));
+    }
+
+    [Fact]
     public void SecondRunVerifiesTheAssetsAndFindsNoUpdate()
     {
         Play.Load("Ini");
