@@ -710,7 +710,7 @@ public class CheckAssets : MonoBehaviour
             thread = null;
 
 
-            if (downloadedSize < totalDownSize)
+            if (downloadError == null && downloadedSize < totalDownSize)
             {
                 StopAllCoroutines();
                 StartCoroutine(DownloadUpdatePackage(url, totalSize, version, md5, versionCode, isForceUpdate));

@@ -141,6 +141,21 @@ public class HotUpdateTests : IDisposable
     }
 
     [Fact]
+    public void AServerLostDuringTheDownloadShowsTheErrorWindow()
+    {
+        server.Log = line =>
+        {
+            if (line.Contains("/updates/"))
+            {
+                server.Stop();
+            }
+        };
+        Play.Load("Ini");
+        Assert.True(Wait(() => Play.Find<Text>("tipsLabel") != null));
+        Assert.Equal(LabelDescManager.GetStr("CheckAssets_CheckMD5"), Play.Find<Text>("tipsLabel").text);
+    }
+
+    [Fact]
     public void SecondRunVerifiesTheAssetsAndFindsNoUpdate()
     {
         Play.Load("Ini");
