@@ -892,8 +892,14 @@ public class CheckAssets : MonoBehaviour
             httpWebRequest.ReadWriteTimeout = 400000;
             HttpWebResponse webresponse = (HttpWebResponse)httpWebRequest.GetResponse();
             Debug.LogError("stattusCode  " + webresponse.StatusCode);
-            if (webresponse.StatusCode == HttpStatusCode.PartialContent)
+            if (webresponse.StatusCode == HttpStatusCode.PartialContent || webresponse.StatusCode == HttpStatusCode.OK)
             {
+                if (webresponse.StatusCode == HttpStatusCode.OK)
+                {
+                    //服务器没有按断点续传返回，而是返回了整个文件：从头写
+                    fs.Close();
+                    fs = new FileStream(savedPath, FileMode.Create);
+                }
                 stream = webresponse.GetResponseStream();
 
                 long fileLength = webresponse.ContentLength;
