@@ -914,6 +914,7 @@ public class CheckAssets : MonoBehaviour
                 }
             }
             Debug.Log(webresponse.StatusDescription);
+            webresponse.Close();
 
 
         }
