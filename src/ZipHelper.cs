@@ -21,9 +21,15 @@ public static class ZipHelper
                 process.outSize = total;
 
                 byte[] buffer = new byte[81920];
+                string root = Path.TrimEndingDirectorySeparator(Path.GetFullPath(outDir)) + Path.DirectorySeparatorChar;
                 foreach (ZipArchiveEntry entry in archive.Entries)
                 {
-                    string path = Path.Combine(outDir, entry.FullName);
+                    string path = Path.GetFullPath(Path.Combine(outDir, entry.FullName));
+                    if (!path.StartsWith(root, StringComparison.Ordinal))
+                    {
+                        //条目不能写到 outDir 之外
+                        throw new IOException("zip entry outside " + outDir + " : " + entry.FullName);
+                    }
                     if (entry.Name.Length == 0)
                     {
                         Directory.CreateDirectory(path);
