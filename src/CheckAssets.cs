@@ -710,7 +710,7 @@ public class CheckAssets : MonoBehaviour
             thread = null;
 
 
-            if (downloadedSize < totalDownSize)
+            if (downloadError == null && downloadedSize < totalDownSize)
             {
                 StopAllCoroutines();
                 StartCoroutine(DownloadUpdatePackage(url, totalSize, version, md5, versionCode, isForceUpdate));
@@ -778,12 +778,12 @@ public class CheckAssets : MonoBehaviour
             yield break;
         }
 
-        WriteFileMd5(version);
+        WriteFileMd5(version, versionCode);
         File.Delete(tmpZipPath);   
         OnLoadComplate();
     }
 
-    private void WriteFileMd5(string version)
+    private void WriteFileMd5(string version, int versionCode)
     {
         if (File.Exists(tempAssetPath +"diff.txt"))
         {
@@ -892,8 +892,14 @@ public class CheckAssets : MonoBehaviour
             httpWebRequest.ReadWriteTimeout = 400000;
             HttpWebResponse webresponse = (HttpWebResponse)httpWebRequest.GetResponse();
             Debug.LogError("stattusCode  " + webresponse.StatusCode);
-            if (webresponse.StatusCode == HttpStatusCode.PartialContent)
+            if (webresponse.StatusCode == HttpStatusCode.PartialContent || webresponse.StatusCode == HttpStatusCode.OK)
             {
+                if (webresponse.StatusCode == HttpStatusCode.OK)
+                {
+                    //服务器没有按断点续传返回，而是返回了整个文件：从头写
+                    fs.Close();
+                    fs = new FileStream(savedPath, FileMode.Create);
+                }
                 stream = webresponse.GetResponseStream();
 
                 long fileLength = webresponse.ContentLength;
@@ -908,6 +914,7 @@ public class CheckAssets : MonoBehaviour
                 }
             }
             Debug.Log(webresponse.StatusDescription);
+            webresponse.Close();
 
 
         }

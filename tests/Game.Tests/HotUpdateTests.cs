@@ -132,6 +132,30 @@ public class HotUpdateTests : IDisposable
     }
 
     [Fact]
+    public void AnUpdateWritesItsOwnVersionCode()
+    {
+        File.Move(update, Path.Combine(updates, "1.0.2.zip"));
+        Play.Load("Ini");
+        Assert.True(Wait(AtLogin));
+        Assert.Equal(new[] { "1.0.2", "2" }, File.ReadAllLines(Persistent("AssetsInfo.txt")).Take(2));
+    }
+
+    [Fact]
+    public void AServerLostDuringTheDownloadShowsTheErrorWindow()
+    {
+        server.Log = line =>
+        {
+            if (line.Contains("/updates/"))
+            {
+                server.Stop();
+            }
+        };
+        Play.Load("Ini");
+        Assert.True(Wait(() => Play.Find<Text>("tipsLabel") != null));
+        Assert.Equal(LabelDescManager.GetStr("CheckAssets_CheckMD5"), Play.Find<Text>("tipsLabel").text);
+    }
+
+    [Fact]
     public void SecondRunVerifiesTheAssetsAndFindsNoUpdate()
     {
         Play.Load("Ini");

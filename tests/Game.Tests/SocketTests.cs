@@ -98,6 +98,7 @@ public class SocketTests : IDisposable
     [Fact]
     public void ConnectLoginServerSendsKeepAliveDeviceAndVersion()
     {
+        UnitySocket.lastReachability = NetworkReachability.NotReachable;   // GlobalModule started offline, the network is up now
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
         Assert.True(Pump(() => server.Received.Count == 3, false));
         Assert.Equal(new[] { Opcodes.KEEP_ALIVE, Opcodes.DEVICE_CS_STAT, Opcodes.USER_VERSION_CODE },
@@ -182,6 +183,8 @@ public class SocketTests : IDisposable
         server.NewPlayerAttrs[(int)AttrType.ATTR_LV] = 7;
         Login();
         Assert.Equal(Md5.GetMd5Str("secret"), server.FindAccount("tank").Md5Pwd);
+        Assert.DoesNotContain("secret", PlayerPrefs.GetString(MyPlayerPrefs.PwdKey, ""));   // kept encrypted, for the account history
+        Assert.Equal("secret", MyPlayerPrefs.GetPwd());
         Assert.Equal(7, Attr.GetAttr(AttrType.ATTR_LV));
         Assert.Equal(7, Attr.mSrcLv);
         Assert.False(PopViewManager.Instance.loadingMask.activeSelf);
