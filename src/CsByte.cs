@@ -107,6 +107,10 @@ public struct CsByte : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsByte)
+        {
+            return value.CompareTo(((CsByte)obj).value);
+        }
         return value.CompareTo(obj);
     }
 

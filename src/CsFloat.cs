@@ -115,6 +115,10 @@ public struct CsFloat : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsFloat)
+        {
+            return value.CompareTo(((CsFloat)obj).value);
+        }
         return value.CompareTo(obj);
     }
 

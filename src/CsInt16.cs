@@ -115,6 +115,10 @@ public struct CsInt16 : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsInt16)
+        {
+            return value.CompareTo(((CsInt16)obj).value);
+        }
         return value.CompareTo(obj);
     }
 

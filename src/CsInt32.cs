@@ -115,6 +115,10 @@ public struct CsInt32 : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsInt32)
+        {
+            return value.CompareTo(((CsInt32)obj).value);
+        }
         return value.CompareTo(obj);
     }
 

@@ -115,6 +115,10 @@ public struct CsInt64 : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsInt64)
+        {
+            return value.CompareTo(((CsInt64)obj).value);
+        }
         return value.CompareTo(obj);
     }
 

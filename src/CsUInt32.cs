@@ -117,6 +117,10 @@ public struct CsUInt32 : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsUInt32)
+        {
+            return value.CompareTo(((CsUInt32)obj).value);
+        }
         return value.CompareTo(obj);
     }
 

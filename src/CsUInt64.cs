@@ -115,6 +115,10 @@ public struct CsUInt64 : ICsValueType
     /// </returns>
     public int CompareTo(object obj)
     {
+        if (obj is CsUInt64)
+        {
+            return value.CompareTo(((CsUInt64)obj).value);
+        }
         return value.CompareTo(obj);
     }
 
