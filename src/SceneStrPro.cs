@@ -37,7 +37,7 @@ public class SceneStrPro : IGetKey, IAutoLoad
 			}
 
 			string _tempStr = csRead.ReadTab();
-			if(_tempStr[0] == '\"' && _tempStr[_tempStr.Length - 1] == '\"')
+			if(_tempStr.Length >= 2 && _tempStr[0] == '\"' && _tempStr[_tempStr.Length - 1] == '\"')
 			{
 				_tempStr = _tempStr.Substring(1, _tempStr.Length - 2);
 			}

@@ -97,6 +97,9 @@ public class TablesTests : IDisposable
         Boot();
         Assert.Equal("a\nb", new SceneStrPro("K\t\"a|b\"\t繁\tEn").tValue);
         Assert.Equal("战国", new ExtractPro("E1\t战国\t戰國\tWarring").CNzhanguo);
+        // an empty cell in the language's column is an empty text
+        Assert.Equal(("", "", ""), (new SceneStrPro("K\t\t繁\tEn").tValue, new ExtractPro("E1\t\t戰國\tWarring").CNzhanguo,
+            new ErrorCodePro("9\t\t壞了\tBroken").tStrErrorDesc));
         MapPro map = new MapPro("5\t沙漠\t3\t2\t1\t100\t8\t300\tGlobalModule_QuitGameTips\t1.5\t1\t0\t4\t0\t6");
         Assert.Equal((5, "沙漠", 300, "确定要退出游戏吗？", 1.5f, 1, 4, 6),
             (map.tId, map.tName, map.tEndTime, map.tDec, map.tExtraExp, map.tRespawnMode, map.tModeValue2, map.tModeValue3));
@@ -122,7 +125,7 @@ public class TablesTests : IDisposable
         Singleton<UserDataManager>.Instance.ClearData();
         foreach ((IAutoLoad parser, string row) in new (IAutoLoad, string)[]
         {
-            (new SceneStrPro(), "KeyOnly"), (new ErrorCodePro(), "x\t失败"), (new ExtractPro(), "E1\t"),
+            (new SceneStrPro(), "KeyOnly"), (new ErrorCodePro(), "x\t失败"), (new ExtractPro(), "E1"),
             (new AudioClipPro(), "7\tshot\tloud"), (new ConfigPro(), "3"), (new LoadingShowPro(), "two\tbg"),
             (new MapPro(), "5\t沙漠\t3"), (new PushInfoPro(), "p1\tt\tc\ts\tyes"), (new UserAttrPro(), "lv\tATTR_LV"),
             (new AssetsInfo("", "", "", "", 0), "Lua/a.lua\tm1\tm2\t1.0.1\tbig\t1"),
