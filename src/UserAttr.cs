@@ -58,6 +58,7 @@ public class UserAttr
     /// <param name="value"></param>
     public void SetAttr(AttrType attrType, int value)
     {
+        CheckValid(attrType);
         mUserAttrList[attrType].mValue = value;
     }
 

@@ -49,6 +49,8 @@ public class UserDataTests
     [Fact]
     public void OnlyAttributesOfTheUserAttrTableAreKept()
     {
+        Data.mUserAttr.SetAttr(AttrType.ATTR_LV, 9);   // not read before
+        Assert.Equal(9, Data.mUserAttr.GetAttr(AttrType.ATTR_LV));
         Assert.Equal(-1, Data.mUserAttr.GetAttr((AttrType)99));
         Assert.True(Play.Logged("CheckValid attrPro not found"));
         Data.mUserAttr.GetAttr(AttrType.ATTR_STRENGTH);
