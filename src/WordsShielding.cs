@@ -27,7 +27,7 @@ public class WordsShielding : Singleton<WordsShielding>
             if (dicList.ContainsKey(c))
             {
                 int isFind = 0;
-                dicList[c].Sort((a, b) => a.Length.CompareTo(b.Length));
+                dicList[c].Sort((a, b) => b.Length.CompareTo(a.Length));
                 foreach (var word in dicList[c])
                 {
                     if (i + word.Length <= count)
@@ -104,9 +104,9 @@ public class WordsShielding : Singleton<WordsShielding>
         string[] strs = dic.Split('\n');
         foreach (var str in strs)
         {
-            if (string.IsNullOrEmpty(str))
+            if (string.IsNullOrEmpty(str.Trim()))
                 continue;
-            var key = str[0];
+            var key = str.Trim()[0];
             if (dicList.ContainsKey(key))
             {
                 dicList[key].Add(str.Trim());
