@@ -76,6 +76,7 @@ public class LanguageControlManager
         else
         {
             mLanguageEnumCur = (LanguageEnum)MyPlayerPrefs.GetCurrentLanguage();
+            mLanguageObjCur = mLanguageObjDic[mLanguageEnumCur];
             mLanguageTableIndex = MyPlayerPrefs.GetCurrentLanguage();
         }
     }
