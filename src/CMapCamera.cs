@@ -308,6 +308,7 @@ public class CMapCamera : MonoBehaviour {
 				{
 					GameObject tempObj = m_Items[i];
 					m_Items.Remove(tempObj);
+					characters.Remove(tempObj);
 					Destroy(tempObj);
 				}
 			}
@@ -618,6 +619,7 @@ public class CMapCamera : MonoBehaviour {
 			}
 
 			m_Items.Clear();
+			characters.Clear();
 			m_readItem = null;
 
 			XmlDocument xmlDoc=new XmlDocument();

@@ -73,6 +73,18 @@ public class MapEditorTests
     }
 
     [Fact]
+    public void SelectionLetsGoOfReplacedAndUnloadedItems()
+    {
+        Editor();
+        Send(Wall, "mouse 0 up 1000 600", "mouse 0 down 400 200", "mouse 0 up 1200 700",   // a wall at (87, 116), selected
+            Wall, "mouse 0 up 1000 600", "key D");                 // replaced by a new wall; D adds one right of it
+        Assert.Equal(new[] { "wall 116,116", "wall 87,116" }, Items());
+        Send("gui 50 135", "mouse 0 down 400 200", "mouse 0 up 1200 700",                  // saved as map 1, both selected
+            "gui 50 175", "mouse 0 down 1007 603", "mouse 0 up 1007 603", "key W");       // 读取, click a wall, W adds one above
+        Assert.Equal(new[] { "wall 116,116", "wall 87,116", "wall 87,145" }, Items());
+    }
+
+    [Fact]
     public void DeleteRemovesTheClickedItemThenTheSelection()
     {
         Editor();
