@@ -643,7 +643,8 @@ public class GlobalModule : MonoBehaviour
     void OnDisable()
     {
         PacketManager.OnReceiveEvent -= OnReceive;
-        Instance = null;
+        if (Instance == this)
+            Instance = null;
     }
 
     void OnReceive(short protocolID)

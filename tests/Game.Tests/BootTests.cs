@@ -24,7 +24,11 @@ public class BootTests
         Host.HostMap["login.tankgame.example"] = "127.0.0.1:1"; // no api server: CheckAssets shows its retry window
         Play.Load("Ini");
         Assert.False(Play.Logged("此包已过有效期！"));
-        Assert.NotNull(GlobalModule.Instance);
+        GlobalModule first = GlobalModule.Instance;
+        Assert.NotNull(first);
+        new GameObject().AddComponent<GlobalModule>();        // a second copy destroys itself in Awake
+        Play.Frames(1);
+        Assert.Same(first, GlobalModule.Instance);
         Assert.NotEqual(LanguageEnum.LanguageEnumBase, Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur);
         int ticks = 0;
         GlobalModule.Instance.timer = () => ticks++;
