@@ -19,10 +19,6 @@ public class TextTipsInfo : MonoBehaviour
 
         Init(info.Trim());
         textLabel.color = color;
-        if (_onFinish != null)
-        {
-            _onFinish(textLabel.text);
-        }
     }
 
     public void Init(string info)
@@ -40,5 +36,9 @@ public class TextTipsInfo : MonoBehaviour
     {
         isInUsed = false;
         gameObject.SetActive(false);
+        if (_onFinish != null)
+        {
+            _onFinish(textLabel.text);
+        }
     }
 }

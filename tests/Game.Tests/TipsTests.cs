@@ -226,6 +226,12 @@ public class TipsTests : IDisposable
         Assert.Same(item, Assert.Single(Items));
         Assert.Equal(Color.white, item.textLabel.color);
         Assert.True(item.gameObject.activeSelf);
+
+        string finished = null;
+        item.Init("完成", Color.white, text => finished = text);   // called back when the tip ends, not at once
+        Assert.Null(finished);
+        Assert.True(Play.Until(() => !item.gameObject.activeSelf, 120));
+        Assert.Equal("完成", finished);
     }
 
     [Fact]
