@@ -147,6 +147,7 @@ public class TipsManager : HotFixBridge
     public void InitOnTop(string info, bool enableQuit = false, Action tipsEnsure = null, Action tipsQuit = null)
     {
         if (isUseLua) { CallMethod("InitOnTop", info, enableQuit, tipsEnsure, tipsQuit); return; }
+        this.tipsQuit = tipsQuit;
         Init(info, tipsEnsure);
         closeBtn.SetActive(enableQuit);
         GetComponent<UIPanel>().Order = UIPanel.nextUnusedDepth;

@@ -145,6 +145,11 @@ public class TipsTests : IDisposable
         Assert.False(Shown("closeBtn"));
         Click("ensureQuitBtn");
         Assert.Equal(1, ensured);
+
+        int quit = 0;
+        Game.ShowTipsOnTop("最上层", true, null, () => quit++);
+        Click("closeBtn");
+        Assert.Equal(1, quit);
     }
 
     [Fact]
