@@ -216,8 +216,8 @@ public class CMapCamera : MonoBehaviour {
 		{
 			Vector3 end = Input.mousePosition;
 
-			GL.PushMatrix();
 			if (!rectMat) return;
+			GL.PushMatrix();
 			rectMat.SetPass( 0 );
 			GL.LoadPixelMatrix();
 			GL.Begin( GL.QUADS );
@@ -310,6 +310,7 @@ public class CMapCamera : MonoBehaviour {
 					m_Items.Remove(tempObj);
 					characters.Remove(tempObj);
 					Destroy(tempObj);
+					i--;
 				}
 			}
 		}
@@ -595,11 +596,11 @@ public class CMapCamera : MonoBehaviour {
 			xmlItem.AppendChild(itemName);
 
 			XmlElement itemPosition_X = xmlDoc.CreateElement("position_x");
-			itemPosition_X.InnerText = item.transform.position.x.ToString();
+			itemPosition_X.InnerText = item.transform.position.x.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			xmlItem.AppendChild(itemPosition_X);
 
 			XmlElement itemPosition_Y = xmlDoc.CreateElement("position_y");
-			itemPosition_Y.InnerText = item.transform.position.y.ToString();
+			itemPosition_Y.InnerText = item.transform.position.y.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			xmlItem.AppendChild(itemPosition_Y);
 		}
 		
@@ -664,7 +665,7 @@ public class CMapCamera : MonoBehaviour {
 			XmlNode itemPosition_X = item.SelectSingleNode("position_x");
 			XmlNode itemPosition_Y = item.SelectSingleNode("position_y");
 
-			Vector3 tempPos = new Vector3(float.Parse(itemPosition_X.InnerText),float.Parse(itemPosition_Y.InnerText),-1);
+			Vector3 tempPos = new Vector3(float.Parse(itemPosition_X.InnerText,System.Globalization.CultureInfo.InvariantCulture),float.Parse(itemPosition_Y.InnerText,System.Globalization.CultureInfo.InvariantCulture),-1);
 			
 			if(itemName.InnerText == "wall")
 			{
