@@ -47,6 +47,7 @@ public class GlobalModule : MonoBehaviour
 
     int onLineTime;
     Queue queue = new Queue();
+    Coroutine queueRoutine;
     bool isFirstInit = false;
 
     public bool firstActivity = true;
@@ -313,13 +314,15 @@ public class GlobalModule : MonoBehaviour
         {
             queue.Enqueue(head);
             if (queue.Count == 1)
-                StartCoroutine(QueueWait(((QueueHead)queue.Peek()).url, ((QueueHead)queue.Peek()).callBack, isShowLoading));
+                queueRoutine = StartCoroutine(QueueWait(((QueueHead)queue.Peek()).url, ((QueueHead)queue.Peek()).callBack, isShowLoading));
         }
     }
 
     public void StopQueueWait()
     {
-        StopCoroutine("QueueWait");
+        if (queueRoutine != null)
+            StopCoroutine(queueRoutine);
+        queue.Clear();
     }
 
     IEnumerator QueueWait(string url, Action<WWW> back, bool isShowLoading)
@@ -340,7 +343,7 @@ public class GlobalModule : MonoBehaviour
             queue.Dequeue();
         if(queue.Count > 0)
         {
-            StartCoroutine(QueueWait(((QueueHead)queue.Peek()).url, ((QueueHead)queue.Peek()).callBack, isShowLoading));
+            queueRoutine = StartCoroutine(QueueWait(((QueueHead)queue.Peek()).url, ((QueueHead)queue.Peek()).callBack, isShowLoading));
         }
     }
 

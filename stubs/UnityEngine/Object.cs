@@ -197,6 +197,7 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(string methodName) => Host.StopCoroutines(this, c => c.method == methodName);
+        public void StopCoroutine(Coroutine routine) => Host.StopCoroutines(this, c => c == routine);
         public void StopAllCoroutines() => Host.StopCoroutines(this, c => true);
 
         public static void print(object message) => Debug.Log(message);
