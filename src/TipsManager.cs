@@ -113,8 +113,12 @@ public class TipsManager : HotFixBridge
 
     public void Init(string info, Action tipsEnsure, bool enableQuit,string tittle=null)
     {
-        if (isUseLua) { CallMethod("Init", info, tipsEnsure, enableQuit); return; }
+        if (isUseLua) { CallMethod("Init", info, tipsEnsure, enableQuit, tittle); return; }
         Init(info, tipsEnsure);
+        if (tittle != null)
+        {
+            tittleLabel.text = tittle;
+        }
 
         this.enableQuit = enableQuit;
         quitBtn.SetActive(enableQuit);
