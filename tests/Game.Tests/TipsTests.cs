@@ -145,6 +145,11 @@ public class TipsTests : IDisposable
         Assert.False(Shown("closeBtn"));
         Click("ensureQuitBtn");
         Assert.Equal(1, ensured);
+
+        int quit = 0;
+        Game.ShowTipsOnTop("最上层", true, null, () => quit++);
+        Click("closeBtn");
+        Assert.Equal(1, quit);
     }
 
     [Fact]
@@ -226,6 +231,12 @@ public class TipsTests : IDisposable
         Assert.Same(item, Assert.Single(Items));
         Assert.Equal(Color.white, item.textLabel.color);
         Assert.True(item.gameObject.activeSelf);
+
+        string finished = null;
+        item.Init("完成", Color.white, text => finished = text);   // called back when the tip ends, not at once
+        Assert.Null(finished);
+        Assert.True(Play.Until(() => !item.gameObject.activeSelf, 120));
+        Assert.Equal("完成", finished);
     }
 
     [Fact]
