@@ -389,7 +389,7 @@ public class HotFixBridge : MonoBehaviour
             object[] ret = CallLuaMethod(methodName, param);
             if (ret != null && ret.Length > 0)
             {
-                return (T) ret[0];
+                return ret[0] is T ? (T) ret[0] : (T) Convert.ChangeType(ret[0], typeof(T));
             }
         }
 
@@ -403,7 +403,7 @@ public class HotFixBridge : MonoBehaviour
             object[] ret = CallLuaMethod(methodName, new object[0]);
             if (ret != null && ret.Length > 0)
             {
-                return (T) ret[0];
+                return ret[0] is T ? (T) ret[0] : (T) Convert.ChangeType(ret[0], typeof(T));
             }
         }
 

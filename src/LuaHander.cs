@@ -268,7 +268,7 @@ public class LuaHander
                 bool ret = (bool) result[0];
                 if (result.Length > 1)
                 {
-                    returnValue = (T) result[1];
+                    returnValue = result[1] is T ? (T) result[1] : (T) System.Convert.ChangeType(result[1], typeof(T));
                 }
 
                 logic.Dispose();

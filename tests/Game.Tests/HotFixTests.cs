@@ -66,6 +66,7 @@ function TipsManager_Lua:Init(info)
     self.hotFixBridge:AddClick(self.hotFixBridge:GetGameObject('ensureQuitBtn'), 'OnEnsure')
 end
 function TipsManager_Lua:OnEnsure(go) clicked = go end
+function TipsManager_Lua:Count(n) return (n or 1) + 1 end
 ";
 
     [Fact]
@@ -80,6 +81,8 @@ function TipsManager_Lua:OnEnsure(go) clicked = go end
         Assert.Same(tips.gameObject, Lua("owner"));
         Assert.Equal("hello", Lua("shown"));
         Assert.Equal("", tips.tipsLabel.text);
+        Assert.Equal(3, tips.CallMethod<int>("Count", 2));
+        Assert.Equal(2, tips.CallMethod<int>("Count"));
         Host.Click("ensureQuitBtn");
         Play.Frames(1);
         Assert.Same(tips.ensureQuitBtn, Lua("clicked"));
@@ -175,6 +178,8 @@ function PacketManagerLua:SendMssgToView(op) table.insert(PacketManagerLua.seen,
         Module("Logic/Tools/Calc", "Calc = {}\nfunction Calc.Twice(n) return n > 0, n * 2 end");
         Assert.True(LuaHander.UseLuaStatic("Tools/Calc.Twice", out long twice, 21));
         Assert.Equal(42L, twice);
+        Assert.True(LuaHander.UseLuaStatic("Tools/Calc.Twice", out int twiceInt, 21));
+        Assert.Equal(42, twiceInt);
         Assert.False(LuaHander.UseLuaStatic("Tools/Calc.Twice", out twice, -1));
         Assert.False(LuaHander.UseLuaStatic("Tools/Calc.Missing", 1));
     }
