@@ -194,7 +194,10 @@ public class HotFixBridge : MonoBehaviour
                     if (newFunc != null)
                     {
                         classArys = newFunc.Call();
+                        newFunc.Dispose();
                     }
+
+                    logic.Dispose();
                 }
 
                 if (classArys != null && classArys.Length > 0)

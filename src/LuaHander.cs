@@ -161,7 +161,10 @@ public class LuaHander
                 if (newFunc != null)
                 {
                     classArys = newFunc.Call();
+                    newFunc.Dispose();
                 }
+
+                logic.Dispose();
             }
 
             if (classArys != null && classArys.Length > 0)
@@ -274,6 +277,8 @@ public class LuaHander
                 logic.Dispose();
                 return ret;
             }
+
+            logic.Dispose();
         }
 
         return false;
