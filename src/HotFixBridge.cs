@@ -323,18 +323,18 @@ public class HotFixBridge : MonoBehaviour
     protected virtual void OnDestroy()
     {
         isUseOnDestroy = UseLua("OnDestroy");
+        var id = gameObject.GetInstanceID();
+
+        if (cachedLuaTable != null)
+        {
+            cachedLuaTable.Remove(luaName);
+            if (cachedLuaTable.Count <= 0)
+            {
+                allCachedLuaTable.Remove(id);
+            }
+        }
         if (useLua)
         {
-            var id = gameObject.GetInstanceID();
-
-            if (cachedLuaTable != null)
-            {
-                cachedLuaTable.Remove(luaName);
-                if (cachedLuaTable.Count <= 0)
-                {
-                    allCachedLuaTable.Remove(id);
-                }
-            }
             if (mLuaTable != null)
             {
                 mLuaTable["gameObject"] = null;
