@@ -179,7 +179,7 @@ public class LuaFileLoader : LuaFileUtils
                 {
                     return true;
                 }
-                return false;
+                return GetStreamingAssets.GetAsset(GetHotfixPathCachedPath(path)) != null;
             }
             else
             {
