@@ -80,8 +80,8 @@ public class LuaFactory
     {
         string[] strArr = enumName.Split('.');
         if (strArr.Length < 2) { Debuger.LogError("枚举名称错误，请检查"); return null; }
-        string eName = strArr[0];
-        string vName = strArr[1];
+        string eName = enumName.Substring(0, enumName.LastIndexOf('.'));
+        string vName = strArr[strArr.Length - 1];
         return Enum.Parse(GetType(eName), vName, true);
     }
 
