@@ -194,7 +194,10 @@ public class HotFixBridge : MonoBehaviour
                     if (newFunc != null)
                     {
                         classArys = newFunc.Call();
+                        newFunc.Dispose();
                     }
+
+                    logic.Dispose();
                 }
 
                 if (classArys != null && classArys.Length > 0)
@@ -320,18 +323,18 @@ public class HotFixBridge : MonoBehaviour
     protected virtual void OnDestroy()
     {
         isUseOnDestroy = UseLua("OnDestroy");
+        var id = gameObject.GetInstanceID();
+
+        if (cachedLuaTable != null)
+        {
+            cachedLuaTable.Remove(luaName);
+            if (cachedLuaTable.Count <= 0)
+            {
+                allCachedLuaTable.Remove(id);
+            }
+        }
         if (useLua)
         {
-            var id = gameObject.GetInstanceID();
-
-            if (cachedLuaTable != null)
-            {
-                cachedLuaTable.Remove(luaName);
-                if (cachedLuaTable.Count <= 0)
-                {
-                    allCachedLuaTable.Remove(id);
-                }
-            }
             if (mLuaTable != null)
             {
                 mLuaTable["gameObject"] = null;
@@ -389,7 +392,7 @@ public class HotFixBridge : MonoBehaviour
             object[] ret = CallLuaMethod(methodName, param);
             if (ret != null && ret.Length > 0)
             {
-                return (T) ret[0];
+                return ret[0] is T ? (T) ret[0] : (T) Convert.ChangeType(ret[0], typeof(T));
             }
         }
 
@@ -403,7 +406,7 @@ public class HotFixBridge : MonoBehaviour
             object[] ret = CallLuaMethod(methodName, new object[0]);
             if (ret != null && ret.Length > 0)
             {
-                return (T) ret[0];
+                return ret[0] is T ? (T) ret[0] : (T) Convert.ChangeType(ret[0], typeof(T));
             }
         }
 

@@ -161,7 +161,10 @@ public class LuaHander
                 if (newFunc != null)
                 {
                     classArys = newFunc.Call();
+                    newFunc.Dispose();
                 }
+
+                logic.Dispose();
             }
 
             if (classArys != null && classArys.Length > 0)
@@ -268,12 +271,14 @@ public class LuaHander
                 bool ret = (bool) result[0];
                 if (result.Length > 1)
                 {
-                    returnValue = (T) result[1];
+                    returnValue = result[1] is T ? (T) result[1] : (T) System.Convert.ChangeType(result[1], typeof(T));
                 }
 
                 logic.Dispose();
                 return ret;
             }
+
+            logic.Dispose();
         }
 
         return false;
