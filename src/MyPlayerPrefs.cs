@@ -28,7 +28,14 @@ public static class MyPlayerPrefs
     public static string GetPwd()
     {
         string pwd = PlayerPrefs.GetString(PwdKey, string.Empty);
-        return pwd.Length == 0 ? pwd : MTooltip.Encry.Decrypt(pwd);
+        try
+        {
+            return pwd.Length == 0 ? pwd : MTooltip.Encry.Decrypt(pwd);
+        }
+        catch (System.Exception)
+        {
+            return pwd; //以前的版本直接写入的明文
+        }
     }
 
     public static void DeleteAccountInfo()
