@@ -1,4 +1,4 @@
-// Project namespaces that first-commit files name in using directives; nothing in them is used.
+// Project namespaces that the game's files name in using directives; nothing in them is used.
 namespace Base.Global { }
 namespace GameMessage { }
 namespace CustomPacket { }

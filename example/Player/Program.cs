@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 // The player: registers the host's scenes and prefabs, loads the first scene and runs frames,
-// fed by an optional input script (see DESIGN.md, Input script).
+// fed by an optional input script (its commands: README.md, Start).
 // dotnet run --project example/Player [-- script.txt] [--frames N] [--scene MapEditor]
 public static class Program
 {

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J10: the encrypted account history (AccountListDataManager) and the Login scene's account list.
+// The encrypted account history (AccountListDataManager) and the Login scene's account list.
 public class AccountTests
 {
     static readonly string HistoryFile = Path.Combine(Application.persistentDataPath, "accountInfo.txt");

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// J1 and J1b: the start, with the shipped config and behind the expiry check.
+// The start, with the shipped config and behind the expiry check.
 public class BootTests
 {
     [Fact]

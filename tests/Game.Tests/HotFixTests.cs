@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// J3: HotFixBridge (TipsManager, PopRoot) and LuaHander (PacketManager, UseLuaStatic) against Lua modules of the run's
+// HotFixBridge (TipsManager, PopRoot) and LuaHander (PacketManager, UseLuaStatic) against Lua modules of the run's
 // own under persistent HotFixAssets/Lua, behind the expiry check, with the shipped assetDownMode on.
 public class HotFixTests : IDisposable
 {

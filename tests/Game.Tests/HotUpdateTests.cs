@@ -13,7 +13,7 @@ using UnityEngine.UI;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J2: from the Ini scene to Login through CheckAssets, against the stand-in server (api code 107, Download.php, the
+// From the Ini scene to Login through CheckAssets, against the stand-in server (api code 107, Download.php, the
 // update zips served with Range).
 public class HotUpdateTests : IDisposable
 {

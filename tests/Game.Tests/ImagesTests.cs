@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J16: ResoursesManager takes sprites and textures from the placeholder bundles under HotFixAssets/Texture/<sub>/<name>
+// ResoursesManager takes sprites and textures from the placeholder bundles under HotFixAssets/Texture/<sub>/<name>
 // through BundleMgr, AssetBundleManager and CustomBundle. Each test names its own bundles (loaded bundles stay cached).
 public class ImagesTests
 {

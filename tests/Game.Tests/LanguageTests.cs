@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// J15: the language GlobalModule and LanguageControlManager choose at the start, and the table column that follows it.
+// The language GlobalModule and LanguageControlManager choose at the start, and the table column that follows it.
 public class LanguageTests : IDisposable
 {
     readonly string sdk = Environment.GetEnvironmentVariable("SDK_LANGUAGE");

@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J4: Lua calling what the *Wrap.cs files register (LuaBinder), one script per wrap family, and the error path.
+// Lua calling what the *Wrap.cs files register (LuaBinder), one script per wrap family, and the error path.
 public class LuaApiTests
 {
     public LuaApiTests()

@@ -3,7 +3,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-// J17: LuaFactory, ListHelper and DictionaryHelper, as hot-fix Lua uses them: values arrive as Lua gives them
+// LuaFactory, ListHelper and DictionaryHelper, as hot-fix Lua uses them: values arrive as Lua gives them
 // (integers as long), generic types are named by string, and results go back into Lua tables.
 public class LuaHelperTests
 {

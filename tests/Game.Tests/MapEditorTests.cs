@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J12: the map editor (CMapCamera) in the host's MapEditor scene, driven by input-script commands. On the 1920 x 1080
+// The map editor (CMapCamera) in the host's MapEditor scene, driven by input-script commands. On the 1920 x 1080
 // screen world (x, y) is at pixel (960 + x * 0.54, 540 + y * 0.54); the toolbar's walls are at pixel (1743, 994), its
 // red born point at (1743, 616); the map covers pixels 285..1635 x 135..945.
 public class MapEditorTests

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J13: PlatDataManager's platforms, the version codes from the config, and the login-server url.
+// PlatDataManager's platforms, the version codes from the config, and the login-server url.
 public class PlatformTests : IDisposable
 {
     readonly string user = Environment.GetEnvironmentVariable("SDK_USER_ID");

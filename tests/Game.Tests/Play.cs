@@ -29,7 +29,7 @@ static class Play
         Config.Instance = new Config();
     }
 
-    // Behind the expiry check: the run's own config, as DESIGN.md allows.
+    // Behind the expiry check: the run's own config, set before GlobalModule is created.
     public static Config Behind()
     {
         Config config = new Config();

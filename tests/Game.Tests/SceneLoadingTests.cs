@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// J9: GlobalModule.LoadLevel through the Loading scene and LoadingManger, behind the expiry check.
+// GlobalModule.LoadLevel through the Loading scene and LoadingManger, behind the expiry check.
 public class SceneLoadingTests
 {
     static string Active => SceneManager.GetActiveScene().name;

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J5: the socket client (GlobalModule's connections, SendPacket, UnitySocket, PacketManager) against the TCP stand-in,
+// The socket client (GlobalModule's connections, SendPacket, UnitySocket, PacketManager) against the TCP stand-in,
 // behind the expiry check, from the Ini scene. The shipped config keeps assetDownMode on: with no Lua module,
 // PacketManager's Lua hook declines and every packet below is handled in C#.
 public class SocketTests : IDisposable
@@ -254,7 +254,7 @@ public class SocketTests : IDisposable
             server.Received.Where(f => f.ClientId == 2).Select(f => (Opcodes)f.Opcode));
         Assert.Equal(server.Clients[1].Key, Singleton<UserDataManager>.Instance.key);
         Assert.Equal(3, Attr.tServerId);
-        // LoadLevel("Lobby"): through the Loading scene (which goes on to Lobby once the Lua client runs, J9)
+        // LoadLevel("Lobby"): through the Loading scene (which goes on to Lobby once the Lua client runs)
         Assert.Equal("Lobby", GlobalModule.Instance.currentScene);
         Assert.True(Pump(() => SceneManager.GetActiveScene().name == "Loading"));
     }

@@ -5,13 +5,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J8: the tables DownLoadDataManager loads, LabelDescManager's strings and the *Pro row parsers.
+// The tables DownLoadDataManager loads, LabelDescManager's strings and the *Pro row parsers.
 public class TablesTests : IDisposable
 {
     readonly string sdk = Environment.GetEnvironmentVariable("SDK_LANGUAGE");
     readonly string lang = Environment.GetEnvironmentVariable("LANG");
 
-    // No SDK or system language: the config's language (J15 has the others).
+    // No SDK or system language: the config's language (LanguageTests has the others).
     public TablesTests()
     {
         Environment.SetEnvironmentVariable("SDK_LANGUAGE", null);

@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// J14: TimeManager as hot-fix Lua reaches it through TimeManagerWrap; the answers are worked out by hand for the
+// TimeManager as hot-fix Lua reaches it through TimeManagerWrap; the answers are worked out by hand for the
 // zone UTC+8 (2026-03-08 21:05:09 +8 is 1772975109, a Sunday). The server offset and the zone are process state:
 // each test puts them back.
 public class TimeTests : IDisposable

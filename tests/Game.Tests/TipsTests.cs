@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J6 (tip windows and loading masks) and J7 (floating text tips), from GlobalModule behind the expiry check; the
+// Tip windows and loading masks, and floating text tips, from GlobalModule behind the expiry check; the
 // buttons are clicked by name as an input script does.
 public class TipsTests : IDisposable
 {
@@ -44,7 +44,7 @@ public class TipsTests : IDisposable
         Play.Frames(1);
     }
 
-    // ---- J6: tip windows ----
+    // ---- tip windows ----
 
     [Fact]
     public void ShowTipsShowsTheTextAndEnsureCallsBackAndCloses()
@@ -200,7 +200,7 @@ public class TipsTests : IDisposable
         Assert.False(Shown("localLoadingMask"));
     }
 
-    // ---- J7: floating text tips ----
+    // ---- floating text tips ----
 
     static TextTipsInfo[] Items
     {

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J19: the user data (UserDataManager, UserAttr against the UserAttr table, RecommendServerManager's server list),
+// The user data (UserDataManager, UserAttr against the UserAttr table, RecommendServerManager's server list),
 // behind the expiry check, in Chinese, with the shipped tables loaded.
 public class UserDataTests
 {

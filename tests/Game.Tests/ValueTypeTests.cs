@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xunit;
 
-// J18: the Cs* value types that Lua receives instead of boxed numbers.
+// The Cs* value types that Lua receives instead of boxed numbers.
 public class ValueTypeTests
 {
     [Fact]

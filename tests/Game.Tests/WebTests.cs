@@ -11,7 +11,7 @@ using UnityEngine.UI;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J20: GlobalModule's web requests against the stand-in server, once the run has reached Login (on the way CheckAssets
+// GlobalModule's web requests against the stand-in server, once the run has reached Login (on the way CheckAssets
 // calls GetServerAddr, whose api request and answer HotUpdateTests checks).
 public class WebTests : IDisposable
 {

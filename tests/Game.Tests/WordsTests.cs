@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J11: the word filter over Table/ShieldWord.
+// The word filter over Table/ShieldWord.
 public class WordsTests
 {
     [Fact]
