@@ -67,7 +67,7 @@ public class AccountListManager : MonoBehaviour {
 		List<AccountInfo> accountList=AccountListDataManager.ReadHistory();
 		if(newAccountInfo == null)
 		{
-			GameObject clone = Instantiate(accountPrefab) as GameObject;
+			GameObject clone = Instantiate(accountPrefab);
 			if (clone != null)
 			{
 				clone.transform.SetParent(mWrapContent.transform);
@@ -84,7 +84,7 @@ public class AccountListManager : MonoBehaviour {
 		{
 			if(accountTmpList.Count<=index)
 			{
-				GameObject clone = Instantiate(accountPrefab) as GameObject;
+				GameObject clone = Instantiate(accountPrefab);
 				if (clone != null)
 				{
 					clone.transform.SetParent(mWrapContent.transform);

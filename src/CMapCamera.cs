@@ -725,7 +725,7 @@ public class CMapCamera : MonoBehaviour {
 			}
 
 			m_readItem.transform.SetParent(m_Canvas.transform,false);
-			m_readItem.name = itemName.InnerText as string;
+			m_readItem.name = itemName.InnerText;
 
 			m_readItem.GetComponent<SpriteRenderer>().sortingOrder = 20;
 

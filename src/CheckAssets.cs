@@ -1006,7 +1006,7 @@ AssetBundleManager.Instance.DownloadCommonAsset();
         }
 
 
-        audioManager = (GameObject)Instantiate(audioManagerPrfab);
+        audioManager = Instantiate(audioManagerPrfab);
 
         audioManager.name = "AudioManager";
 

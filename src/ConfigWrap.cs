@@ -62,7 +62,7 @@ public class ConfigWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			Config obj = (Config)ToLua.CheckObject(L, 1, typeof(Config));
-			PlatEnum arg0 = (PlatEnum)(int)ToLua.CheckObject(L, 2, typeof(PlatEnum));
+			PlatEnum arg0 = (PlatEnum)ToLua.CheckObject(L, 2, typeof(PlatEnum));
 			ConfigVersionInfo o = obj.GetConfigVersionInfo(arg0);
 			ToLua.PushObject(L, o);
 			return 1;

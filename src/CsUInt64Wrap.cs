@@ -53,7 +53,7 @@ public class CsUInt64Wrap
 			CsUInt64 obj = (CsUInt64)LuaInterface.ToLua.CheckObject(L, 1, typeof(CsUInt64));
 			System.Object o = obj.GetValue();
 			LuaInterface.ToLua.Push(L, o);
-			LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+			LuaInterface.ToLua.SetBack(L, 1, obj);
 			return 1;
 		}
 		catch (System.Exception e)
@@ -75,7 +75,7 @@ public class CsUInt64Wrap
 				ulong arg0 = LuaInterface.LuaDLL.tolua_touint64(L, 2);
 				bool o = obj.Equals(arg0);
 				LuaInterface.LuaDLL.lua_pushboolean(L, o);
-				LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+				LuaInterface.ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(CsUInt64), typeof(CsUInt64)))
@@ -84,7 +84,7 @@ public class CsUInt64Wrap
 				CsUInt64 arg0 = (CsUInt64)LuaInterface.ToLua.ToObject(L, 2);
 				bool o = obj.Equals(arg0);
 				LuaInterface.LuaDLL.lua_pushboolean(L, o);
-				LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+				LuaInterface.ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(CsUInt64), typeof(System.Object)))
@@ -93,7 +93,7 @@ public class CsUInt64Wrap
 				System.Object arg0 = LuaInterface.ToLua.ToVarObject(L, 2);
 				bool o = obj.Equals(arg0);
 				LuaInterface.LuaDLL.lua_pushboolean(L, o);
-				LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+				LuaInterface.ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else
@@ -133,7 +133,7 @@ public class CsUInt64Wrap
 			CsUInt64 obj = (CsUInt64)LuaInterface.ToLua.CheckObject(L, 1, typeof(CsUInt64));
 			System.Int32 o = obj.GetHashCode();
 			LuaInterface.LuaDLL.lua_pushinteger(L, o);
-			LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+			LuaInterface.ToLua.SetBack(L, 1, obj);
 			return 1;
 		}
 		catch (System.Exception e)
@@ -155,7 +155,7 @@ public class CsUInt64Wrap
 				CsUInt64 arg0 = (CsUInt64)LuaInterface.ToLua.ToObject(L, 2);
 				System.Int32 o = obj.CompareTo(arg0);
 				LuaInterface.LuaDLL.lua_pushinteger(L, o);
-				LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+				LuaInterface.ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(CsUInt64), typeof(System.Object)))
@@ -164,7 +164,7 @@ public class CsUInt64Wrap
 				System.Object arg0 = LuaInterface.ToLua.ToVarObject(L, 2);
 				System.Int32 o = obj.CompareTo(arg0);
 				LuaInterface.LuaDLL.lua_pushinteger(L, o);
-				LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+				LuaInterface.ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else
@@ -208,7 +208,7 @@ public class CsUInt64Wrap
 			CsUInt64 obj = (CsUInt64)o;
 			ulong arg0 = LuaInterface.LuaDLL.tolua_checkuint64(L, 2);
 			obj.value = arg0;
-			LuaInterface.ToLua.SetBack(L, 1, (System.Object)obj);
+			LuaInterface.ToLua.SetBack(L, 1, obj);
 			return 0;
 		}
 		catch (System.Exception e)

@@ -34,7 +34,7 @@ public class CustomBundleWrap
 			{
 				System.String arg0 = LuaInterface.ToLua.CheckString(L, 1);
 				UnityEngine.AssetBundle arg1 = (UnityEngine.AssetBundle)LuaInterface.ToLua.CheckUnityObject(L, 2, typeof(UnityEngine.AssetBundle));
-				CustomBundle[] arg2 = (CustomBundle[])LuaInterface.ToLua.CheckObjectArray<CustomBundle>(L, 3);
+				CustomBundle[] arg2 = LuaInterface.ToLua.CheckObjectArray<CustomBundle>(L, 3);
 				CustomBundle obj = new CustomBundle(arg0, arg1, arg2);
 				LuaInterface.ToLua.PushObject(L, obj);
 				return 1;
@@ -280,7 +280,7 @@ public class CustomBundleWrap
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
 			CustomBundle obj = (CustomBundle)o;
-			CustomBundle[] arg0 = (CustomBundle[])LuaInterface.ToLua.CheckObjectArray<CustomBundle>(L, 2);
+			CustomBundle[] arg0 = LuaInterface.ToLua.CheckObjectArray<CustomBundle>(L, 2);
 			obj.dependences = arg0;
 			return 0;
 		}

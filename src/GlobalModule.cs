@@ -224,7 +224,7 @@ public class GlobalModule : MonoBehaviour
             SdkBridge.Instance.CheckCrash(gameID);
         }
 
-        if ((int)PlatDataManager.Instance.SdkPlatEnum == (int)PlatEnum.PlatEnumBase)
+        if (PlatDataManager.Instance.SdkPlatEnum == PlatEnum.PlatEnumBase)
         {
             Debuger.Log("base plat !");
             SceneManager.LoadScene("CheckAssets");
@@ -413,7 +413,7 @@ public class GlobalModule : MonoBehaviour
         UnitySocket.Receive();
         if (Input.GetKeyDown(KeyCode.Escape) && !isWaitingQuit)
         {
-            if ((int)PlatDataManager.Instance.SdkPlatEnum == (int)PlatEnum.PlatEnumBase)
+            if (PlatDataManager.Instance.SdkPlatEnum == PlatEnum.PlatEnumBase)
             {
                 ShowQuit();
             }

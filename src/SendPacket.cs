@@ -330,7 +330,7 @@ public class SendPacket : Singleton<SendPacket> {
     public void LOGIN(string accountName , string pwd) {
         PlatVersionCode code = PlatDataManager.Instance.mPlatVersionCodeManager.GetPlatVersionCode();        
         PlatEnum currentPlatEnum = PlatDataManager.Instance.CurrentPlatEnum;
-        if((int)currentPlatEnum == (int)PlatEnum.PlatEnumZgXyx){
+        if(currentPlatEnum == PlatEnum.PlatEnumZgXyx){
             Debuger.Log("LOGIN accountName = " + accountName + " version = "+ code.GetPlatVersionCodeForRuntime().tVersion);
             SendPacketDataWaitOpCode((Int16)Opcodes.LOGIN,accountName , pwd , code.GetPlatVersionCodeForRuntime().tVersion);
         }

@@ -170,7 +170,7 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			Opcodes opCode = (Opcodes)((int)ToLua.CheckObject(L, 2, typeof(Opcodes)));
+			Opcodes opCode = (Opcodes)ToLua.CheckObject(L, 2, typeof(Opcodes));
 			sendPacket.SendPacketIni(opCode);
 			result = 0;
 		}
@@ -518,7 +518,7 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 5);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			PlatEnum platType = (PlatEnum)((int)ToLua.CheckObject(L, 2, typeof(PlatEnum)));
+			PlatEnum platType = (PlatEnum)ToLua.CheckObject(L, 2, typeof(PlatEnum));
 			string text = ToLua.CheckString(L, 3);
 			string text2 = ToLua.CheckString(L, 4);
 			string text3 = ToLua.CheckString(L, 5);
@@ -648,7 +648,7 @@ public class SendPacketWrap
 			obj = ToLua.ToObject(L, 1);
 			SendPacket sendPacket = (SendPacket)obj;
 			short mWaitOpCode = sendPacket.mWaitOpCode;
-			LuaDLL.lua_pushnumber(L, (double)mWaitOpCode);
+			LuaDLL.lua_pushnumber(L, mWaitOpCode);
 			result = 1;
 		}
 		catch (Exception e)

@@ -144,7 +144,7 @@ public class TweenerCore_string_stringWrap
 			if (count == 1 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween)))
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
-				DG.Tweening.Tween o = DoTweenExtensions.SetSpeedBased((DG.Tweening.Tween)arg0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetSpeedBased(arg0);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -152,7 +152,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Boolean arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetSpeedBased((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetSpeedBased(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -177,7 +177,7 @@ public class TweenerCore_string_stringWrap
 			if (count == 1 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween)))
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
-				DG.Tweening.Tween o = DoTweenExtensions.SetRelative((DG.Tweening.Tween)arg0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetRelative(arg0);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -185,7 +185,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Boolean arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetRelative((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetRelative(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -228,7 +228,7 @@ public class TweenerCore_string_stringWrap
 			if (count == 1 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tweener)))
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
-				DG.Tweening.Tweener o = DoTweenExtensions.From((DG.Tweening.Tweener)arg0);
+				DG.Tweening.Tweener o = DoTweenExtensions.From(arg0);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -236,7 +236,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Boolean arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tweener o = DoTweenExtensions.From((DG.Tweening.Tweener)arg0, arg1);
+				DG.Tweening.Tweener o = DoTweenExtensions.From(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -262,7 +262,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.Tween arg1 = (DG.Tweening.Tween)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetAs((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetAs(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -270,7 +270,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.TweenParams arg1 = (DG.Tweening.TweenParams)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetAs((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetAs(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -566,7 +566,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Boolean arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -574,7 +574,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.UpdateType arg1 = (DG.Tweening.UpdateType)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -583,7 +583,7 @@ public class TweenerCore_string_stringWrap
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.UpdateType arg1 = (DG.Tweening.UpdateType)LuaInterface.ToLua.ToObject(L, 2);
 				System.Boolean arg2 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate((DG.Tweening.Tween)arg0, arg1, arg2);
+				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate(arg0, arg1, arg2);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -608,7 +608,7 @@ public class TweenerCore_string_stringWrap
 			if (count == 1 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween)))
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
-				DG.Tweening.Tween o = DoTweenExtensions.SetRecyclable((DG.Tweening.Tween)arg0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetRecyclable(arg0);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -616,7 +616,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Boolean arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetRecyclable((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetRecyclable(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -642,7 +642,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.Ease arg1 = (DG.Tweening.Ease)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetEase((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -650,7 +650,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				UnityEngine.AnimationCurve arg1 = (UnityEngine.AnimationCurve)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetEase((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -670,7 +670,7 @@ public class TweenerCore_string_stringWrap
 					arg1 = DelegateFactory.CreateDelegate(typeof(DG.Tweening.EaseFunction), func) as DG.Tweening.EaseFunction;
 				}
 
-				DG.Tweening.Tween o = DoTweenExtensions.SetEase((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -679,7 +679,7 @@ public class TweenerCore_string_stringWrap
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.Ease arg1 = (DG.Tweening.Ease)LuaInterface.ToLua.ToObject(L, 2);
 				System.Single arg2 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				DG.Tweening.Tween o = DoTweenExtensions.SetEase((DG.Tweening.Tween)arg0, arg1, arg2);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(arg0, arg1, arg2);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -689,7 +689,7 @@ public class TweenerCore_string_stringWrap
 				DG.Tweening.Ease arg1 = (DG.Tweening.Ease)LuaInterface.ToLua.ToObject(L, 2);
 				System.Single arg2 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 3);
 				System.Single arg3 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 4);
-				DG.Tweening.Tween o = DoTweenExtensions.SetEase((DG.Tweening.Tween)arg0, arg1, arg2, arg3);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(arg0, arg1, arg2, arg3);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -715,7 +715,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Int32 arg1 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetLoops((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetLoops(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -724,7 +724,7 @@ public class TweenerCore_string_stringWrap
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Int32 arg1 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				DG.Tweening.LoopType arg2 = (DG.Tweening.LoopType)LuaInterface.ToLua.ToObject(L, 3);
-				DG.Tweening.Tween o = DoTweenExtensions.SetLoops((DG.Tweening.Tween)arg0, arg1, arg2);
+				DG.Tweening.Tween o = DoTweenExtensions.SetLoops(arg0, arg1, arg2);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -786,7 +786,7 @@ public class TweenerCore_string_stringWrap
 			if (count == 1 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween)))
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
-				DG.Tweening.Tween o = DoTweenExtensions.SetAutoKill((DG.Tweening.Tween)arg0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetAutoKill(arg0);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -794,7 +794,7 @@ public class TweenerCore_string_stringWrap
 			{
 				var arg0 = (DG.Tweening.Core.TweenerCore<System.String, System.String, DG.Tweening.Plugins.Options.StringOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Boolean arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o = DoTweenExtensions.SetAutoKill((DG.Tweening.Tween)arg0, arg1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetAutoKill(arg0, arg1);
 				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}

@@ -634,9 +634,9 @@ return api
                 Debugger.LogWarning(e.Message);
                 return null;
             }
-            int t = (int)lua.Type(-1);
-            object o = t == (int)LuaType.Table ? new LuaTable(this, MakeRef(lua, -1))
-                : t == (int)LuaType.Function ? new LuaFunction(this, MakeRef(lua, -1)) : null;
+            LuaType t = lua.Type(-1);
+            object o = t == LuaType.Table ? new LuaTable(this, MakeRef(lua, -1))
+                : t == LuaType.Function ? new LuaFunction(this, MakeRef(lua, -1)) : null;
             lua.Pop(1);
             return o;
         }
@@ -669,7 +669,7 @@ return api
         public int LuaGC(LuaGCOptions what, int data = 0)
         {
             DrainRefs();
-            return lua.GarbageCollector((LuaGC)(int)what, data);
+            return lua.GarbageCollector((LuaGC)what, data);
         }
 
         public void Dispose()

@@ -475,7 +475,7 @@ namespace LuaInterface
     {
         public static LuaTypes lua_type(IntPtr luaState, int index)
         {
-            return (LuaTypes)(int)Lua.FromIntPtr(luaState).Type(index);
+            return (LuaTypes)Lua.FromIntPtr(luaState).Type(index);
         }
 
         public static int lua_gettop(IntPtr luaState)
