@@ -77,7 +77,6 @@ public class CMapCamera : MonoBehaviour {
 
 		if(Input.GetMouseButtonDown(0))
 		{
-			GameObject[] s = GameObject.FindGameObjectsWithTag("Player");
 			m_ray =Camera.main.ScreenPointToRay (Input.mousePosition);
 			m_rayhit =Physics2D.GetRayIntersection (m_ray);
 			if (m_rayhit)

@@ -138,16 +138,13 @@ public class CheckAssets : MonoBehaviour
         {            
             if (File.Exists(assetInfoPath))
             {
-                string asset = localAsset;
-
-                CustomStringReader sr = new CustomStringReader(asset);
+                CustomStringReader sr = new CustomStringReader(localAsset);
 
                 string cachedVersion = sr.ReadLine();
 
                 int cachedVersionCode = int.Parse(sr.ReadLine());
 
-                string asset2 = packageAsset;
-                CustomStringReader packageSr = new CustomStringReader(asset2);
+                CustomStringReader packageSr = new CustomStringReader(packageAsset);
 
 
 
@@ -201,9 +198,7 @@ public class CheckAssets : MonoBehaviour
     /// <returns></returns>
     private IEnumerator VerifyAsset()
     {
-        string verifyAsset = localAsset;
-
-        CustomStringReader sr = new CustomStringReader(verifyAsset);
+        CustomStringReader sr = new CustomStringReader(localAsset);
 
         sr.ReadLine();
         sr.ReadLine();
@@ -269,7 +264,6 @@ public class CheckAssets : MonoBehaviour
     /// <param name="errorCode"></param>
     private void CheckMd5(ref bool isCheckOk, ref string errorCode, DeCompressProcess process)
     {
-        string rawPath = string.Empty;
         process.outSize = newFileInfoDic.Count;
 
 
@@ -280,7 +274,6 @@ public class CheckAssets : MonoBehaviour
             {
                 process.inSize = count++;
                 var path = tempAssetPath + v.Value.assetPath;
-                rawPath = path;
                 string md5 = string.Empty;
 
                 if (File.Exists(path))
@@ -309,11 +302,9 @@ public class CheckAssets : MonoBehaviour
     /// </summary>
     void CheckUpdate()
     {
-        string contest = localAsset;
-
         try
         {
-            StringReader sr = new StringReader(contest);
+            StringReader sr = new StringReader(localAsset);
 
             versionName = sr.ReadLine();
 
@@ -389,10 +380,6 @@ public class CheckAssets : MonoBehaviour
         Dictionary<string, AssetsInfo> assetInfoDic = ReadAssetsInfo(info);
 
         newFileInfoDic = assetInfoDic;
-
-        int totalCount = assetInfoDic.Count;
-
-        int curCount = 0;
 
         string persistentDataPath = Application.temporaryCachePath;
         string streamingAssetsPath = Application.streamingAssetsPath;
@@ -504,7 +491,6 @@ public class CheckAssets : MonoBehaviour
         string assetInfoPath = ResourcesPath.persistentDataPath + "/AssetsInfo.txt";
         Debuger.Log(assetInfoPath);
         bool isExit = File.Exists(assetInfoPath);
-        string content = string.Empty;
         if (Config.Instance.assetDownMode)
         {
             if (!isExit)
@@ -524,8 +510,7 @@ public class CheckAssets : MonoBehaviour
             {
                 byte[] result = File.ReadAllBytes(assetInfoPath);
 
-                content = Encoding.UTF8.GetString(result);
-                return content;
+                return Encoding.UTF8.GetString(result);
             }
             else
                 return packageAsset;
@@ -536,18 +521,12 @@ public class CheckAssets : MonoBehaviour
 
     private string ReadPackageAsset()
     {
-        string assetInfoPath = "AssetsInfo";
-
-        assetInfoPath = "Android/" + assetInfoPath;
-
         byte[] result = GetStreamingAssets.GetAsset("HotFixAssets/AssetsInfo.txt", string.Empty);
 
         if (result != null && result.Length > 0)
         {
 
-            string content = Encoding.UTF8.GetString(result);
-
-            return content;
+            return Encoding.UTF8.GetString(result);
         }
 
         else
@@ -844,11 +823,9 @@ public class CheckAssets : MonoBehaviour
     /// </summary>
     private void DeleteOldBundle()
     {
-        var path = tempAssetPath;
-
-        if (Directory.Exists(path))
+        if (Directory.Exists(tempAssetPath))
         {
-            Directory.Delete(path, true);
+            Directory.Delete(tempAssetPath, true);
         }
 
     }
@@ -870,7 +847,6 @@ public class CheckAssets : MonoBehaviour
 
     private void DownLoad(string url, string savedPath)
     {
-        string uri = url;
         FileStream fs = null;
         Stream stream = null;
         try
@@ -885,7 +861,7 @@ public class CheckAssets : MonoBehaviour
                 fs = new FileStream(savedPath, FileMode.Create);
             }
             byte[] bytes = new byte[1024 * 5];
-            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
             httpWebRequest.AddRange((int)fs.Length);
             downloadedSize = fs.Length;
             httpWebRequest.Timeout = 30000;
@@ -901,8 +877,6 @@ public class CheckAssets : MonoBehaviour
                     fs = new FileStream(savedPath, FileMode.Create);
                 }
                 stream = webresponse.GetResponseStream();
-
-                long fileLength = webresponse.ContentLength;
 
                 int size = stream.Read(bytes, 0, bytes.Length);
               

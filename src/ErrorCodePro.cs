@@ -26,12 +26,10 @@ public class ErrorCodePro : IGetKey, IAutoLoad
         //语言
         int tableIndex = Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageObjCur.mTableIndex;
 
-        int mutilanguage = 0;
         try
         {
             tErrorID = int.Parse(csRead.ReadTab());
-            mutilanguage += tableIndex;
-            for (int i = 0; i < mutilanguage - 1; i++)
+            for (int i = 0; i < tableIndex - 1; i++)
             {
                 csRead.ReadTab();
             }

@@ -164,8 +164,7 @@ public class LuaFactory
         if (propertyInfo != null)
         {
             MethodInfo getMethod = propertyInfo.GetGetMethod(true);
-            object result = getMethod.Invoke(obj, null);
-            return result;
+            return getMethod.Invoke(obj, null);
         }
 
         return null;
@@ -209,8 +208,7 @@ public class LuaFactory
         MethodInfo method = type.GetMethod(methodName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
         if (method != null)
         {
-            object resualt = method.Invoke(obj, objList);
-            return resualt;
+            return method.Invoke(obj, objList);
         }
         return null;
     }

@@ -93,8 +93,7 @@ public class PlatDataManager
     }
     public string GetPlatName(PlatEnum plat)
     {
-        PlatEnum platEnumTemp = plat;
-        switch (platEnumTemp)
+        switch (plat)
         {
             case PlatEnum.PlatEnumMi:
                 return "小米";
@@ -117,7 +116,7 @@ public class PlatDataManager
             case PlatEnum.PlatEnumOneSdk:
                 return "OneSdkBase";
         }
-        return platEnumTemp.ToString();
+        return plat.ToString();
     }
     public PlatEnum CurrentPlatEnum
     {

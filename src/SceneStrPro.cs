@@ -26,12 +26,10 @@ public class SceneStrPro : IGetKey, IAutoLoad
 		int tableIndex = Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageObjCur.mTableIndex;
 
 		CustomStringReader csRead = new CustomStringReader(text);
-		int mutilanguage = 0;
 		try
 		{
 			tStrKey = StringParse.GetCacheString(csRead.ReadTab().Trim());
-			mutilanguage += tableIndex;
-			for(int i = 0; i < mutilanguage - 1 ; i++)
+			for(int i = 0; i < tableIndex - 1 ; i++)
 			{
 				csRead.ReadTab();
 			}

@@ -317,8 +317,6 @@ public class SendPacket : Singleton<SendPacket> {
     }
 
     public void DEVICE_CS_STAT() {
-        String deviceUniqueIdentifier = MyPlayerPrefs.GetAccountAlias();
-        PlatEnum tgId = PlatDataManager.Instance.CurrentPlatEnum;
         PlatVersionCode platVersionCode = PlatDataManager.Instance.mPlatVersionCodeManager.GetPlatVersionCode();
         LanguageEnum language = Singleton<UserDataManager>.Instance.mLanguageControlManager.mLanguageEnumCur;
         string versionName = SdkBridge.Instance.GetVersionName();

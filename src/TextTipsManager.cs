@@ -68,9 +68,8 @@ public class TextTipsManager : MonoBehaviour
 
         if (textTipsHideList.Count == 3)//如果链表里面已经是有三个物体了，就把第一个放在尾部。
         {
-            TextTipsInfo info1 = textTipsInfo;
-            textTipsHideList.Remove(info1);
-            textTipsHideList.Add(info1);
+            textTipsHideList.Remove(textTipsInfo);
+            textTipsHideList.Add(textTipsInfo);
         }
 
         #endregion
