@@ -32,7 +32,7 @@ public class LanguageControlManager
 
     public void InitLanagerControl()
     {
-        for (int i = 1; i < 4; i++)
+        for (int i = (int)LanguageEnum.LanguageEnumChinese; i < (int)LanguageEnum.LanguageEnumMax; i++)
         {
             AddLanguage((LanguageEnum)i);
         }

@@ -47,7 +47,7 @@ public class PacketManager : Singleton<PacketManager>
         string msg = string.Empty;
 
         Debug.Log(DownLoadDataManager.Instance.mErrorCodeProDic.Count + " error code count ");
-        msg = DownLoadDataManager.Instance.mErrorCodeProDic[1].tStrErrorDesc;
+        msg = DownLoadDataManager.Instance.mErrorCodeProDic[(int)Errcode.ERR_UNKNOW].tStrErrorDesc;
 
         ErrorCodePro errCodePro = GlobalCommonFunc.GetValue(DownLoadDataManager.Instance.mErrorCodeProDic, (int)result);
 
@@ -174,7 +174,7 @@ public class PacketManager : Singleton<PacketManager>
                     UserDataManager.Instance.ClearData();
                 }
                 break;
-            case 125:
+            case (short)Opcodes.USER_VIP_IS_NEED_SHOW:
                 {//进游戏的时候如果是vip组队副本，提醒玩家进入，兼容之前协议，这里不用userattr
                     Singleton<UserDataManager>.Instance.mUserAttr.mIsNeedShowVipEnter = br.ReadInt32() == 1;//位置
                     break;

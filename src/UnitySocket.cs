@@ -28,7 +28,7 @@ public class UnitySocket
         }
         catch (SocketException e)
         {
-            if (e.NativeErrorCode.Equals(10035))
+            if (e.NativeErrorCode.Equals((int)SocketError.WouldBlock))
                 return (true);
             else
                 return (false);

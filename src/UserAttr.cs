@@ -161,7 +161,7 @@ public class UserAttr
         if (mSrcBattleEffect < tBattleEffect)
         {
             Debuger.Log(" UserInfo change mSrcBattleEffect  : " + mSrcBattleEffect + " maxBattleEffect : " + tBattleEffect);
-            Singleton<PacketManager>.Instance.SendMssgToView(120, true);
+            Singleton<PacketManager>.Instance.SendMssgToView((short)Opcodes.USER_BATTLE_EFFECT_CHANGE, true);
         }
 
         tIsChangeNickName = br.ReadInt32() == 1;

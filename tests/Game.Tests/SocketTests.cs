@@ -117,11 +117,11 @@ public class SocketTests : IDisposable
         Assert.True(Pump(() => server.LastClient != null, false));
         Attr.mIsNeedShowVipEnter = false;
         Singleton<UserDataManager>.Instance.mCreateRoleDataManager.mIsNeedCreateRole = false;
-        byte[] vip = StandIn.StandInServer.Frame(125, 0, 1);
+        byte[] vip = StandIn.StandInServer.Frame((short)Opcodes.USER_VIP_IS_NEED_SHOW, 0, 1);
         byte[] role = StandIn.StandInServer.Frame((short)Opcodes.USER_NEED_CREATE_ROLE, 0, 1);
         server.LastClient.PushRaw(vip.Concat(role).ToArray());
         Assert.True(Pump(() => events.Count == 2));
-        Assert.Equal(new short[] { 125, (short)Opcodes.USER_NEED_CREATE_ROLE }, events);
+        Assert.Equal(new short[] { (short)Opcodes.USER_VIP_IS_NEED_SHOW, (short)Opcodes.USER_NEED_CREATE_ROLE }, events);
         Assert.True(Attr.mIsNeedShowVipEnter);
         Assert.True(Singleton<UserDataManager>.Instance.mCreateRoleDataManager.mIsNeedCreateRole);
 
@@ -165,7 +165,7 @@ public class SocketTests : IDisposable
     {
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
         Assert.True(Pump(() => server.LastClient != null, false));
-        server.LastClient.PushRaw(StandIn.StandInServer.Frame(125, 0, 1).Take(6).ToArray());
+        server.LastClient.PushRaw(StandIn.StandInServer.Frame((short)Opcodes.USER_VIP_IS_NEED_SHOW, 0, 1).Take(6).ToArray());
         Thread.Sleep(50);
         Play.Frames(3);
         server.LastClient.Close();
