@@ -63,7 +63,7 @@ public class CheckAssets : MonoBehaviour
 
     private int curIndex = 1;
 
-    private LuaInterface.LuaFunction mLableDescFunc;
+    private LuaInterface.LuaFunction mSendTimeFunc;
 
     private BundleMgr bundleMgr = new BundleMgr();
 
@@ -381,10 +381,10 @@ public class CheckAssets : MonoBehaviour
 
         newFileInfoDic = assetInfoDic;
 
-        string persistentDataPath = Application.temporaryCachePath;
+        string temporaryCachePath = Application.temporaryCachePath;
         string streamingAssetsPath = Application.streamingAssetsPath;
 
-        yield return StartCoroutine(WriteFile(assetInfoDic, persistentDataPath, streamingAssetsPath));
+        yield return StartCoroutine(WriteFile(assetInfoDic, temporaryCachePath, streamingAssetsPath));
 
         taskProcess.value = 1;
         curVersionLabel.text = string.Format("v{0}", version);
@@ -431,7 +431,7 @@ public class CheckAssets : MonoBehaviour
     }
 
 
-    private IEnumerator WriteFile(Dictionary<string, AssetsInfo> assetInfoDic, string persistentDataPath, string streamingAssetsPath)
+    private IEnumerator WriteFile(Dictionary<string, AssetsInfo> assetInfoDic, string temporaryCachePath, string streamingAssetsPath)
     {
         var enumerator = assetInfoDic.GetEnumerator();
         var curCount = 0;
@@ -966,12 +966,12 @@ AssetBundleManager.Instance.DownloadCommonAsset();
 
         if (CustomLuaClient.isInit)
         {
-            if (mLableDescFunc == null)
+            if (mSendTimeFunc == null)
             {
                 Debuger.Log("CustomLuaClient.isInit");
                 LuaClient.GetMainState().Require(string.Format("Logic/TankUI/{0}", "LobbyDataManager"));
-                mLableDescFunc = LuaClient.GetMainState().GetFunction("LobbyDataManager.GetSendTime", true);
-                GlobalModule.Instance.mLableDescFunc = mLableDescFunc;
+                mSendTimeFunc = LuaClient.GetMainState().GetFunction("LobbyDataManager.GetSendTime", true);
+                GlobalModule.Instance.mSendTimeFunc = mSendTimeFunc;
             }
         }
         else

@@ -52,7 +52,7 @@ public class GlobalModule : MonoBehaviour
 
     public bool firstActivity = true;
 
-    public LuaInterface.LuaFunction mLableDescFunc;
+    public LuaInterface.LuaFunction mSendTimeFunc;
     public int gameMode;
     public int mapIndex = 0;
 
@@ -353,8 +353,8 @@ public class GlobalModule : MonoBehaviour
         {
             Debuger.Log("CustomLuaClient.isInit");
             LuaClient.GetMainState().Require(string.Format("Logic/TankUI/{0}", "LobbyDataManager"));
-            mLableDescFunc = LuaClient.GetMainState().GetFunction("LobbyDataManager.GetSendTime", true);
-            mLableDescFunc.Call(new object[2]);
+            mSendTimeFunc = LuaClient.GetMainState().GetFunction("LobbyDataManager.GetSendTime", true);
+            mSendTimeFunc.Call(new object[2]);
         }
         else
         {

@@ -189,8 +189,8 @@ public class LuaFactory
         PropertyInfo propertyInfo = type.GetProperty(meberName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         if (propertyInfo != null)
         {
-            MethodInfo getMethod = propertyInfo.GetSetMethod(true);
-            getMethod.Invoke(obj, new object[] { value });
+            MethodInfo setMethod = propertyInfo.GetSetMethod(true);
+            setMethod.Invoke(obj, new object[] { value });
         }
     }
 

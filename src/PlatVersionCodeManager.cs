@@ -57,18 +57,18 @@ public class PlatVersionCodeManager
     public void ChangePlatVersionCode(BinaryReader br)
     {
 		PlatEnum tPlat = (PlatEnum)br.ReadInt32();
-        MyRuntimePlatform tAndroid = (MyRuntimePlatform)br.ReadInt32();
+        MyRuntimePlatform tRuntimePlat = (MyRuntimePlatform)br.ReadInt32();
         PlatVersionCode platVersionCode = GetPlatVersionCode();
-        platVersionCode.mPlatVersionCodeForRuntimeDic[tAndroid].tIsFoceUpdate = br.ReadInt32() == 1;
+        platVersionCode.mPlatVersionCodeForRuntimeDic[tRuntimePlat].tIsFoceUpdate = br.ReadInt32() == 1;
 
-        platVersionCode.mPlatVersionCodeForRuntimeDic[tAndroid].tUpdateUrl = Singleton<PacketManager>.Instance.GetString(br);
-        platVersionCode.mPlatVersionCodeForRuntimeDic[tAndroid].tIsUseSelfUpdate = br.ReadInt32() == 1;
-        platVersionCode.mPlatVersionCodeForRuntimeDic[tAndroid].tVersion = br.ReadInt32();
+        platVersionCode.mPlatVersionCodeForRuntimeDic[tRuntimePlat].tUpdateUrl = Singleton<PacketManager>.Instance.GetString(br);
+        platVersionCode.mPlatVersionCodeForRuntimeDic[tRuntimePlat].tIsUseSelfUpdate = br.ReadInt32() == 1;
+        platVersionCode.mPlatVersionCodeForRuntimeDic[tRuntimePlat].tVersion = br.ReadInt32();
 
 
         string tTitle = Singleton<PacketManager>.Instance.GetString(br); //标题
 
-        bool tFoceUpdate = platVersionCode.mPlatVersionCodeForRuntimeDic[tAndroid].tIsFoceUpdate;
+        bool tFoceUpdate = platVersionCode.mPlatVersionCodeForRuntimeDic[tRuntimePlat].tIsFoceUpdate;
 		string openUrl = platVersionCode.GetPlatVersionCodeForRuntime().tUpdateUrl;
 
 		ShowUpdateTips(tTitle, openUrl, !tFoceUpdate);

@@ -59,29 +59,29 @@ public class SendPacket : Singleton<SendPacket> {
     }
 
     public void PushCryptLong(long val){
-        string a = Cryptop.Encrypt(val.ToString(),Singleton<UserDataManager>.Instance.key);
+        string encryptStr = Cryptop.Encrypt(val.ToString(),Singleton<UserDataManager>.Instance.key);
         if(Singleton<UserDataManager>.Instance.mEncryptType == 1){
-            int hashNum = Cryptop.GetHashNum(Singleton<UserDataManager>.Instance.key.ToString() + a);
+            int hashNum = Cryptop.GetHashNum(Singleton<UserDataManager>.Instance.key.ToString() + encryptStr);
             mSendPacketDataList.Add(hashNum.ToString());
         };
-        mSendPacketDataList.Add(a);
+        mSendPacketDataList.Add(encryptStr);
     }
 
     public void PushCryptInt(int val){
-        string a = Cryptop.Encrypt(val.ToString(),Singleton<UserDataManager>.Instance.key);
+        string encryptStr = Cryptop.Encrypt(val.ToString(),Singleton<UserDataManager>.Instance.key);
         if(Singleton<UserDataManager>.Instance.mEncryptType == 1){
-            int hashNum = Cryptop.GetHashNum(Singleton<UserDataManager>.Instance.key.ToString() + a);
+            int hashNum = Cryptop.GetHashNum(Singleton<UserDataManager>.Instance.key.ToString() + encryptStr);
             mSendPacketDataList.Add(hashNum.ToString());
         };
-        mSendPacketDataList.Add(a);
+        mSendPacketDataList.Add(encryptStr);
     }
     public void PushCryptString(string str){
-        string a = Cryptop.Encrypt(str,Singleton<UserDataManager>.Instance.key);
+        string encryptStr = Cryptop.Encrypt(str,Singleton<UserDataManager>.Instance.key);
         if(Singleton<UserDataManager>.Instance.mEncryptType == 1){
-            int hashNum = Cryptop.GetHashNum(Singleton<UserDataManager>.Instance.key.ToString() + a);
+            int hashNum = Cryptop.GetHashNum(Singleton<UserDataManager>.Instance.key.ToString() + encryptStr);
             mSendPacketDataList.Add(hashNum.ToString());
         };
-        mSendPacketDataList.Add(a);
+        mSendPacketDataList.Add(encryptStr);
     }
     public void SendPacketDataWaitOpCode( Int16 opCode ){
         SendPacketData(opCode);
@@ -333,10 +333,10 @@ public class SendPacket : Singleton<SendPacket> {
             SendPacketDataWaitOpCode((Int16)Opcodes.LOGIN,accountName , pwd , code.GetPlatVersionCodeForRuntime().tVersion);
         }
         else{
-            string mdgPwd = Md5.GetMd5Str(pwd);
+            string md5Pwd = Md5.GetMd5Str(pwd);
             Debuger.Log("LOGIN accountName = " + accountName);
             int tgId = (int)PlatDataManager.Instance.CurrentPlatEnum;
-            SendPacketData((Int16)Opcodes.LOGIN_PLAT_BY_TYPE_WITH_PWD,accountName , mdgPwd , tgId , (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform , code.GetPlatVersionCodeForRuntime().tVersion);
+            SendPacketData((Int16)Opcodes.LOGIN_PLAT_BY_TYPE_WITH_PWD,accountName , md5Pwd , tgId , (int)code.GetPlatVersionCodeForRuntime().mMyRuntimePlatform , code.GetPlatVersionCodeForRuntime().tVersion);
         }
         PlayerPrefs.SetString("pwd", MTooltip.Encry.Encrypt(pwd));
         GlobalModule.Instance.ShowLoading();

@@ -275,20 +275,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketDataWaitOpCode(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketDataWaitOpCode(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketDataWaitOpCode(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -308,20 +308,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketData(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketData(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketData(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -341,20 +341,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketCryptDataWaitOpCode(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketCryptDataWaitOpCode(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketCryptDataWaitOpCode(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -374,11 +374,11 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			short num2 = (short)LuaDLL.luaL_checknumber(L, 2);
-			object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-			sendPacket.SendSendPacketCryptDataNotWait(num2, args);
+			short sockCmdID = (short)LuaDLL.luaL_checknumber(L, 2);
+			object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+			sendPacket.SendSendPacketCryptDataNotWait(sockCmdID, args);
 			result = 0;
 		}
 		catch (Exception e)
@@ -393,20 +393,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketCryptData(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketCryptData(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketCryptData(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -462,10 +462,10 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			int num = (int)LuaDLL.luaL_checknumber(L, 4);
-			sendPacket.ENTER_GAME(text, text2, num);
+			string accountName = ToLua.CheckString(L, 2);
+			string accountPwd = ToLua.CheckString(L, 3);
+			int serverId = (int)LuaDLL.luaL_checknumber(L, 4);
+			sendPacket.ENTER_GAME(accountName, accountPwd, serverId);
 			result = 0;
 		}
 		catch (Exception e)
@@ -499,9 +499,9 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			sendPacket.LOGIN(text, text2);
+			string accountName = ToLua.CheckString(L, 2);
+			string pwd = ToLua.CheckString(L, 3);
+			sendPacket.LOGIN(accountName, pwd);
 			result = 0;
 		}
 		catch (Exception e)
@@ -519,10 +519,10 @@ public class SendPacketWrap
 			ToLua.CheckArgsCount(L, 5);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
 			PlatEnum platType = (PlatEnum)ToLua.CheckObject(L, 2, typeof(PlatEnum));
-			string text = ToLua.CheckString(L, 3);
-			string text2 = ToLua.CheckString(L, 4);
-			string text3 = ToLua.CheckString(L, 5);
-			sendPacket.LOGIN_PLAT_BY_TYPE(platType, text, text2, text3);
+			string idPlat = ToLua.CheckString(L, 3);
+			string tStrChannel = ToLua.CheckString(L, 4);
+			string strChannelId = ToLua.CheckString(L, 5);
+			sendPacket.LOGIN_PLAT_BY_TYPE(platType, idPlat, tStrChannel, strChannelId);
 			result = 0;
 		}
 		catch (Exception e)
@@ -556,9 +556,9 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string roleID = ToLua.CheckString(L, 2);
-			int num = (int)LuaDLL.luaL_checknumber(L, 3);
-			sendPacket.USER_ENTER_LOBBY(roleID, num);
+			string accountName = ToLua.CheckString(L, 2);
+			int bGm = (int)LuaDLL.luaL_checknumber(L, 3);
+			sendPacket.USER_ENTER_LOBBY(accountName, bGm);
 			result = 0;
 		}
 		catch (Exception e)
@@ -575,10 +575,10 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			int num = (int)LuaDLL.luaL_checknumber(L, 4);
-			sendPacket.USER_CREATE_ROLE_BY_HERO(text, text2, num);
+			string accountName = ToLua.CheckString(L, 2);
+			string nickName = ToLua.CheckString(L, 3);
+			int roleSelectHeroProId = (int)LuaDLL.luaL_checknumber(L, 4);
+			sendPacket.USER_CREATE_ROLE_BY_HERO(accountName, nickName, roleSelectHeroProId);
 			result = 0;
 		}
 		catch (Exception e)

@@ -8,7 +8,7 @@ public class TextTipsManager : MonoBehaviour
     public TextTipsSort textTipsSort;
     public GameObject textLabel;
 
-    private int i;
+    private int showCount;
 
     private List<TextTipsInfo> textTipsHideList;
     private Canvas mCanvas;
@@ -59,10 +59,10 @@ public class TextTipsManager : MonoBehaviour
         }
 
         textTipsInfo.transform.localPosition = Vector3.zero;//嗯，偷懒的方案是，先把这个提示的位置放在中间，然后让整个组做动画。
-        textTipsInfo.name = i.ToString("00000");
+        textTipsInfo.name = showCount.ToString("00000");
         textTipsInfo.gameObject.SetActive(true);
         textTipsInfo.Init(info, color, RemoveFromDic);
-        i++;
+        showCount++;
         textTipsSort.Reposition();//重新排序，播放出来之后，之前的几个物体往上移动，排序。
 
 

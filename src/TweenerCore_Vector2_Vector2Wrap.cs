@@ -137,8 +137,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(bool))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				bool arg0 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetSpeedBased(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetSpeedBased(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -162,8 +162,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(bool))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				bool arg0 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetRelative(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetRelative(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -201,8 +201,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tweener), typeof(bool))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				bool arg0 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tweener o0 = DoTweenExtensions.From(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tweener o = DoTweenExtensions.From(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -227,8 +227,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(DG.Tweening.TweenParams))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.TweenParams arg0 = (DG.Tweening.TweenParams)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetAs(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetAs(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -442,16 +442,16 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(DG.Tweening.UpdateType))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.UpdateType arg0 = (DG.Tweening.UpdateType)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetUpdate(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else if (count == 3 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(DG.Tweening.UpdateType), typeof(bool))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.UpdateType arg0 = (DG.Tweening.UpdateType)LuaInterface.ToLua.ToObject(L, 2);
 				bool arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				DG.Tweening.Tween o1 = DoTweenExtensions.SetUpdate(self, arg0, arg1);
-				LuaInterface.ToLua.PushObject(L, o1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetUpdate(self, arg0, arg1);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -475,8 +475,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(bool))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				bool arg0 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetRecyclable(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetRecyclable(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -501,8 +501,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(UnityEngine.AnimationCurve))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				UnityEngine.AnimationCurve arg0 = (UnityEngine.AnimationCurve)LuaInterface.ToLua.ToObject(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetEase(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(DG.Tweening.EaseFunction))) {
@@ -515,16 +515,16 @@ public class TweenerCore_Vector2_Vector2Wrap {
 					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 2);
 					arg0 = DelegateFactory.CreateDelegate(typeof(DG.Tweening.EaseFunction), func) as DG.Tweening.EaseFunction;
 				}
-				DG.Tweening.Tween o1 = DoTweenExtensions.SetEase(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o1);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else if (count == 3 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(DG.Tweening.Ease), typeof(float))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				DG.Tweening.Ease arg0 = (DG.Tweening.Ease)LuaInterface.ToLua.ToObject(L, 2);
 				float arg1 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				DG.Tweening.Tween o2 = DoTweenExtensions.SetEase(self, arg0, arg1);
-				LuaInterface.ToLua.PushObject(L, o2);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(self, arg0, arg1);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else if (count == 4 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(DG.Tweening.Ease), typeof(float), typeof(float))) {
@@ -532,8 +532,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 				DG.Tweening.Ease arg0 = (DG.Tweening.Ease)LuaInterface.ToLua.ToObject(L, 2);
 				float arg1 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 3);
 				float arg2 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 4);
-				DG.Tweening.Tween o3 = DoTweenExtensions.SetEase(self, arg0, arg1, arg2);
-				LuaInterface.ToLua.PushObject(L, o3);
+				DG.Tweening.Tween o = DoTweenExtensions.SetEase(self, arg0, arg1, arg2);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -559,8 +559,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				int arg0 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				DG.Tweening.LoopType arg1 = (DG.Tweening.LoopType)LuaInterface.ToLua.ToObject(L, 3);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetLoops(self, arg0, arg1);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetLoops(self, arg0, arg1);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {
@@ -612,8 +612,8 @@ public class TweenerCore_Vector2_Vector2Wrap {
 			else if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(DG.Tweening.Tween), typeof(bool))) {
 				DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions> self = (DG.Tweening.Core.TweenerCore<UnityEngine.Vector2, UnityEngine.Vector2, DG.Tweening.Plugins.Options.VectorOptions>)LuaInterface.ToLua.ToObject(L, 1);
 				bool arg0 = LuaInterface.LuaDLL.lua_toboolean(L, 2);
-				DG.Tweening.Tween o0 = DoTweenExtensions.SetAutoKill(self, arg0);
-				LuaInterface.ToLua.PushObject(L, o0);
+				DG.Tweening.Tween o = DoTweenExtensions.SetAutoKill(self, arg0);
+				LuaInterface.ToLua.PushObject(L, o);
 				return 1;
 			}
 			else {

@@ -87,8 +87,8 @@ public class UnitySocket
     }
 
     IPAddress ipAddress; 
-    bool efficient = IPAddress.TryParse(serverIP, out ipAddress);
-    if (efficient)
+    bool isIpAddress = IPAddress.TryParse(serverIP, out ipAddress);
+    if (isIpAddress)
     {
         
     }

@@ -208,8 +208,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			AttrType arg0 = obj.tId;
-			ToLua.Push(L, arg0);
+			AttrType ret = obj.tId;
+			ToLua.Push(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -227,8 +227,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			string arg0 = obj.tName;
-			LuaDLL.lua_pushstring(L, arg0);
+			string ret = obj.tName;
+			LuaDLL.lua_pushstring(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -246,8 +246,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			string arg0 = obj.tImg;
-			LuaDLL.lua_pushstring(L, arg0);
+			string ret = obj.tImg;
+			LuaDLL.lua_pushstring(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -265,8 +265,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			string arg0 = obj.tDesc;
-			LuaDLL.lua_pushstring(L, arg0);
+			string ret = obj.tDesc;
+			LuaDLL.lua_pushstring(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -284,8 +284,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			string arg0 = obj.tItemColor;
-			LuaDLL.lua_pushstring(L, arg0);
+			string ret = obj.tItemColor;
+			LuaDLL.lua_pushstring(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -303,8 +303,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			string arg0 = obj.tStrObjectGetWayType;
-			LuaDLL.lua_pushstring(L, arg0);
+			string ret = obj.tStrObjectGetWayType;
+			LuaDLL.lua_pushstring(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -322,8 +322,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			string arg0 = obj.tStrObjectGetWayValue;
-			LuaDLL.lua_pushstring(L, arg0);
+			string ret = obj.tStrObjectGetWayValue;
+			LuaDLL.lua_pushstring(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -341,8 +341,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			int[] arg0 = obj.getWayValues;
-			ToLua.Push(L, arg0);
+			int[] ret = obj.getWayValues;
+			ToLua.Push(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -360,8 +360,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			int arg0 = obj.tAttItemId;
-			LuaDLL.lua_pushinteger(L, arg0);
+			int ret = obj.tAttItemId;
+			LuaDLL.lua_pushinteger(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -379,8 +379,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			int arg0 = obj.tCostId;
-			LuaDLL.lua_pushinteger(L, arg0);
+			int ret = obj.tCostId;
+			LuaDLL.lua_pushinteger(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -398,8 +398,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			int arg0 = obj.tPerCount;
-			LuaDLL.lua_pushinteger(L, arg0);
+			int ret = obj.tPerCount;
+			LuaDLL.lua_pushinteger(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -417,8 +417,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			int arg0 = obj.tDailyRefreshNum;
-			LuaDLL.lua_pushinteger(L, arg0);
+			int ret = obj.tDailyRefreshNum;
+			LuaDLL.lua_pushinteger(L, ret);
 			return 1;
 		}
 		catch(Exception e)
@@ -436,8 +436,8 @@ public class UserAttrProWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			UserAttrPro obj = (UserAttrPro)o;
-			int arg0 = obj.tVipId;
-			LuaDLL.lua_pushinteger(L, arg0);
+			int ret = obj.tVipId;
+			LuaDLL.lua_pushinteger(L, ret);
 			return 1;
 		}
 		catch(Exception e)

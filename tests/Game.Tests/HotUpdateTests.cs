@@ -127,7 +127,7 @@ public class HotUpdateTests : IDisposable
 
         Assert.NotNull(LuaClient.Instance);
         Assert.Equal("确定要退出游戏吗？", LabelDescManager.GetStr("GlobalModule_QuitGameTips"));
-        Assert.Equal(-1L, Convert.ToInt64(GlobalModule.Instance.mLableDescFunc.Call(null, null)[0]));
+        Assert.Equal(-1L, Convert.ToInt64(GlobalModule.Instance.mSendTimeFunc.Call(null, null)[0]));
         Assert.NotNull(GameObject.Find("AudioManager"));
     }
 
