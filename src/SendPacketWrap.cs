@@ -98,8 +98,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			long num = LuaDLL.tolua_checkint64(L, 2);
-			sendPacket.PushLong(num);
+			long val = LuaDLL.tolua_checkint64(L, 2);
+			sendPacket.PushLong(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -116,8 +116,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.PushInt(num);
+			int val = (int)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.PushInt(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -134,8 +134,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			short num = (short)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.PushInt16(num);
+			short val = (short)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.PushInt16(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -152,8 +152,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			sendPacket.PushString(text);
+			string str = ToLua.CheckString(L, 2);
+			sendPacket.PushString(str);
 			result = 0;
 		}
 		catch (Exception e)
@@ -223,8 +223,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			long num = LuaDLL.tolua_checkint64(L, 2);
-			sendPacket.PushCryptLong(num);
+			long val = LuaDLL.tolua_checkint64(L, 2);
+			sendPacket.PushCryptLong(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -241,8 +241,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.PushCryptInt(num);
+			int val = (int)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.PushCryptInt(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -259,8 +259,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			sendPacket.PushCryptString(text);
+			string str = ToLua.CheckString(L, 2);
+			sendPacket.PushCryptString(str);
 			result = 0;
 		}
 		catch (Exception e)
@@ -666,8 +666,8 @@ public class SendPacketWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			SendPacket sendPacket = (SendPacket)obj;
-			short num = (short)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.mWaitOpCode = num;
+			short opCode = (short)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.mWaitOpCode = opCode;
 			result = 0;
 		}
 		catch (Exception e)
