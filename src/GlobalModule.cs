@@ -85,7 +85,7 @@ public class GlobalModule : MonoBehaviour
         resolutionHeight = 720;
         screenHeight = Screen.currentResolution.width > Screen.currentResolution.height ? Screen.currentResolution.height : Screen.currentResolution.width;
         screenWidth = Screen.currentResolution.width > Screen.currentResolution.height ? Screen.currentResolution.width : Screen.currentResolution.height;
-        resolutionWidth = (int)((float)resolutionHeight / (float)screenHeight * screenWidth);
+        resolutionWidth = (int)((float)resolutionHeight / screenHeight * screenWidth);
         SetResolution();
 
         startTime = TimeManager.GetEpoch();
