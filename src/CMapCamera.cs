@@ -77,7 +77,6 @@ public class CMapCamera : MonoBehaviour {
 
 		if(Input.GetMouseButtonDown(0))
 		{
-			GameObject[] s = GameObject.FindGameObjectsWithTag("Player");
 			m_ray =Camera.main.ScreenPointToRay (Input.mousePosition);
 			m_rayhit =Physics2D.GetRayIntersection (m_ray);
 			if (m_rayhit)
@@ -725,7 +724,7 @@ public class CMapCamera : MonoBehaviour {
 			}
 
 			m_readItem.transform.SetParent(m_Canvas.transform,false);
-			m_readItem.name = itemName.InnerText as string;
+			m_readItem.name = itemName.InnerText;
 
 			m_readItem.GetComponent<SpriteRenderer>().sortingOrder = 20;
 

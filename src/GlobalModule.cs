@@ -52,7 +52,7 @@ public class GlobalModule : MonoBehaviour
 
     public bool firstActivity = true;
 
-    public LuaInterface.LuaFunction mLableDescFunc;
+    public LuaInterface.LuaFunction mSendTimeFunc;
     public int gameMode;
     public int mapIndex = 0;
 
@@ -85,7 +85,7 @@ public class GlobalModule : MonoBehaviour
         resolutionHeight = 720;
         screenHeight = Screen.currentResolution.width > Screen.currentResolution.height ? Screen.currentResolution.height : Screen.currentResolution.width;
         screenWidth = Screen.currentResolution.width > Screen.currentResolution.height ? Screen.currentResolution.width : Screen.currentResolution.height;
-        resolutionWidth = (int)((float)resolutionHeight / (float)screenHeight * screenWidth);
+        resolutionWidth = (int)((float)resolutionHeight / screenHeight * screenWidth);
         SetResolution();
 
         startTime = TimeManager.GetEpoch();
@@ -224,7 +224,7 @@ public class GlobalModule : MonoBehaviour
             SdkBridge.Instance.CheckCrash(gameID);
         }
 
-        if ((int)PlatDataManager.Instance.SdkPlatEnum == (int)PlatEnum.PlatEnumBase)
+        if (PlatDataManager.Instance.SdkPlatEnum == PlatEnum.PlatEnumBase)
         {
             Debuger.Log("base plat !");
             SceneManager.LoadScene("CheckAssets");
@@ -353,8 +353,8 @@ public class GlobalModule : MonoBehaviour
         {
             Debuger.Log("CustomLuaClient.isInit");
             LuaClient.GetMainState().Require(string.Format("Logic/TankUI/{0}", "LobbyDataManager"));
-            mLableDescFunc = LuaClient.GetMainState().GetFunction("LobbyDataManager.GetSendTime", true);
-            mLableDescFunc.Call(new object[2]);
+            mSendTimeFunc = LuaClient.GetMainState().GetFunction("LobbyDataManager.GetSendTime", true);
+            mSendTimeFunc.Call(new object[2]);
         }
         else
         {
@@ -413,7 +413,7 @@ public class GlobalModule : MonoBehaviour
         UnitySocket.Receive();
         if (Input.GetKeyDown(KeyCode.Escape) && !isWaitingQuit)
         {
-            if ((int)PlatDataManager.Instance.SdkPlatEnum == (int)PlatEnum.PlatEnumBase)
+            if (PlatDataManager.Instance.SdkPlatEnum == PlatEnum.PlatEnumBase)
             {
                 ShowQuit();
             }

@@ -164,8 +164,7 @@ public class LuaFactory
         if (propertyInfo != null)
         {
             MethodInfo getMethod = propertyInfo.GetGetMethod(true);
-            object result = getMethod.Invoke(obj, null);
-            return result;
+            return getMethod.Invoke(obj, null);
         }
 
         return null;
@@ -190,8 +189,8 @@ public class LuaFactory
         PropertyInfo propertyInfo = type.GetProperty(meberName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         if (propertyInfo != null)
         {
-            MethodInfo getMethod = propertyInfo.GetSetMethod(true);
-            getMethod.Invoke(obj, new object[] { value });
+            MethodInfo setMethod = propertyInfo.GetSetMethod(true);
+            setMethod.Invoke(obj, new object[] { value });
         }
     }
 
@@ -209,8 +208,7 @@ public class LuaFactory
         MethodInfo method = type.GetMethod(methodName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
         if (method != null)
         {
-            object resualt = method.Invoke(obj, objList);
-            return resualt;
+            return method.Invoke(obj, objList);
         }
         return null;
     }

@@ -98,8 +98,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			long num = LuaDLL.tolua_checkint64(L, 2);
-			sendPacket.PushLong(num);
+			long val = LuaDLL.tolua_checkint64(L, 2);
+			sendPacket.PushLong(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -116,8 +116,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.PushInt(num);
+			int val = (int)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.PushInt(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -134,8 +134,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			short num = (short)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.PushInt16(num);
+			short val = (short)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.PushInt16(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -152,8 +152,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			sendPacket.PushString(text);
+			string str = ToLua.CheckString(L, 2);
+			sendPacket.PushString(str);
 			result = 0;
 		}
 		catch (Exception e)
@@ -170,7 +170,7 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			Opcodes opCode = (Opcodes)((int)ToLua.CheckObject(L, 2, typeof(Opcodes)));
+			Opcodes opCode = (Opcodes)ToLua.CheckObject(L, 2, typeof(Opcodes));
 			sendPacket.SendPacketIni(opCode);
 			result = 0;
 		}
@@ -223,8 +223,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			long num = LuaDLL.tolua_checkint64(L, 2);
-			sendPacket.PushCryptLong(num);
+			long val = LuaDLL.tolua_checkint64(L, 2);
+			sendPacket.PushCryptLong(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -241,8 +241,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.PushCryptInt(num);
+			int val = (int)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.PushCryptInt(val);
 			result = 0;
 		}
 		catch (Exception e)
@@ -259,8 +259,8 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			sendPacket.PushCryptString(text);
+			string str = ToLua.CheckString(L, 2);
+			sendPacket.PushCryptString(str);
 			result = 0;
 		}
 		catch (Exception e)
@@ -275,20 +275,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketDataWaitOpCode(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketDataWaitOpCode(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketDataWaitOpCode(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -308,20 +308,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketData(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketData(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketData(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -341,20 +341,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketCryptDataWaitOpCode(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketCryptDataWaitOpCode(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketCryptDataWaitOpCode(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -374,11 +374,11 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			short num2 = (short)LuaDLL.luaL_checknumber(L, 2);
-			object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-			sendPacket.SendSendPacketCryptDataNotWait(num2, args);
+			short sockCmdID = (short)LuaDLL.luaL_checknumber(L, 2);
+			object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+			sendPacket.SendSendPacketCryptDataNotWait(sockCmdID, args);
 			result = 0;
 		}
 		catch (Exception e)
@@ -393,20 +393,20 @@ public class SendPacketWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)))
 			{
 				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
 				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
 				sendPacket.SendPacketCryptData(sockCmdID);
 				result = 0;
 			}
-			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			else if (TypeChecker.CheckTypes(L, 1, typeof(SendPacket), typeof(short)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				SendPacket sendPacket2 = (SendPacket)ToLua.ToObject(L, 1);
-				short sockCmdID2 = (short)LuaDLL.lua_tonumber(L, 2);
-				object[] args = ToLua.ToParamsObject(L, 3, num - 2);
-				sendPacket2.SendPacketCryptData(sockCmdID2, args);
+				SendPacket sendPacket = (SendPacket)ToLua.ToObject(L, 1);
+				short sockCmdID = (short)LuaDLL.lua_tonumber(L, 2);
+				object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				sendPacket.SendPacketCryptData(sockCmdID, args);
 				result = 0;
 			}
 			else
@@ -462,10 +462,10 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			int num = (int)LuaDLL.luaL_checknumber(L, 4);
-			sendPacket.ENTER_GAME(text, text2, num);
+			string accountName = ToLua.CheckString(L, 2);
+			string accountPwd = ToLua.CheckString(L, 3);
+			int serverId = (int)LuaDLL.luaL_checknumber(L, 4);
+			sendPacket.ENTER_GAME(accountName, accountPwd, serverId);
 			result = 0;
 		}
 		catch (Exception e)
@@ -499,9 +499,9 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			sendPacket.LOGIN(text, text2);
+			string accountName = ToLua.CheckString(L, 2);
+			string pwd = ToLua.CheckString(L, 3);
+			sendPacket.LOGIN(accountName, pwd);
 			result = 0;
 		}
 		catch (Exception e)
@@ -518,11 +518,11 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 5);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			PlatEnum platType = (PlatEnum)((int)ToLua.CheckObject(L, 2, typeof(PlatEnum)));
-			string text = ToLua.CheckString(L, 3);
-			string text2 = ToLua.CheckString(L, 4);
-			string text3 = ToLua.CheckString(L, 5);
-			sendPacket.LOGIN_PLAT_BY_TYPE(platType, text, text2, text3);
+			PlatEnum platType = (PlatEnum)ToLua.CheckObject(L, 2, typeof(PlatEnum));
+			string idPlat = ToLua.CheckString(L, 3);
+			string tStrChannel = ToLua.CheckString(L, 4);
+			string strChannelId = ToLua.CheckString(L, 5);
+			sendPacket.LOGIN_PLAT_BY_TYPE(platType, idPlat, tStrChannel, strChannelId);
 			result = 0;
 		}
 		catch (Exception e)
@@ -556,9 +556,9 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string roleID = ToLua.CheckString(L, 2);
-			int num = (int)LuaDLL.luaL_checknumber(L, 3);
-			sendPacket.USER_ENTER_LOBBY(roleID, num);
+			string accountName = ToLua.CheckString(L, 2);
+			int bGm = (int)LuaDLL.luaL_checknumber(L, 3);
+			sendPacket.USER_ENTER_LOBBY(accountName, bGm);
 			result = 0;
 		}
 		catch (Exception e)
@@ -575,10 +575,10 @@ public class SendPacketWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			SendPacket sendPacket = (SendPacket)ToLua.CheckObject(L, 1, typeof(SendPacket));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			int num = (int)LuaDLL.luaL_checknumber(L, 4);
-			sendPacket.USER_CREATE_ROLE_BY_HERO(text, text2, num);
+			string accountName = ToLua.CheckString(L, 2);
+			string nickName = ToLua.CheckString(L, 3);
+			int roleSelectHeroProId = (int)LuaDLL.luaL_checknumber(L, 4);
+			sendPacket.USER_CREATE_ROLE_BY_HERO(accountName, nickName, roleSelectHeroProId);
 			result = 0;
 		}
 		catch (Exception e)
@@ -648,7 +648,7 @@ public class SendPacketWrap
 			obj = ToLua.ToObject(L, 1);
 			SendPacket sendPacket = (SendPacket)obj;
 			short mWaitOpCode = sendPacket.mWaitOpCode;
-			LuaDLL.lua_pushnumber(L, (double)mWaitOpCode);
+			LuaDLL.lua_pushnumber(L, mWaitOpCode);
 			result = 1;
 		}
 		catch (Exception e)
@@ -666,8 +666,8 @@ public class SendPacketWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			SendPacket sendPacket = (SendPacket)obj;
-			short num = (short)LuaDLL.luaL_checknumber(L, 2);
-			sendPacket.mWaitOpCode = num;
+			short opCode = (short)LuaDLL.luaL_checknumber(L, 2);
+			sendPacket.mWaitOpCode = opCode;
 			result = 0;
 		}
 		catch (Exception e)

@@ -8,7 +8,7 @@ public class TextTipsManager : MonoBehaviour
     public TextTipsSort textTipsSort;
     public GameObject textLabel;
 
-    private int i;
+    private int showCount;
 
     private List<TextTipsInfo> textTipsHideList;
     private Canvas mCanvas;
@@ -59,18 +59,17 @@ public class TextTipsManager : MonoBehaviour
         }
 
         textTipsInfo.transform.localPosition = Vector3.zero;//嗯，偷懒的方案是，先把这个提示的位置放在中间，然后让整个组做动画。
-        textTipsInfo.name = i.ToString("00000");
+        textTipsInfo.name = showCount.ToString("00000");
         textTipsInfo.gameObject.SetActive(true);
         textTipsInfo.Init(info, color, RemoveFromDic);
-        i++;
+        showCount++;
         textTipsSort.Reposition();//重新排序，播放出来之后，之前的几个物体往上移动，排序。
 
 
         if (textTipsHideList.Count == 3)//如果链表里面已经是有三个物体了，就把第一个放在尾部。
         {
-            TextTipsInfo info1 = textTipsInfo;
-            textTipsHideList.Remove(info1);
-            textTipsHideList.Add(info1);
+            textTipsHideList.Remove(textTipsInfo);
+            textTipsHideList.Add(textTipsInfo);
         }
 
         #endregion

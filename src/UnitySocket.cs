@@ -28,7 +28,7 @@ public class UnitySocket
         }
         catch (SocketException e)
         {
-            if (e.NativeErrorCode.Equals(10035))
+            if (e.NativeErrorCode.Equals((int)SocketError.WouldBlock))
                 return (true);
             else
                 return (false);
@@ -87,8 +87,8 @@ public class UnitySocket
     }
 
     IPAddress ipAddress; 
-    bool efficient = IPAddress.TryParse(serverIP, out ipAddress);
-    if (efficient)
+    bool isIpAddress = IPAddress.TryParse(serverIP, out ipAddress);
+    if (isIpAddress)
     {
         
     }

@@ -13,7 +13,7 @@ using UnityEngine.UI;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J2: from the Ini scene to Login through CheckAssets, against the stand-in server (api code 107, Download.php, the
+// From the Ini scene to Login through CheckAssets, against the stand-in server (api code 107, Download.php, the
 // update zips served with Range).
 public class HotUpdateTests : IDisposable
 {
@@ -127,7 +127,7 @@ public class HotUpdateTests : IDisposable
 
         Assert.NotNull(LuaClient.Instance);
         Assert.Equal("确定要退出游戏吗？", LabelDescManager.GetStr("GlobalModule_QuitGameTips"));
-        Assert.Equal(-1L, Convert.ToInt64(GlobalModule.Instance.mLableDescFunc.Call(null, null)[0]));
+        Assert.Equal(-1L, Convert.ToInt64(GlobalModule.Instance.mSendTimeFunc.Call(null, null)[0]));
         Assert.NotNull(GameObject.Find("AudioManager"));
     }
 

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 using StandIn = server::StandIn;
 
-// J5: the socket client (GlobalModule's connections, SendPacket, UnitySocket, PacketManager) against the TCP stand-in,
+// The socket client (GlobalModule's connections, SendPacket, UnitySocket, PacketManager) against the TCP stand-in,
 // behind the expiry check, from the Ini scene. The shipped config keeps assetDownMode on: with no Lua module,
 // PacketManager's Lua hook declines and every packet below is handled in C#.
 public class SocketTests : IDisposable
@@ -117,11 +117,11 @@ public class SocketTests : IDisposable
         Assert.True(Pump(() => server.LastClient != null, false));
         Attr.mIsNeedShowVipEnter = false;
         Singleton<UserDataManager>.Instance.mCreateRoleDataManager.mIsNeedCreateRole = false;
-        byte[] vip = StandIn.StandInServer.Frame(125, 0, 1);
+        byte[] vip = StandIn.StandInServer.Frame((short)Opcodes.USER_VIP_IS_NEED_SHOW, 0, 1);
         byte[] role = StandIn.StandInServer.Frame((short)Opcodes.USER_NEED_CREATE_ROLE, 0, 1);
         server.LastClient.PushRaw(vip.Concat(role).ToArray());
         Assert.True(Pump(() => events.Count == 2));
-        Assert.Equal(new short[] { 125, (short)Opcodes.USER_NEED_CREATE_ROLE }, events);
+        Assert.Equal(new short[] { (short)Opcodes.USER_VIP_IS_NEED_SHOW, (short)Opcodes.USER_NEED_CREATE_ROLE }, events);
         Assert.True(Attr.mIsNeedShowVipEnter);
         Assert.True(Singleton<UserDataManager>.Instance.mCreateRoleDataManager.mIsNeedCreateRole);
 
@@ -165,7 +165,7 @@ public class SocketTests : IDisposable
     {
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
         Assert.True(Pump(() => server.LastClient != null, false));
-        server.LastClient.PushRaw(StandIn.StandInServer.Frame(125, 0, 1).Take(6).ToArray());
+        server.LastClient.PushRaw(StandIn.StandInServer.Frame((short)Opcodes.USER_VIP_IS_NEED_SHOW, 0, 1).Take(6).ToArray());
         Thread.Sleep(50);
         Play.Frames(3);
         server.LastClient.Close();
@@ -254,7 +254,7 @@ public class SocketTests : IDisposable
             server.Received.Where(f => f.ClientId == 2).Select(f => (Opcodes)f.Opcode));
         Assert.Equal(server.Clients[1].Key, Singleton<UserDataManager>.Instance.key);
         Assert.Equal(3, Attr.tServerId);
-        // LoadLevel("Lobby"): through the Loading scene (which goes on to Lobby once the Lua client runs, J9)
+        // LoadLevel("Lobby"): through the Loading scene (which goes on to Lobby once the Lua client runs)
         Assert.Equal("Lobby", GlobalModule.Instance.currentScene);
         Assert.True(Pump(() => SceneManager.GetActiveScene().name == "Loading"));
     }
