@@ -188,9 +188,6 @@ public class UnitySocket
             {    
                 if(clientSocket.Available == 0)
                 {
-                    //对端关闭了链接
-                    clientSocket.Close();
-                    clientSocket = null;
                     return; 
                 }                                         
                 //设置Socket标志

@@ -161,6 +161,16 @@ public class SocketTests : IDisposable
     }
 
     [Fact]
+    public void AfterTheServerClosesTheKeepAliveReconnects()
+    {
+        Login();
+        server.LastClient.Close();
+        float start = Time.time;
+        Play.Until(() => Time.time - start > 125, 100000);
+        Assert.True(Pump(() => server.Clients.Count == 2 && Count(Opcodes.USER_VERSION_CODE) == 2, false));
+    }
+
+    [Fact]
     public void APartFrameIsDroppedWithItsConnection()
     {
         Assert.True(GlobalModule.Instance.ConnectLoginServer());
